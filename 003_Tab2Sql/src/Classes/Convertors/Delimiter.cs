@@ -1,0 +1,112 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Text;
+using DorbeRen;
+
+namespace Tab2Sql.Classes.Convertors
+{
+    public class Delimiter
+    {
+        private string _current; private int[] _fixedWidths;
+
+        public Delimiter(string userDelimiter)
+        {
+            _current = userDelimiter;
+            return;
+        }
+
+        public Delimiter(Char userDelimiter)
+        {
+            _current = userDelimiter.ToString();
+            return;
+        }
+
+        /// <summary>
+        /// Builds column boundaries from the first line only: a whitespace index is recorded when
+        /// it is more than one position after the previous whitespace. The flag is ignored and an
+        /// empty array throws.
+        /// </summary>
+        public Delimiter(bool useFixedWidth, string[] inputString)
+        {
+            //parse first line and return fixed stuff.
+            ArrayList oWidts = new ArrayList();
+            int lastpos = 0;
+            int thisPose = 0;
+            string test = inputString[0];
+            char[] testl = test.ToCharArray();
+            for (int x = 0; x < testl.Count(); x++)
+            {
+                if (Char.IsWhiteSpace(testl[x]))
+                {
+                    lastpos = thisPose;
+                    thisPose = x;
+                    if (thisPose > lastpos + 1)
+                    {
+                        oWidts.Add(x);
+                    }
+                }
+            }
+
+            _fixedWidths = (int[])oWidts.ToArray(typeof(int));
+        }
+
+        /// <summary>
+        /// Diagnostic dump: per-line delimiter counts plus a table of each occurrence's line and
+        /// position, returned as text. Blank lines are skipped but still advance the row number.
+        /// </summary>
+        public static string DelimiterScan(string[] inLines, string d)
+        {
+            StringBuilder returnString = new StringBuilder();
+
+            Hashtable columns = new Hashtable();
+
+            System.Data.DataTable dTable = new System.Data.DataTable();
+            dTable.Columns.Add("id", typeof(Int32));
+            dTable.Columns.Add("line", typeof(Int32));
+            dTable.Columns.Add("columnName", typeof(Int32));
+            dTable.Columns.Add("delimiterOccurance", typeof(Int32));
+            dTable.BeginLoadData();
+
+            int r = 0;
+            Dictionary<int, int> delimiterCount = new Dictionary<int, int>();
+            returnString.AppendLine("Starting..");
+            returnString.AppendLine("Row \t  DelimiterCount");
+
+            int globalOrdinal = 0;
+            foreach (string line in inLines)
+            {
+                if (line.Trim().Length > 0)
+                {
+                    string linn = line;
+                    int columnOrdinal = 0;
+                    int delimCount = DText.CountOccurences(d, linn);
+                    delimiterCount.Add(r, delimCount);
+                    for (int c = 0; c < delimCount; c++)
+                    {
+                        globalOrdinal++;
+                        object[] vals = { globalOrdinal, r, columnOrdinal, c };
+                        DataRow adRow = dTable.NewRow(); adRow.ItemArray = vals; dTable.Rows.Add(adRow);
+                        // Position of the c-th occurrence is stored after the row is added, so
+                        // each row records the position of the previous occurrence, starting with
+                        // 0.
+                        columnOrdinal = DText.GetCharPosition(linn, d, c);
+                        if (!columns.ContainsKey(columnOrdinal))
+                        {
+                            columns.Add(columnOrdinal, r);
+                        }
+                    }
+                }
+
+                r++;
+            }
+            dTable.AcceptChanges();
+
+            returnString.AppendLine(DText.ObjectToString.DictionaryToString(delimiterCount, true));
+
+            return (returnString.ToString() + Environment.NewLine + DText.ObjectToString.DataTableToString(dTable, "\t"));
+        }
+    }
+}

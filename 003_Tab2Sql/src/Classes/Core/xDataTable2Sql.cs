@@ -1,0 +1,682 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Text;
+using System.Data;
+using System.Xml.Linq;
+using System.Windows.Forms;
+
+namespace Tab2Sql.Classes.Core
+{
+    public partial class xDataTable2Sql
+    {
+        #region "Fields and Constructors"
+        const string myTab = "    ";
+        const string myGap = " ";
+        Options options;
+        xTab2Sql xTs;
+        int indentationLevel;
+        public xDataTable2Sql(xTab2Sql xTSql)
+        {
+            // The column width used for padding in CREATE TABLE, so types line up for names
+            // shorter than about 48 characters.
+            indentationLevel = 47;
+            xTs = xTSql;
+            options = xTs.Options;
+            // A Standard request is silently upgraded to MultiInsert when the row count exceeds
+            // the threshold. This changes the shared Options object, so the change persists after
+            // this instance.
+            if (options.StatementType == SqlStatementType.Standard
+                && xTs.RowCount > options.MultiInsertThreshold)
+            {
+                options.StatementType = SqlStatementType.MultiInsert;
+            }
+        }
+        #endregion
+        #region "Large Insert Statements"
+        public string FullStatement
+        {
+            get
+            {
+                switch (options.StatementType)
+                {
+                    case SqlStatementType.Standard:
+                        // The header, CREATE TABLE and inserts are built on every access, and for
+                        // AddRowGUID each access generates new GUIDs.
+                        return StatementHeader()
+                            + CreateTable().ToString()
+                            + InsertInto.ToString();
+                    case SqlStatementType.MultiInsert:
+                        return StatementHeader()
+                            + CreateTable().ToString()
+                            + InsertIntoSelects.ToString();
+                    case SqlStatementType.IntoExisting:
+                        return "NOT IMPLEMENTED YET";
+                    case SqlStatementType.DataMode:
+                        return "NOT IMPLEMENTED YET";
+                    default:
+                        return "NOT IMPLEMENTED YET";
+                }
+            }
+        }
+        #region "Generic Statements"
+        /// <summary>
+        /// Variants that break out of the switch get an empty drop prefix. The SqlAnywhere text
+        /// opens a BEGIN that is closed by the END written at the end of InsertInto.
+        /// </summary>
+        string dropTable
+        {
+            get
+            {
+                // 27/03/2013 Support for SqlAnywhere
+                switch (xTs.Options.SqlVariant)
+                {
+                    case SqlVariants.TSql:
+                        return string.Format(
+                        @"BEGIN TRY 
+    DROP TABLE {0};
+END TRY
+BEGIN CATCH
+    PRINT 'Drop failed (continuing)';
+END CATCH
+GO
+"
+                        , xTs.TableName);
+                    case SqlVariants.SQLite:
+                        break;
+                    case SqlVariants.Informix:
+                        break;
+                    case SqlVariants.ANSI:
+                        break;
+                    case SqlVariants.SqlAnywhere:
+                        return string.Format(
+                        @"BEGIN
+	DROP TABLE IF EXISTS {0};
+	"
+                        , xTs.TableName);
+                    case SqlVariants.MSAccess:
+                        break;
+                    default:
+                        return string.Format(
+                        @"BEGIN TRY 
+    DROP TABLE {0};
+END TRY
+BEGIN CATCH
+    PRINT 'Drop failed (continuing)';
+END CATCH
+GO
+"
+                        , xTs.TableName);
+                }
+                return "";
+            }
+        }
+        /// <summary>
+        /// SET DATEFORMAT DMY matches the day/month/year form of date literals. Only TSql and
+        /// unlisted variants get this preamble.
+        /// </summary>
+        string initialStatements
+        {
+            get
+            {
+                // 27/03/2013 Support for SqlAnywhere
+                switch (xTs.Options.SqlVariant)
+                {
+                    case SqlVariants.TSql:
+                        return string.Format(@"SET NOCOUNT ON
+GO
+SET DATEFORMAT DMY
+GO
+"
+                        );
+                    case SqlVariants.SQLite:
+                        break;
+                    case SqlVariants.Informix:
+                        break;
+                    case SqlVariants.ANSI:
+                        break;
+                    case SqlVariants.SqlAnywhere:
+                        break;
+                    case SqlVariants.MSAccess:
+                        break;
+                    default:
+                        return string.Format(@"SET NOCOUNT ON
+GO
+SET DATEFORMAT DMY
+GO
+"
+                        );
+                }
+                return "";
+            }
+        }
+        #endregion
+        #region "CreateTable Stuff"
+        string createTableBase
+        {
+            get
+            {
+                switch (xTs.Options.SqlVariant)
+                {
+                    case SqlVariants.TSql:
+                        return string.Format(@"CREATE TABLE {0}", xTs.TableName);
+                    case SqlVariants.SQLite:
+                        break;
+                    case SqlVariants.Informix:
+                        // Informix has no #-prefixed temporary names, so every '#' is removed from
+                        // the name.
+                        string tableName = xTs.TableName;
+                        tableName = tableName.Replace("#", "");
+                        return string.Format(@"CREATE TEMPORARY TABLE {0}", tableName);
+                    case SqlVariants.ANSI:
+                        break;
+                    case SqlVariants.SqlAnywhere:
+                        return string.Format(@"CREATE TABLE {0}", xTs.TableName);
+                    case SqlVariants.MSAccess:
+                        break;
+                    default:
+                        return string.Format(@"CREATE TABLE {0}", xTs.TableName);
+                }
+                return "";
+            }
+        }
+        #endregion
+        private string StatementHeader()
+        {
+            string cs = initialStatements;
+
+            if (cs == null) cs = "";
+            cs = cs + dropTable;
+            return cs;
+        }
+        public StringBuilder CreateTable()
+        {
+            StringBuilder createStatement = new StringBuilder();
+            createStatement.Append(createTableBase);
+            createStatement.Append(Environment.NewLine + @"	(		");
+            if (options.IncludeRowNumber == RowID.AddRowNumber)
+            {
+                createStatement.Append(Environment.NewLine + @"        ");
+                int padding = indentationLevel;
+                // Keeps the brackets from being doubled when the data already has a [RowNo]
+                // column. In every case the generated name is [RowNo].
+                string col = xTs.Columns.Contains("RowNo") ? "RowNo" : xTs.Columns.Contains("[RowNo]") ? "[RowNo]" : "RowNo";
+                createStatement.Append(@"[" + col + @"]" + DorbeRen.DText.Replicate(" ", padding) + @"INTEGER,");
+            }
+            if (options.IncludeRowNumber == RowID.AddRowGUID)
+            {
+                createStatement.Append(Environment.NewLine + @"        ");
+                int padding = indentationLevel;
+                string col = "RID";
+                createStatement.Append(@"[" + col + @"]" + DorbeRen.DText.Replicate(" ", padding) + @"CHAR(32),");
+            }
+
+            int i = 0;
+            foreach (DataColumn cs in xTs.Columns)
+            {
+                string colName = cs.ToString();
+                // Columns past the end of ColumnTypes, or with empty names, are skipped. The
+                // counter i advances only for written columns, so after a skip the types line up
+                // with later columns by position.
+                if ((colName.Length > 0) && (i < xTs.ColumnTypes.Count()))
+                {
+                    // Pads type names into one column, e.g. a 10-character name gets 47 + 3 - 10 =
+                    // 40 spaces, with at least 2 spaces for long names.
+                    int padding = Math.Max(indentationLevel + 3 - colName.Length, 2);
+                    createStatement.Append(Environment.NewLine + @"        ");
+                    // 27/03/2013 Support for SqlAnywhere
+                    if (xTs.Options.SqlVariant == SqlVariants.SqlAnywhere)
+                    {
+                        createStatement.Append("\t");
+                    }
+                    string tmpHolder = colName;
+                    if (!tmpHolder.Contains("[")
+                    && !tmpHolder.Contains("]"))
+                    {
+                        tmpHolder = "[" + colName.Trim() + "]";
+                    }
+                    createStatement.Append(tmpHolder);
+                    createStatement.Append(DorbeRen.DText.Replicate(" ", padding));
+                    DataTypes datatype = xTs.ColumnTypes[i];
+                    string scaleHolder = string.Empty;
+                    switch (xTs.ColumnTypes[i])
+                    {
+                        case DataTypes.unknown:
+                            datatype = DataTypes.varchar;
+                            // Writes the fallback back into ColumnTypes, so writeLine later quotes
+                            // these values as text.
+                            xTs.ColumnTypes[i] = DataTypes.varchar;
+                            createStatement.Append(datatype.ToString().ToUpper());
+                            createStatement.Append("(255)");
+                            break;
+                        case DataTypes.datetime:
+                            datatype = DataTypes.datetime;
+                            createStatement.Append(datatype.ToString().ToUpper());
+                            break;
+                        case DataTypes.integer:
+                            datatype = DataTypes.integer;
+                            createStatement.Append(datatype.ToString().ToUpper());
+                            break;
+                        case DataTypes.bigint:
+                            datatype = DataTypes.bigint;
+                            createStatement.Append(datatype.ToString().ToUpper());
+                            break;
+                        case DataTypes.numeric:
+                            datatype = DataTypes.numeric;
+                            createStatement.Append(datatype.ToString().ToUpper());
+                            scaleHolder = getColumnScale(xTs.Highest[i]);
+                            createStatement.Append(scaleHolder);
+                            break;
+                        case DataTypes.percentage:
+                            datatype = DataTypes.numeric;
+                            scaleHolder = @"(9,5)";
+                            createStatement.Append(datatype.ToString().ToUpper());
+                            createStatement.Append(scaleHolder);
+                            break;
+                        case DataTypes.varchar:
+                            datatype = DataTypes.varchar;
+                            // Leaves room over the data, e.g. a longest value of 20 and MaxLength
+                            // -1 gives max(25, 2) = 25.
+                            int length = Math.Max(xTs.LongestLine[i] + 5, cs.MaxLength + 3);
+                            // Above 3999, only TSql and SqlAnywhere get a type. Other variants
+                            // write no type, leaving the column definition without one.
+                            if (length > 3999)
+                            {
+                                switch (xTs.Options.SqlVariant)
+                                {
+                                    case SqlVariants.TSql:
+                                        createStatement.Append(datatype.ToString().ToUpper());
+                                        createStatement.Append("(MAX)");
+                                        break;
+                                    case SqlVariants.SqlAnywhere:
+                                        createStatement.Append(@"LONG ");
+                                        createStatement.Append(datatype.ToString().ToUpper());
+                                        break;
+                                    default:
+                                        break;
+                                }
+                            }
+                            else
+                            {
+                                createStatement.Append(datatype.ToString().ToUpper());
+                                createStatement.Append(@"(" + length + @")");
+                            }
+
+                            break;
+                        default:
+                            datatype = DataTypes.varchar;
+                            createStatement.Append(datatype.ToString().ToUpper());
+                            break;
+                    }
+
+                    createStatement.Append(@",");
+                    i++;
+                }
+            }
+            // Drops the trailing comma after the last column. When no column is written it drops
+            // the '(' of the opening line.
+            createStatement.Remove(createStatement.Length - 1, 1);
+            // 27/03/2013 Support for SqlAnywhere
+            if (xTs.Options.SqlVariant == SqlVariants.TSql)
+            {
+                createStatement.AppendLine(Environment.NewLine + @"    );");
+                // Only TSql and SqlAnywhere get a closing parenthesis. Other variants leave the
+                // column list unclosed.
+                createStatement.AppendLine("GO;");
+            }
+            if (xTs.Options.SqlVariant == SqlVariants.SqlAnywhere)
+            {
+                createStatement.AppendLine(Environment.NewLine + @"        );");
+            }
+            return createStatement;
+        }
+        #region "INSERT INTO Stuff"
+        string InsertIntoBase
+        {
+            get
+            {
+                string columnHeadings = string.Empty;
+                // A column list is written only when UseColumnHeadings is false.
+                if (options.UseColumnHeadings == false)
+                {
+                    columnHeadings = getColumnList();
+                }
+                string tmpInsertBase = @"";
+                switch (xTs.Options.SqlVariant)
+                {
+                    case SqlVariants.TSql:
+                        tmpInsertBase = string.Format(@"INSERT INTO {0} {1} VALUES (", xTs.TableName, columnHeadings);
+                        break;
+                    case SqlVariants.Informix:
+                        string tableName = xTs.TableName;
+                        tableName = tableName.Replace("#", "");
+                        tmpInsertBase = string.Format(@"INSERT INTO {0} {1} VALUES (", tableName, columnHeadings);
+                        break;
+                    case SqlVariants.SqlAnywhere:
+                        tmpInsertBase = string.Format(@"	INSERT INTO {0} {1} VALUES (", xTs.TableName, columnHeadings);
+                        break;
+                    case SqlVariants.SQLite:
+                        break;
+                    case SqlVariants.ANSI:
+                        break;
+                    case SqlVariants.MSAccess:
+                        break;
+                    default:
+                        tmpInsertBase = string.Format(@"INSERT INTO {0} {1} VALUES (", xTs.TableName, columnHeadings);
+                        break;
+                }
+                return tmpInsertBase;
+            }
+        }
+        public StringBuilder InsertInto
+        {
+            get
+            {
+                // batches rounds to the nearest whole number, e.g. 250 rows with BatchSize 100
+                // gives 3, and 240 gives 2. A BatchSize of 0 gives infinity, and Convert.ToInt32
+                // throws.
+                int batchSize = options.BatchSize;
+                int i = 0;
+                int batchCount = 0;
+                int batches = Convert.ToInt32(Math.Round(xTs.RowCount / (double)batchSize, 0));
+                StringBuilder insertStr = new StringBuilder();
+                String prefix = InsertIntoBase;
+                String suffix = @");" + Environment.NewLine;
+                // The capacity is a rough guess of 128 characters per cell. Large tables can
+                // overflow the int product and throw.
+                insertStr.Capacity = xTs.RowCount * xTs.ColumnCount * 128;
+                DataTypes[] dtype = new DataTypes[xTs.ColumnCount];
+                insertStr.Append(globalPrefix(batchCount, batches)); // write First Line
+                foreach (DataRow r in xTs.Rows)
+                {
+                    i++;
+                    i = writeLine(i, ref insertStr, prefix, suffix, ref dtype, r);
+                    if (options.IncludeQueryFooter == true)
+                        doFooter();
+                }
+                // Closes the BEGIN that the SqlAnywhere drop prefix opens. It is written for every
+                // variant.
+                insertStr.Append("\nEND;\n"); // write the footer.
+                return insertStr;
+            }
+        }
+        #endregion
+        #region "INSERT INTO ... SELECT Stuff"
+        /// <summary>
+        /// Counting runs from BatchSize down to -1, so each batch after the first holds BatchSize +
+        /// 2 rows. Each row is a SELECT joined by UNION ALL, and writeLine ends a batch with COMMIT
+        /// when rowsLeftInBatch reaches 0.
+        /// </summary>
+        public StringBuilder InsertIntoSelects
+        {
+            get
+            {
+                DataTypes[] dtype = new DataTypes[xTs.ColumnCount];
+                int batchSize = options.BatchSize;
+                int rowsLeftInBatch = 0;
+                StringBuilder insertStr = new StringBuilder();
+                String suffix = @"  " + Environment.NewLine + @"UNION ALL ";
+                String columnHeadings = string.Empty;
+                if (options.UseColumnHeadings == false)
+                {
+                    columnHeadings = getColumnList();
+                }
+                String prefix = Environment.NewLine + "SELECT    ";
+                int batchCount = batchSize;
+                int batchNumber = 0;
+                int batches = Convert.ToInt32(Math.Round(xTs.RowCount / (double)batchSize, 0));
+                insertStr.Append(globalPrefix(batchNumber, batches)); // write First Line
+                foreach (DataRow r in xTs.Rows)
+                {
+                    rowsLeftInBatch++;
+                    if (batchCount == -1)
+                    {
+                        batchNumber++;
+                        batchCount = batchSize;
+                        insertStr.AppendLine(globalPrefix(batchNumber, batches));
+                        // The row count goes on across batches, so writeLine can spot the last row
+                        // of the table.
+                        writeLine(rowsLeftInBatch, ref insertStr, prefix, suffix, ref dtype, r, batchNumber, batchCount);
+                        
+                        batchCount--;
+                    }
+                    else
+                    {
+                        writeLine(rowsLeftInBatch, ref insertStr, prefix, suffix, ref dtype, r, batchNumber, batchCount);
+                        batchCount--;
+                    }
+                }
+                return insertStr;
+            }
+        }
+        #endregion
+        private int writeLine(int RowNo, ref StringBuilder insertStr, string prefix, string suffix, ref DataTypes[] dtype, DataRow r, int batchNumber, int rowsLeftInBatch)
+        {
+            // Cells beyond ColumnTypes stay null and are skipped when the line is written.
+            string[] colData = new string[xTs.ColumnCount];
+            int thisColumn = 0;
+            int[] totalLength = new int[xTs.ColumnCount];
+            insertStr.Append(prefix);
+            if (options.IncludeRowNumber == RowID.AddRowNumber)
+            {
+                // RowNo is padded to the width of the largest row number plus 3, so the value
+                // columns stay aligned.
+                insertStr.Append((RowNo).ToString().PadRight(xTs.RowCount.ToString().Length + 3) + ",");
+            }
+            if (options.IncludeRowNumber == RowID.AddRowGUID)
+            {
+                string newID = Guid.NewGuid().ToString();
+                insertStr.Append(newID.PadRight(xTs.RowCount.ToString().Length + 3) + ",");
+            }
+            for (int i = 0; i < Math.Min(xTs.ColumnCount, xTs.ColumnTypes.Count()); i++)
+            {
+                try
+                {
+                    // A failure in one cell is only written to the console. That cell then stays
+                    // null and is left out of the row.
+                    colData[i] = r.ItemArray.GetValue(i).ToString();
+                    dtype[i] = xTs.ColumnTypes[i];
+                    totalLength[i] = xTs.LongestLine[i];
+                }
+                catch (Exception e)
+                {
+                    Console.WriteLine(e.Message);
+                }
+            }
+
+            int currPadding = 0;
+            foreach (String inputColumn in colData)
+            {
+                if (inputColumn != null)
+                {
+                    string tmpHolder = inputColumn.Trim();
+                    tmpHolder = tmpHolder.Replace("'", "''");
+                    // Blank cells and the literal text "null" become an unquoted SQL null,
+                    // whatever their type.
+                    if ((inputColumn == null) || (inputColumn.Length == 0) || (inputColumn.Trim().Length == 0) || (inputColumn == "null"))
+                    {
+                        tmpHolder = "null,";
+                        tmpHolder = tmpHolder.PadRight(totalLength[currPadding] + 3);
+                    }
+                    else if ((dtype[currPadding] != DataTypes.integer)
+                        && (dtype[currPadding] != DataTypes.bigint)
+                        && (dtype[currPadding] != DataTypes.numeric))
+                    {
+                        // Every type except integer, bigint and numeric is quoted, after single
+                        // quotes have been doubled.
+                        tmpHolder = @"'" + tmpHolder + @"',";
+                        tmpHolder = tmpHolder.PadRight(totalLength[currPadding] + 3);
+                    }
+                    else
+                    {
+                        tmpHolder = tmpHolder + @",";
+                        tmpHolder = tmpHolder.PadRight(totalLength[currPadding] + 5);
+                    }
+                    // Strips the comma after the last written column. When a column is skipped or
+                    // MaximumColumns cuts the row short, this never fires and a trailing comma
+                    // remains.
+                    if (thisColumn + 1 == Math.Min(xTs.ColumnCount, options.MaximumColumns))
+                    {
+                        tmpHolder = tmpHolder.Remove(tmpHolder.LastIndexOf(','), 1).TrimEnd();
+                    }
+                    thisColumn = thisColumn + writeColumn(ref insertStr, tmpHolder);
+                    currPadding++;
+                }
+            }
+
+            // Via the short overload rowsLeftInBatch is -1, so only the last row adds COMMIT.
+            // Standard mode also needs the suffix here, because its COMMIT follows the row's
+            // closing ");".
+            if (RowNo == xTs.RowCount || rowsLeftInBatch == 0)
+            {
+                if (options.StatementType == SqlStatementType.Standard)
+                    insertStr.Append(suffix);
+                insertStr.AppendLine(
+                    "\n"
+                    + "COMMIT;"
+                    + "\n"
+                    + "GO");
+            }
+            else
+            {
+                insertStr.Append(suffix);
+            }
+            return RowNo;
+        }
+        private int writeLine(int RowNo, ref StringBuilder insertStr, string prefix, string suffix, ref DataTypes[] dtype, DataRow r)
+        {
+            return writeLine(RowNo, ref insertStr, prefix, suffix, ref dtype, r, -1, -1);
+        }
+        /// <summary>
+        /// Always appends the value and returns 1, so thisColumn counts the written cells.
+        /// </summary>
+        private int writeColumn(ref StringBuilder insertStr, string tmpHolder)
+        {
+            int lineCount = 0;
+
+            if ((lineCount == 0))
+            {
+                insertStr.Append(tmpHolder);
+                lineCount++;
+            }
+            return lineCount;
+        }
+        string getColumnList()
+        {
+            string rtn = "(";
+            foreach (DataColumn cs in xTs.Columns)
+            {
+                // Names are used as they are, without brackets or quoting.
+                rtn = rtn + cs.ColumnName + ",";
+            }
+            rtn = rtn.Remove(rtn.Length - 1, 1) + ")";
+            return rtn;
+        }
+        #region "Global stuff"
+        private string globalPrefix(int batchCount, int totalBatches)
+        {
+            string startStatement = "";
+            if (options.StatementType == SqlStatementType.MultiInsert)
+            {
+                // 27/03/2013 Support for SqlAnywhere
+                switch (xTs.Options.SqlVariant)
+                {
+                    case SqlVariants.TSql:
+                        startStatement += string.Format(@"/* {0} of {1} */", batchCount, totalBatches);
+                        startStatement += string.Format(@"
+PRINT 'Batch {0} of {1}'", batchCount, totalBatches);
+                        startStatement += string.Format(@"
+BEGIN TRANSACTION 
+INSERT INTO {0} ", xTs.TableName);
+                        break;
+                    case SqlVariants.SQLite:
+                        break;
+                    case SqlVariants.Informix:
+                        break;
+                    case SqlVariants.ANSI:
+                        break;
+                    case SqlVariants.SqlAnywhere:
+                        startStatement += string.Format(@"
+/* {0} of {1} */", batchCount, totalBatches);
+                        startStatement += string.Format(@"
+Message 'Batch {0} of {1}' to client;"
+                        
+                        , batchCount, totalBatches);
+                        startStatement += string.Format(@"
+	INSERT INTO {0} ", xTs.TableName);
+                        break;
+                    case SqlVariants.MSAccess:
+                        break;
+                    default:
+                        startStatement += string.Format(@"/* {0} of {1} */", batchCount, totalBatches);
+                        startStatement += string.Format(@"
+PRINT 'Batch {0} of {1}'", batchCount, totalBatches);
+                        startStatement += string.Format(@"
+BEGIN TRANSACTION 
+INSERT INTO {0} ", xTs.TableName);
+                        break;
+                }
+            }
+            if (options.StatementType == SqlStatementType.IntoExisting)
+            {
+                // IntoExisting replaces whatever the MultiInsert branch built; the checks on
+                // StatementType do not exclude one another.
+                IntoExisting tmpModel = new IntoExisting(xTs.TableName);
+                startStatement = "BEGIN TRANSACTION" + Environment.NewLine + tmpModel.InsertStatement;
+            }
+            if (options.StatementType == SqlStatementType.Standard)
+            {
+                switch (xTs.Options.SqlVariant)
+                {
+                    case SqlVariants.TSql:
+                        startStatement = "BEGIN TRANSACTION" + Environment.NewLine;
+                        break;
+                    case SqlVariants.SqlAnywhere:
+                        // SqlAnywhere Standard inserts get no BEGIN TRANSACTION, only a leading
+                        // newline.
+                        startStatement = Environment.NewLine ?? "";
+                        break;
+                    default:
+                        startStatement = "BEGIN TRANSACTION" + Environment.NewLine;
+                        break;
+                }
+            }
+            return startStatement;
+        }
+
+        /// <summary>
+        /// Builds the precision and scale for NUMERIC. Precision starts at 14 and grows with the
+        /// number of digits p has beyond 1e9; the scale is the number of fractional digits of p, at
+        /// least 2.
+        /// </summary>
+        private string getColumnScale(decimal p)
+        {
+            int precision = 14;
+            int digits = 5;
+            decimal ref1 = new Decimal(1000000000);
+            if (p > ref1)
+            {
+                decimal divTest = p / ref1;
+                decimal comp = 0;
+                int i = 1;
+                // Counts powers of ten until one reaches p / 1e9, e.g. p = 5e10 gives a quotient
+                // of 50, the loop ends with i = 3, and precision becomes 17.
+                while (divTest > comp)
+                {
+                    comp = (decimal)(Math.Pow(10, i));
+                    i++;
+                }
+                precision = precision + i;
+            }
+            decimal test = Math.Floor(p);
+            // Fractional digits come from the decimal's text, e.g. 12.345 gives "0.345" and a
+            // scale of 3. A whole number gives "0" and the minimum of 2. This depends on the
+            // current culture writing '.' as the decimal point.
+            digits = Math.Max((p - test).ToString().Replace("0.", string.Empty).Length, 2);
+            string rtn = string.Format("({0}, {1})", precision, digits);
+            return rtn;
+        }
+        #endregion
+        #endregion
+    }   //End of class definition
+}   //End of namespace definition

@@ -1,0 +1,118 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Text;
+using System.Data;
+using DorbeRen;
+
+
+namespace Tab2Sql
+{
+    /// <summary>
+    /// Profiles a processed table by counting how often each distinct value occurs in each column.
+    /// </summary>
+    public class DBAnalyse
+    {
+        /// <summary>
+        /// Rebuilt on every read: each access rescans all rows of all columns, so read it once per
+        /// pass.
+        /// </summary>
+        private Dictionary<String, Hashtable> myList
+        {
+            get
+            {
+          
+                Dictionary<String, Hashtable> x = new Dictionary<string, Hashtable>();
+                foreach (DataColumn dc in myTable.Columns)
+               {
+                   Hashtable t = new Hashtable();
+                   foreach (DataRow dr in myTable.Rows)
+                   {
+                        object readValue = dr[dc];
+                        // Keys are cell objects, so DBNull and values of different boxed types
+                        // count as separate entries.
+                        if (!t.ContainsKey(dr[dc]))
+                       {
+                            t.Add(readValue,1);
+                       }
+                       else
+                       {
+                           t[readValue] = (int)t[readValue] + 1;
+                       }
+                    }
+                    x.Add(dc.ColumnName, t);
+                }
+                return x;
+            }
+        }
+        public int TRows
+        {
+            get { return myTable.Rows.Count; }
+        }
+        public int TColumns
+        {
+            get { return myTable.Columns.Count; }
+        }
+        /// <summary>
+        /// Writes one header line per column, then one line per distinct value, marked UNIQUE once
+        /// the highest count seen so far is 1.
+        /// </summary>
+        public string AnalysisText()
+        {
+            StringBuilder s = new StringBuilder();
+            int maxCount = 0;
+            int countNow = 0;
+            bool HasUnique = false;
+            String tableName;
+            Hashtable colData;
+
+
+
+            foreach (KeyValuePair<string, Hashtable> column in myList)
+            {
+                 // Reset per column so one column's counts never carry into the next.
+                 maxCount = 0;
+                 countNow = 0;
+                 HasUnique = false;
+                 tableName = column.Key;
+                 colData = column.Value;
+
+                s.AppendLine(tableName + "------------------------------------------------");
+                foreach (Object var in colData.Keys)
+                {
+                    countNow = (int)colData[var];
+                    if (countNow > maxCount)
+                    {
+                        maxCount = countNow;
+                        var.ToString();
+                    }
+
+                    if (maxCount == 1)
+                    { HasUnique = true; }
+
+                    if (HasUnique)
+                    {
+                        s.Append(" UNIQUE");
+                    }
+                    s.AppendLine();
+                }
+            }
+
+            return s.ToString();
+        }
+        DataTable myTable;
+        /// <summary>
+        /// Processes the source table first if needed, so OurDataTable is filled before it is kept.
+        /// </summary>
+        public DBAnalyse(Classes.Core.xTab2Sql externalTable)
+        {
+            if (!externalTable.IsProcessed)
+            {
+                externalTable.Process();
+            }
+                myTable = externalTable.OurDataTable;
+            }
+        }
+
+
+    }

@@ -1,0 +1,297 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Text;
+using System.Data;
+using System.Windows.Forms;
+using org.in2bits.MyXls;
+using Tab2Sql.Classes.Comparison;
+using Tab2Sql.Classes.Data;
+using Tab2Sql.Classes.Loggers;
+using Tab2Sql.Classes.Mapping;
+using Tab2Sql.Classes.Quality;
+using Tab2Sql.Classes.db.sql;
+using Tab2Sql.Classes.db;
+using Tab2Sql.Classes.Upload;
+using Tab2Sql.Classes.Files;
+using Tab2Sql.Classes.DataProfiling;
+using Tab2Sql.Classes.Settings;
+using Tab2Sql.Classes.Reporting;
+using Tab2Sql.Classes.version;
+using Tab2Sql.Classes.Mapping.XmlImport;
+using Tab2Sql.Classes.Geo;
+using SqlParser;
+using Tab2Sql.Classes.DataGeneration;
+using Tab2Sql.GarbageIn;
+
+
+namespace Tab2Sql.Forms
+{
+    public class GarbageIn
+    {
+        private StringBuilder output;
+        private List<string> matchList;
+        DataTable AddressList;
+
+        Classes.db.sqliteDB sDB;
+
+        enum FieldType
+        {
+            UPRN,
+            Add_1,
+            Unknown,
+        }
+
+        public StringBuilder Output
+        {
+            get { return this.output; }
+            set { this.output = value; }
+        }
+
+        public List<string> MatchList
+        {
+            get { return this.matchList; }
+        }
+
+        public GarbageIn()
+        {
+            output = new StringBuilder();
+            matchList = new List<string>();
+            // The database path is fixed, so the constructor needs this file to be reachable.
+            sDB = new Tab2Sql.Classes.db.sqliteDB(@"H:\me\MELRAVIK\tab2sql\tab2sql\bin\Release\the.db");
+        }
+
+        public void MatchUPRN(String[] input)
+        {
+            List<Address> addList = ConvertToAddressList(input, FieldType.UPRN);
+            List<Address> addListX = GetAddressList();
+
+            var match = addList.GroupJoin(addListX,
+                                   p1 => p1.UPRN,
+                                   o1 => o1.UPRN,
+                                   (p1, addListXX) => new { p1, addListXX })
+                                .SelectMany(a => a.addListXX.DefaultIfEmpty(new Address()),
+                                            (a, add) => new { a,add})
+                                .OrderBy(a=>a.a.p1.ID)
+                                .Select(a=>new
+                                {  a.a.p1.ID,a.a.p1.UPRN,a.add.Add_1});
+
+            foreach (var m in match)
+            {
+                // Tab-separated report line: pasted line number, UPRN, matched Add_1. Add_1 comes
+                // from the empty Address when nothing matched.
+                output.AppendFormat("{0} \t {1} \t   {2}\n", m.ID, m.UPRN, m.Add_1);
+            }
+        }
+
+        public void MatchAddress(String[] input)
+        {
+            List<Address> addList = ConvertToAddressList(input, FieldType.Add_1);
+            List<Address> addListX = GetAddressList();
+
+            var match = addList.GroupJoin(addListX,
+                                   p1 => p1.Add_1,
+                                   o1 => o1.Add_1,
+                                   (p1, addListXX) => new { p1, addListXX })
+                                .SelectMany(a => a.addListXX.DefaultIfEmpty(new Address()),
+                                            (a, add) => new { a, add })
+                                .OrderBy(a => a.a.p1.ID)
+                                .Select(a => new { 
+                                    a.a.p1.ID, 
+                                    a.add.UPRN, 
+                                    a.a.p1.Add_1 
+                                });
+
+            foreach (var m in match)
+            {
+                // Column order differs from MatchUPRN: pasted address first, then the UPRN found.
+                output.AppendFormat("{0} \t {1} \t   {2}\n", m.ID, m.Add_1, m.UPRN);
+            }
+        }
+
+        public void MatchImperfect(String[] input)
+        {
+            List<Address> addList = ConvertToAddressList(input, FieldType.Unknown);
+            List<Address> addListX = GetAddressList(true);
+
+            // Inner join, so pasted lines with no match on both Add_1_Six and Stub produce no
+            // output line at all, unlike the exact matchers.
+            var match = addList.Join(addListX,
+                                    p1 => new { p1.Add_1_Six,p1.Stub },
+                                    o1 => new { o1.Add_1_Six,o1.Stub },
+                                   (p1, o1) =>    new {p1, o1 })
+                                .OrderBy(a=>a.p1.ID)
+                                .Select(a=>new
+                                {   a.p1.ID, 
+                                    a.p1.Add_1_Six, 
+                                    a.p1.Post_Stub,
+                                    a.p1.Door,
+                                    a.p1.District,
+                                    a.o1.Add_1,
+                                    a.o1.UPRN,
+                                    a.o1.Full_Address,
+                                    a.p1.Full_Address2,
+                                    a.p1.Stub,
+                                });
+
+            // Second pass joins again on Stub alone, so every result is re-expanded to all
+            // database rows sharing that stub. The first pass therefore acts only as a filter on
+            // which pasted lines go through.
+            match = match.Join(addListX,
+                                p1 => p1.Stub,
+                                o1 => o1.Stub,
+                                (p1, o1) => new { p1, o1 })
+                         .OrderBy(a => a.p1.ID)
+                         .Select(a => new
+                         {
+                             a.p1.ID,
+                             a.p1.Add_1_Six,
+                             a.p1.Post_Stub,
+                             a.p1.Door,
+                             a.p1.District,
+                             a.o1.Add_1,
+                             a.o1.UPRN,
+                             a.o1.Full_Address,
+                             a.p1.Full_Address2,
+                             a.p1.Stub,
+                         });
+
+            // Distinct compares the anonymous type field by field, so duplicate rows are dropped
+            // before grouping. Only rows with a non-null UPRN are grouped, one group per pasted
+            // line's Full_Address2. For example, three joined rows with two different Full_Address
+            // values give Count 3 and flag the line.
+            var dedup = match.Distinct()
+            .Where(n1 => n1.UPRN != null)
+            .GroupBy(n1 => n1.Full_Address2)
+            .Select(g => new { Term = g.Key, Count = g.Count(), First = g.First(), Last = g.Last()});
+
+            foreach (var d in dedup)
+            {
+                string term = d.Term.ToString();
+                int resultCount = d.Count;
+                string resultFirst = d.First.Full_Address;
+                string resultLast = d.Last.Full_Address;
+                
+                // A group of several rows whose first and last Full_Address are equal is printed
+                // as a single match. Differing addresses sitting between the first and last are
+                // not compared.
+                if (resultCount > 1 && resultFirst != resultLast)
+                {
+                    // More than one distinct possible match, so highlight the line
+                    output.AppendFormat("\n--------------------->\t{0}\t|{1}\t|{2}\t|{3}\t|\t", term, resultFirst, resultLast, resultCount);
+                }
+                else
+                {
+                    output.AppendFormat("\n->\t{0}\t|{1}\t|{2}\t|{3}\t|\t", term, resultFirst, resultLast, resultCount);
+                }
+
+
+            }
+        }
+
+        private static List<Address> ConvertToAddressList(String[] input, FieldType fieldType)
+        {
+            int ID = 0;
+            List<Address> addressList = new List<Address>();
+            
+            foreach (string row in input)
+            {
+                // ID counts every input row, blank ones included, so IDs stay equal to the pasted
+                // line numbers, counting from 1. Blank rows are skipped but still use up a number.
+                ID++;
+                if (row.Length > 0)
+                {
+                    switch (fieldType)
+                    {
+                        case FieldType.UPRN:
+                            // Given UPRNs, add 'UNKNOWN' to blank add_1
+                            addressList.Add(new Address() { ID = ID, UPRN = row, Add_1 = "UNKNOWN" });
+                            break;
+                        case FieldType.Add_1:
+                            // Given addresses, add 'UNKNOWN' to blank UPRN
+                            addressList.Add(new Address() { ID = ID, UPRN = "UNKNOWN", Add_1 = row });
+                            break;
+                        case FieldType.Unknown:
+                            // Unknown, so need to attempt to identify
+                            addressList.Add(new Address(row,ID));
+                            break;
+                        default:
+                            addressList.Add(new Address() { ID = ID, UPRN = "UNKNOWN", Add_1 = row });
+                            break;
+                    }
+                }
+            }
+            
+            return addressList;
+        }
+
+        private List<Address> GetAddressList()
+        {
+            // Loads the whole Lite table on every call. Matching is then done in memory with LINQ.
+            AddressList = sDB.RenderSql("SELECT Lo_Code,UPRN, Add_1 FROM Lite");
+            List<Address> addressList = new List<Address>();
+
+            foreach (DataRow row in AddressList.Rows)
+            {
+                // Convert.ToInt32 throws on a Lo_Code that is not numeric, and that ends the whole
+                // match.
+                addressList.Add(new Address() { ID = Convert.ToInt32(row["Lo_Code"]), UPRN = row["UPRN"].ToString(), Add_1 = row["Add_1"].ToString()});
+            }
+
+            return addressList;
+        }
+
+        private List<Address> GetAddressList(bool variant)
+        {
+            // Here ID counts from 0 and is only a row position. Lo_Code is passed separately,
+            // unlike the parameterless overload that puts Lo_Code into ID.
+            int ID = 0;
+            // Rows with tenure 'DIS' are left out, so they can never be imperfect-match
+            // candidates. The table is staticAddress, not the Lite table used for exact matching.
+            AddressList = sDB.RenderSql("SELECT Lo_Code,UPRN,Add_1,Add_2,Add_3,District,House_No, House_NO_Suffix,Post_Code,Post_Stub,Full_Address FROM staticAddress where tenure<>'DIS'");
+
+            List<Address> addressList = new List<Address>();
+
+            foreach (DataRow row in AddressList.Rows)
+            {
+                addressList.Add(new Address( row["Add_1"].ToString(), 
+                                            row["Add_2"].ToString(), 
+                                            row["Add_3"].ToString(),
+                                            row["District"].ToString(),
+                                            row["Post_Code"].ToString(), 
+                                            row["Post_Stub"].ToString(), 
+                                            row["House_No"].ToString(),
+                                            row["House_No_Suffix"].ToString(),
+                                            row["UPRN"].ToString(),
+                                            row["Lo_Code"].ToString(),
+                                            row["Full_Address"].ToString(),
+                                            ID));
+                ID++;
+            }
+
+            return addressList;
+        }
+
+        private DataTable filterTable(string strFilter, DataTable dt)
+        {
+            try
+            {
+                // Clone copies only the schema, so the imported rows keep the columns of dt. Any
+                // exception, including a bad filter expression, gives an empty table with no
+                // columns.
+                DataTable dtFiltered = dt.Clone();
+                dtFiltered.BeginLoadData();
+                foreach (DataRow row in dt.Select(strFilter))
+                {
+                    dtFiltered.ImportRow(row);
+                }
+                return dtFiltered;
+            }
+            catch (Exception)
+            {
+                return new DataTable();
+            }
+        }
+
+    }
+}

@@ -1,0 +1,91 @@
+using Tab2Sql;
+using System.Windows.Forms;
+
+using System.Xml.Serialization;
+
+
+namespace Tab2Sql
+{
+    /// <summary>
+    /// Shows an HTML string in a browser control in the top panel of a split view.
+    /// </summary>
+    public class HTMLForm : System.Windows.Forms.Form
+    {
+        System.Windows.Forms.WebBrowser ourWeb;
+        public HTMLForm()
+        {
+            InitializeComponent();
+            ourWeb = new System.Windows.Forms.WebBrowser();
+        }
+        /// <summary>
+        /// The browser is added to the panel on each call, so calling twice adds it twice.
+        /// </summary>
+        public void TryThis(string t)
+        {
+            ourWeb.DocumentText = t;
+            ourWeb.PerformLayout();
+            ourWeb.Dock = DockStyle.Fill;
+
+            theSplitter.Panel1.Controls.Add(ourWeb);
+            this.Refresh();
+        }
+        private void webBrowser1_DocumentCompleted(object sender, WebBrowserDocumentCompletedEventArgs e)
+        {
+
+        }
+        private System.ComponentModel.IContainer components;
+        private System.Windows.Forms.SplitContainer theSplitter;
+        private System.Windows.Forms.Button copyHTML;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+        private void InitializeComponent()
+        {
+            this.theSplitter = new System.Windows.Forms.SplitContainer();
+            this.copyHTML = new System.Windows.Forms.Button();
+            this.theSplitter.Panel2.SuspendLayout();
+            this.theSplitter.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // theSplitter
+            // 
+            this.theSplitter.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.theSplitter.Location = new System.Drawing.Point(0, 0);
+            this.theSplitter.Name = "theSplitter";
+            this.theSplitter.Orientation = System.Windows.Forms.Orientation.Horizontal;
+            this.theSplitter.Panel2.Controls.Add(this.copyHTML);
+            this.theSplitter.Size = new System.Drawing.Size(555, 458);
+            this.theSplitter.SplitterDistance = 350;
+            this.theSplitter.TabIndex = 0;
+            // 
+            // copyHTML
+            // 
+            this.copyHTML.Location = new System.Drawing.Point(234, 23);
+            this.copyHTML.Name = "copyHTML";
+            this.copyHTML.Size = new System.Drawing.Size(75, 23);
+            this.copyHTML.TabIndex = 0;
+            this.copyHTML.Text = "Copy";
+            this.copyHTML.UseVisualStyleBackColor = true;
+
+            // 
+            // HTMLForm
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            ClientSize = new System.Drawing.Size(555, 458);
+            this.Controls.Add(this.theSplitter);
+            this.Name = "HTMLForm";
+            Text = "pretty";
+            this.theSplitter.Panel2.ResumeLayout(false);
+            this.theSplitter.ResumeLayout(false);
+            this.ResumeLayout(false);
+        }
+
+    }
+}

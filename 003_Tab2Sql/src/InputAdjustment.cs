@@ -1,0 +1,332 @@
+using System;
+using System.Text.RegularExpressions;
+using System.Windows.Forms;
+using Tab2Sql.Forms;
+
+namespace Tab2Sql
+{
+    public class InputAdjustment
+    {
+        public static string GetRidOf(string myTag, string inputString)
+        {
+            string pattern = getRemovalPattern(myTag);
+            return getRidOf(pattern, inputString, true);
+        }
+
+        /// <summary>
+        /// The given text is used directly as a regular expression, so regex metacharacters in it
+        /// are not treated literally.
+        /// </summary>
+        public static string GetRidOf(string regexPattern, string inputString, bool alt)
+        {
+            string pattern = regexPattern;
+            return getRidOf(pattern, inputString, true);
+        }
+
+        private static string getRidOf(string pattern, string target, bool useRegularExpression)
+        {
+            string _def = string.Empty;
+            Regex r = new Regex(pattern);
+            _def = r.Replace(target, string.Empty);
+            r = null;
+
+            return _def;
+        }
+
+        private static string getRemovalPattern(string myTag)
+        {
+            string _def = string.Empty;
+            switch (myTag)
+            {
+                case "getRid-sq":
+                    _def = "'";
+                    break;
+
+                case "getRid-dq":
+                    _def = "\"";
+                    break;
+
+                case "getRid-currency":
+                    _def = "£|\\$";
+                    break;
+                case "getRid-excess":
+                    // This removes runs of three or more spaces entirely rather than shrinking
+                    // them to one space.
+                    _def = "[ ]{3,}";
+                    break;
+                case "getRid-trim":
+                    // Without RegexOptions.Multiline, $ matches only at the end of the whole
+                    // input, so only trailing whitespace of the final line is removed.
+                    _def = @"\s+$";
+                    break;
+
+                case "getRid-timestamp":
+                    // The time must be followed by an optional three-digit fraction. The ranges
+                    // only check the first digit of each part, so values such as 29:69:69 also
+                    // match.
+                    _def = @"[0-2][0-9]:[0-6][0-9]:[0-6][0-9](\.[0-9][0-9][0-9])?";
+                    break;
+                case "getRid-custom":
+                    _def = removeCustom();
+                    break;
+            }
+            // An unknown tag gives an empty pattern, and an empty pattern matches nowhere useful,
+            // so the input comes back unchanged.
+            return _def;
+        }
+
+        private static string removeCustom()
+        {
+            string currentString = "";
+
+            // The dialog is shown modally, and whatever search term it holds when closed becomes
+            // the removal pattern, unescaped.
+            CustomReplace _f = new CustomReplace(ref currentString);
+            _f.Activate();
+            _f.ShowDialog();
+            string returnValue = _f.SearchTerm;
+            _f.RemoteClose();
+            return returnValue;
+        }
+
+        #region ToUnix Methods
+
+        public static string DateConvert(string inputText, DateForms From, DateForms To)
+        {
+            string fromPattern = @"([0-3][0-9])\.([0-1][0-9])\.([0-2][0-9][0-9][0-9])";
+            string toPattern = "01/01/2000";
+
+            bool UK = true;
+            bool timeStamped = false;
+
+            switch (From)
+            {
+                case DateForms.DDMMYYYY_SLASHES:
+                    fromPattern = @"([0-3][0-9])\/([0-1][0-9])\/([0-2][0-9][0-9][0-9])";
+                    break;
+
+                case DateForms.DDMMYYYY_PERIODS:
+                    fromPattern = @"([0-3][0-9])\.([0-1][0-9])\.([0-2][0-9][0-9][0-9])";
+                    break;
+
+                case DateForms.DDMMYYYY_HYPHENS:
+                    // The hyphen and no-separator four-digit forms only accept years 2002 to 2009.
+                    fromPattern = @"([0-3][0-9])\-([0-1][0-9])\-(200[2-9])";
+                    break;
+
+                case DateForms.DDMMYYYY_NONE:
+                    fromPattern = @"([0-3][0-9])([0-1][0-9])(200[2-9])";
+                    break;
+
+                case DateForms.DDMMYY_SLASHES:
+                    fromPattern = @"([0-3][0-9])\/([0-1][0-9])\/([0-9][0-9])";
+                    break;
+
+                case DateForms.DDMMYY_PERIODS:
+                    fromPattern = @"([0-3][0-9])\.([0-1][0-9])\.([0-9][0-9])";
+                    break;
+
+                case DateForms.DDMMYY_HYPHENS:
+                    fromPattern = @"([0-3][0-9])\-([0-1][0-9])\-([0-9][0-9])";
+                    break;
+
+
+                case DateForms.MMDDYYYY_SLASHES:
+                    fromPattern = @"([0-1][0-9])\/([0-3][0-9])\/([0-2][0-9][0-9][0-9])";
+                    UK = false;
+                    break;
+
+                case DateForms.MMDDYYYY_PERIODS:
+                    fromPattern = @"([0-1][0-9])\.([0-3][0-9])\.([0-2][0-9][0-9][0-9])";
+                    UK = false;
+                    break;
+
+                case DateForms.MMDDYYYY_HYPHENS:
+                    fromPattern = @"([0-1][0-9])\-([0-3][0-9])\-([0-2][0-9][0-9][0-9])";
+                    UK = false;
+                    break;
+
+                case DateForms.MMDDYYYY_NONE:
+                    fromPattern = @"([0-1][0-9])([0-3][0-9])([0-2][0-9][0-9][0-9])";
+                    UK = false;
+                    break;
+
+                // The two-digit-year month-first forms set no pattern of their own and keep the
+                // default day.month.year pattern set above.
+                case DateForms.MMDDYY_SLASHES:
+                    UK = false;
+                    break;
+
+                case DateForms.MMDDYY_PERIODS:
+                    UK = false;
+                    break;
+
+                case DateForms.MMDDYY_HYPHENS:
+                    UK = false;
+                    break;
+
+                case DateForms.UNIX_EPOCH_TIME:
+                    UK = false;
+                    break;
+
+                case DateForms.YYYYMMDD_HYPHENS:
+                    UK = false;
+                    timeStamped = true;
+                    // Group 4 is the optional time part. It is dropped by the "$n" templates
+                    // below, so converting these year-first forms to a day-first or month-first
+                    // form loses the time.
+                    fromPattern = @"([0-2][0-9][0-9][0-9])\-([0-1][0-9])\-([0-3][0-9])(\s[0-2][0-9]:[0-6][0-9]:[0-9][0-9]\.[0-9][0-9][0-9])?";
+                    break;
+
+                case DateForms.YYYYMMDD_PERIODS:
+                    UK = false;
+                    timeStamped = true;
+                    fromPattern = @"([0-2][0-9][0-9][0-9])\.([0-1][0-9])\.([0-3][0-9])(\s[0-2][0-9]:[0-6][0-9]:[0-9][0-9]\.[0-9][0-9][0-9])?";
+                    break;
+
+                case DateForms.YYYYMMDD_SLASHES:
+                    UK = false;
+                    timeStamped = true;
+                    fromPattern = @"([0-2][0-9][0-9][0-9])\/([0-1][0-9])\/([0-3][0-9])(\s[0-2][0-9]:[0-6][0-9]:[0-9][0-9]\.[0-9][0-9][0-9])?";
+                    break;
+
+                case DateForms.DDmmmmYYYY_SPACES:
+                    UK = true;
+                    fromPattern = @"([0-9][0-9]) (Jan|Feb|Mar|Apr|May|Jun|Jul|Aug|Sep|Oct|Nov|Dec) ([0-2][0-9][0-9][0-9])";
+                    break;
+
+                case DateForms.mmmmDDYYYY_SPACES:
+                    UK = true;
+                    fromPattern = @"(Jan|Feb|Mar|Apr|May|Jun|Jul|Aug|Sep|Oct|Nov|Dec) ([0-9][0-9]) ([0-2][0-9][0-9][0-9])";
+                    break;
+
+                default:
+                    break;
+            }
+            switch (To)
+            {
+                case DateForms.DDMMYYYY_SLASHES:
+                    if (UK)
+                    {
+                        toPattern = "$1/$2/$3";
+
+                    }
+                    else if (timeStamped)
+                    {
+                        // Year-first input has the year in group 1 and the day in group 3, so the
+                        // order is reversed here rather than just swapping day and month.
+                        toPattern = "$3/$2/$1";
+                    }
+                    else
+                    {
+                        // Month-first input has the month in group 1 and the day in group 2, so
+                        // "$2/$1" puts the day first.
+                        toPattern = "$2/$1/$3";
+                    }
+
+                    break;
+
+                case DateForms.DDMMYYYY_PERIODS:
+                    if (UK)
+                    {
+                        toPattern = "$1.$2.$3";
+
+                    }
+                    else
+                    { toPattern = "$2.$1.$3"; }
+                    break;
+
+                case DateForms.DDMMYYYY_HYPHENS:
+                    if (UK) { toPattern = "$1-$2-$3"; break; } else { toPattern = "$2-$1-$3"; }
+
+                    break;
+
+
+                case DateForms.MMDDYYYY_SLASHES:
+
+                    toPattern = "$2/$1/$3";
+
+
+
+                    break;
+
+                case DateForms.MMDDYYYY_PERIODS:
+                    toPattern = "$2.$1.$3";
+                    break;
+
+                case DateForms.MMDDYYYY_HYPHENS:
+                    toPattern = "$2-$1-$3";
+                    break;
+
+
+                case DateForms.UNIX_EPOCH_TIME:
+                    // Epoch output skips the group rewrite and passes each whole match to
+                    // TryParse. The From formats that set no pattern of their own keep the default
+                    // day.month.year pattern.
+                    return specialMatches(inputText, fromPattern);
+
+ 
+                case DateForms.YYYYMMDD_HYPHENS:
+                    if (UK)
+                    {
+                        toPattern = "$3-$2-$1";
+                    }
+
+                    else if (timeStamped)
+                    { toPattern = "$1-$2-$3";
+
+                    }
+                     else
+                    { toPattern = "$3-$1-$2"; }
+
+                    break;
+
+
+                default:
+                    break;
+            }
+            // If To has no case of its own, toPattern stays a fixed date string and every match of
+            // fromPattern is replaced by that literal text.
+            return Regex.Replace(inputText, fromPattern, toPattern);
+        }
+
+        private static long ToUnixEpoch(string dateTime)
+        {
+            DateTime sourceDate;
+            sourceDate = new DateTime();
+            // Text that DateTime.TryParse cannot read yields -1, and that -1 is written into the
+            // output in place of the match.
+            if (DateTime.TryParse(dateTime, out sourceDate)) { return ToUnixEpoch(sourceDate); }
+            else { return -1; }
+        }
+
+        private static long ToUnixEpoch(DateTime dt)
+        {
+            // 621355968000000000 is the tick count of 1970-01-01 00:00 UTC, and 10,000,000 ticks
+            // make one second, so the result is whole seconds since the epoch. Example: 2000-01-01
+            // 00:00 UTC has 630822816000000000 ticks, giving 946684800.
+            return ((dt.ToUniversalTime().Ticks - 621355968000000000) / 10000000);
+        }
+
+        private static string specialMatches(string inputText, string fromPattern)
+        {
+
+            string _def = inputText;
+            Regex r = new Regex(fromPattern);
+
+            foreach (Match m in r.Matches(inputText))
+            {
+                string original = m.ToString();
+                string revised = ToUnixEpoch(original).ToString();
+                // This replaces every occurrence of the matched text across the whole string, not
+                // just this match, so a repeated date is rewritten on its first pass and the later
+                // identical matches find nothing left to replace.
+                _def = _def.Replace(original, revised);
+            }
+
+            return _def;
+        }
+
+        #endregion
+    }
+}

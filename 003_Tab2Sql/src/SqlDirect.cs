@@ -1,0 +1,48 @@
+using System;
+using System.Data.SqlClient;
+using System.Data;
+using DorbeRen;
+
+
+namespace Tab2Sql
+{
+    /// <summary>
+    /// Runs SQL against the server and database named in the application settings.
+    /// </summary>
+    public class SqlDirect
+    {
+        DorbeRen.db dbConn;
+        public SqlDirect()
+        {
+            string s = Tab2Sql.Properties.Settings.Default.DBServer;
+            string sdb = Tab2Sql.Properties.Settings.Default.DBName;
+            Boolean useInt = true;
+
+            dbConn = new db(s, sdb, useInt);
+        }
+
+        public string SRun(string sqlStatement)
+        {
+            // Results come back as tab-separated text.
+            DataTable results = dbConn.RenderSQL(sqlStatement);
+            return DorbeRen.DText.ObjectToString.DataTableToString(results, "\t");
+        }
+        /// <summary>
+        /// Sends the code to the stored procedure spPrettify and returns the first cell of its
+        /// result; an empty result throws.
+        /// </summary>
+        public string Prettify(string sqlStatement)
+        {
+            string sqlq = "spPrettify";
+            SqlParameter p1 = new SqlParameter("Code", sqlStatement);
+
+            DataTable results = dbConn.RenderSQL(sqlq, p1);
+
+            string r = results.Rows[0][0].ToString();
+
+
+            return r;
+        }
+    }
+
+}

@@ -1,0 +1,41 @@
+using System;
+using System.Text;
+
+namespace Tab2Sql
+{
+    public static class SpecialParse
+    {
+        /// <summary>
+        /// Turns a space-separated log export into tab-separated rows. Comment lines are dropped,
+        /// and the "#fields" line becomes the first row. The match is case-sensitive, the last
+        /// "#fields" line wins, and without one the first line is empty.
+        /// </summary>
+        public static string AdjustMSLogs(string input)
+        {
+            StringBuilder sb = new StringBuilder();
+            string tokens = "";
+
+            input = input.Replace(' ', '\t');
+
+            string[] lines = input.Split('\n');
+            foreach (var line in lines)
+            {
+                if (line.StartsWith("#"))
+                {
+                    if (line.StartsWith("#fields"))
+                    {
+                        // Spaces are already tabs at this point, so the prefix removed is
+                        // "#fields:" followed by a tab.
+                        tokens = line.Replace("#fields:\t", String.Empty);
+                    }
+                    continue;
+                }
+                sb.AppendLine(line);
+            }
+
+            string res = tokens + System.Environment.NewLine + sb;
+
+            return res;
+        }
+    }
+}
