@@ -6,7 +6,7 @@ namespace DorbeRen
 {
     public static class DTypes
     {
-        public static bool IsNumeric(object ObjectToTest)
+        public static bool IsNumeric(this object ObjectToTest)
         {
 
                  
@@ -47,7 +47,7 @@ namespace DorbeRen
             return false;
         }
 
-        public static bool IsStringDecimal(string theValue)
+        public static bool IsStringDecimal(this string theValue)
         {
             // Any letter rejects the value before parsing, which also rules out exponent forms
             // like 1e5.

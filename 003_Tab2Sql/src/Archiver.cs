@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using System.IO;
+using DorbeRen;
 
 namespace Tab2Sql
 {

@@ -82,9 +82,4 @@ namespace Tab2Sql
     {
         TSql, SQLite, Informix, ANSI, SqlAnywhere, MSAccess
     }
-
-    public enum List2CSVSortBy
-    {
-        Name, Length, Date, None
-    }
 }

@@ -7,7 +7,6 @@ using System.IO;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using DorbeRen;
-using org.in2bits.MyXls;
 using Tab2Sql.Classes;
 using Tab2Sql.Classes.Core;
 using Tab2Sql.Classes.db;

@@ -18,7 +18,7 @@ namespace Tab2Sql
             string sdb = Tab2Sql.Properties.Settings.Default.DBName;
             Boolean useInt = true;
 
-            dbConn = new db(s, sdb, useInt);
+            dbConn = new DorbeRen.db(s, sdb, useInt);
         }
 
         public string SRun(string sqlStatement)

@@ -34,13 +34,13 @@ namespace Tab2Sql
                 returnString += System.Environment.NewLine;
                 returnString += @"" + c1 + "BEGIN TRY" + System.Environment.NewLine;
                 returnString = returnString
-                    + DorbeRen.DText.Replicate(c1, 2) + "DROP TABLE " + tableName + " ;" + System.Environment.NewLine;
+                    + DText.Replicate(c1, 2) + "DROP TABLE " + tableName + " ;" + System.Environment.NewLine;
                 returnString = returnString
                     + @"" + c1 + "END TRY" + System.Environment.NewLine;
                 returnString = returnString
                     + @"" + c1 + "BEGIN CATCH" + System.Environment.NewLine;
                 returnString = returnString
-                    + DorbeRen.DText.Replicate(c1, 2) + "PRINT 'Drop Failed'" + System.Environment.NewLine;
+                    + DText.Replicate(c1, 2) + "PRINT 'Drop Failed'" + System.Environment.NewLine;
                 returnString = returnString
                     + @"" + c1 + "END CATCH" + System.Environment.NewLine;
                 returnString += @"END";
@@ -71,7 +71,7 @@ namespace Tab2Sql
 
             switch (variant)
             {
-                case SqlVariants.SqlServer:
+                case SqlVariants.TSql:
                     // SQL Server uses the one-argument overload, including its temp-table branch.
                     return sqlFragments.dropTable(tableName);
 
@@ -108,7 +108,7 @@ namespace Tab2Sql
 
         public static string getPreamble()
         {
-            Tab2Sql.Assemblage x = new Tab2Sql.Assemblage();
+            Assemblage x = new Assemblage();
             string today = "00/00/0000";
            // The date follows the current culture's short date format, so headers differ between
            // machines.

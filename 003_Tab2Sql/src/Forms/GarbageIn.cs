@@ -4,24 +4,8 @@ using System.Linq;
 using System.Text;
 using System.Data;
 using System.Windows.Forms;
-using org.in2bits.MyXls;
-using Tab2Sql.Classes.Comparison;
-using Tab2Sql.Classes.Data;
-using Tab2Sql.Classes.Loggers;
-using Tab2Sql.Classes.Mapping;
-using Tab2Sql.Classes.Quality;
-using Tab2Sql.Classes.db.sql;
 using Tab2Sql.Classes.db;
-using Tab2Sql.Classes.Upload;
-using Tab2Sql.Classes.Files;
-using Tab2Sql.Classes.DataProfiling;
-using Tab2Sql.Classes.Settings;
-using Tab2Sql.Classes.Reporting;
-using Tab2Sql.Classes.version;
-using Tab2Sql.Classes.Mapping.XmlImport;
-using Tab2Sql.Classes.Geo;
 using SqlParser;
-using Tab2Sql.Classes.DataGeneration;
 using Tab2Sql.GarbageIn;
 
 

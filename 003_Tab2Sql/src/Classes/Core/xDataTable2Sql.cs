@@ -336,8 +336,8 @@ GO
             get
             {
                 string columnHeadings = string.Empty;
-                // A column list is written only when UseColumnHeadings is false.
-                if (options.UseColumnHeadings == false)
+                // A column list is written only when UseColumnHeadings is None, the default.
+                if (options.UseColumnHeadings == ColumnHeadings.None)
                 {
                     columnHeadings = getColumnList();
                 }
@@ -397,6 +397,7 @@ GO
                 // Closes the BEGIN that the SqlAnywhere drop prefix opens. It is written for every
                 // variant.
                 insertStr.Append("\nEND;\n"); // write the footer.
+                insertStr.Append(footer);
                 return insertStr;
             }
         }
@@ -417,7 +418,7 @@ GO
                 StringBuilder insertStr = new StringBuilder();
                 String suffix = @"  " + Environment.NewLine + @"UNION ALL ";
                 String columnHeadings = string.Empty;
-                if (options.UseColumnHeadings == false)
+                if (options.UseColumnHeadings == ColumnHeadings.None)
                 {
                     columnHeadings = getColumnList();
                 }

@@ -9,9 +9,6 @@ namespace Tab2Sql.Classes.Core
     using System.Linq;
 
     using global::Tab2Sql.Classes.Core;
-    using global::Tab2Sql.Classes.Core.Excel;
-
-    using org.in2bits.MyXls;
 
     #endregion
 
