@@ -565,6 +565,9 @@ GO
         string getColumnList()
         {
             string rtn = "(";
+            // The row number or GUID written first in each row needs its column named too.
+            if (options.IncludeRowNumber == RowID.AddRowNumber) { rtn += "RowNo,"; }
+            if (options.IncludeRowNumber == RowID.AddRowGUID) { rtn += "RID,"; }
             foreach (DataColumn cs in xTs.Columns)
             {
                 // Names are used as they are, without brackets or quoting.
