@@ -42,7 +42,7 @@ namespace Tab2Sql
 
                         // MyXls columns are 1-based; a missing cell still writes a tab so later
                         // values keep their column position.
-                        for (ushort i = 1; i <= row.CellCount; i++)
+                        for (ushort i = 1; i <= row.MaxCellCol; i++)
                         {
                             if (row.CellExists(i))
                             {
@@ -127,7 +127,7 @@ namespace Tab2Sql
                     DataRow dRow = table.NewRow();
                     table.Rows.Add(dRow);
 
-                    for (ushort z = 1; z <= row.CellCount; z++)
+                    for (ushort z = 1; z <= row.MaxCellCol; z++)
                     {
                         if (row.CellExists(z))
                         {
