@@ -13,7 +13,7 @@ namespace Tab2Sql
         private StringBuilder theStatements; private StringBuilder theErrors;
 
         /// <summary>
-        /// The variant argument is ignored; conversion always uses default Options.
+        /// Converts with default Options in the desired SQL variant.
         /// </summary>
         public TSV2SQL(string inputText, SqlVariants DesiredVariant)
         {
@@ -21,7 +21,9 @@ namespace Tab2Sql
             theStatements = new StringBuilder();
             StatusCode = 0;
 
-            MainTab2Sql am = new MainTab2Sql(inputText, new Options());
+            Options options = new Options();
+            options.SqlVariant = DesiredVariant;
+            MainTab2Sql am = new MainTab2Sql(inputText, options);
 
             tableName = am.OurDataTable.TableName;
             theStatements.Append(am.FullSql);

@@ -41,8 +41,8 @@ namespace Tab2Sql.Forms
         {
             output = new StringBuilder();
             matchList = new List<string>();
-            // The database path is fixed, so the constructor needs this file to be reachable.
-            sDB = new Tab2Sql.Classes.db.sqliteDB(@"H:\me\MELRAVIK\tab2sql\tab2sql\bin\Release\the.db");
+            // The program's own database in the working directory, the one internalDB fills.
+            sDB = new Tab2Sql.Classes.db.sqliteDB("the.db");
         }
 
         public void MatchUPRN(String[] input)

@@ -161,7 +161,7 @@ GO
                     case SqlVariants.TSql:
                         return string.Format(@"CREATE TABLE {0}", xTs.TableName);
                     case SqlVariants.SQLite:
-                        break;
+                        return string.Format(@"CREATE TEMP TABLE {0}", xTs.TableName.Replace("#", ""));
                     case SqlVariants.Informix:
                         // Informix has no #-prefixed temporary names, so every '#' is removed from
                         // the name.
@@ -320,11 +320,11 @@ GO
             if (xTs.Options.SqlVariant == SqlVariants.TSql)
             {
                 createStatement.AppendLine(Environment.NewLine + @"    );");
-                // Only TSql and SqlAnywhere get a closing parenthesis. Other variants leave the
-                // column list unclosed.
+                // Only TSql, SqlAnywhere and SQLite get a closing parenthesis. Other variants
+                // leave the column list unclosed.
                 createStatement.AppendLine("GO;");
             }
-            if (xTs.Options.SqlVariant == SqlVariants.SqlAnywhere)
+            if (xTs.Options.SqlVariant == SqlVariants.SqlAnywhere || xTs.Options.SqlVariant == SqlVariants.SQLite)
             {
                 createStatement.AppendLine(Environment.NewLine + @"        );");
             }
@@ -356,6 +356,7 @@ GO
                         tmpInsertBase = string.Format(@"	INSERT INTO {0} {1} VALUES (", xTs.TableName, columnHeadings);
                         break;
                     case SqlVariants.SQLite:
+                        tmpInsertBase = string.Format(@"INSERT INTO {0} {1} VALUES (", xTs.TableName.Replace("#", ""), columnHeadings);
                         break;
                     case SqlVariants.ANSI:
                         break;
@@ -395,8 +396,9 @@ GO
                         doFooter();
                 }
                 // Closes the BEGIN that the SqlAnywhere drop prefix opens. It is written for every
-                // variant.
-                insertStr.Append("\nEND;\n"); // write the footer.
+                // variant but SQLite.
+                if (xTs.Options.SqlVariant != SqlVariants.SQLite)
+                    insertStr.Append("\nEND;\n"); // write the footer.
                 insertStr.Append(footer);
                 return insertStr;
             }
@@ -527,8 +529,8 @@ GO
 
             // Via the short overload rowsLeftInBatch is -1, so only the last row adds COMMIT.
             // Standard mode also needs the suffix here, because its COMMIT follows the row's
-            // closing ");".
-            if (RowNo == xTs.RowCount || rowsLeftInBatch == 0)
+            // closing ");". SQLite gets no COMMIT, as its script runs in the caller's transaction.
+            if ((RowNo == xTs.RowCount || rowsLeftInBatch == 0) && xTs.Options.SqlVariant != SqlVariants.SQLite)
             {
                 if (options.StatementType == SqlStatementType.Standard)
                     insertStr.Append(suffix);
@@ -639,6 +641,8 @@ INSERT INTO {0} ", xTs.TableName);
                         // SqlAnywhere Standard inserts get no BEGIN TRANSACTION, only a leading
                         // newline.
                         startStatement = Environment.NewLine ?? "";
+                        break;
+                    case SqlVariants.SQLite:
                         break;
                     default:
                         startStatement = "BEGIN TRANSACTION" + Environment.NewLine;

@@ -5,6 +5,7 @@ using System.Text;
 using System.Data;
 using System.Data.SQLite;
 using System.IO;
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("Tab2Sql.Tests")]
 namespace Tab2Sql.Classes.db
 {
     using DorbeRen;
@@ -21,6 +22,7 @@ namespace Tab2Sql.Classes.db
         string CreateFileLogStatement = "CREATE  TABLE \"fileLog\" (\"id\" INTEGER PRIMARY KEY  AUTOINCREMENT  NOT NULL , \"filePath\" VARCHAR(255), \"LMD\" DATETIME NOT NULL  DEFAULT CURRENT_TIMESTAMP, \"NRows\" INTEGER NOT NULL  DEFAULT 0, \"Comment\" TEXT)";
         string CreateCommandLogStatement = @"CREATE  TABLE  IF NOT EXISTS ""commandLog"" (""ID"" INTEGER PRIMARY KEY  AUTOINCREMENT  NOT NULL , ""LMD"" DATETIME NOT NULL  DEFAULT CURRENT_TIMESTAMP, ""Statement"" VARCHAR, ""RetainCode"" INTEGER NOT NULL  DEFAULT 1, ""Checksum"" VARCHAR NOT NULL  DEFAULT '-1')";
         string CreateCommandBody = "CREATE TABLE  IF NOT EXISTS \"commandBody\" (\"ID\" INTEGER PRIMARY KEY  AUTOINCREMENT  NOT NULL , \"CommandID\" INTEGER NOT NULL , \"SequenceID\" INTEGER NOT NULL , \"CommandText\" TEXT)";
+        string CreateHistoryView = "CREATE VIEW IF NOT EXISTS \"vHistory\" AS SELECT * FROM \"commandLog\"";
         int commandLogSize;
         #endregion
         #region .ctor
@@ -58,6 +60,8 @@ namespace Tab2Sql.Classes.db
             {
                 sdb.ExecuteScalar(CreateCommandBody);
             }
+            // Exists sees tables only, so the view relies on its IF NOT EXISTS.
+            sdb.ExecuteScalar(CreateHistoryView);
             // -1 means the size has not been read yet; StatementLoad refreshes it the first time
             // it needs to.
             this.commandLogSize = -1;

@@ -69,8 +69,10 @@ namespace Tab2Sql.Classes.db
             initDB();
             myCommand.CommandText = sqlStatement;
             DataTable t = new DataTable();
+            myConn.Open();
             IDataReader o = myCommand.ExecuteReader();
             t.Load(o);
+            myConn.Close();
             Output.AppendLine(DorbeRen.DText.ObjectToString.DataTableToString(t));
         }
         public internalDB()
@@ -98,11 +100,15 @@ namespace Tab2Sql.Classes.db
         private void initDB()
         {
             sDB = new sqliteDB(defaultFileName);
+            myConn = sDB.myConn;
+            myCommand = sDB.myCommand;
             Output = new StringBuilder();
         }
         private void initDB(string fileName)
         {
             sDB = new sqliteDB(fileName);
+            myConn = sDB.myConn;
+            myCommand = sDB.myCommand;
             Output = new StringBuilder();
 
         }

@@ -80,15 +80,14 @@ namespace Tab2Sql.Classes.db
             string CRt = Environment.CurrentDirectory;
             string odbName = Path.Combine(CRt, fileName);
             connectionStringBuilder.DataSource = odbName;
-            // With FailIfMissing the first Open throws for a missing file, which tryOpen then
-            // hides.
+            // With FailIfMissing the Open below throws for a missing file, which the catch creates.
             connectionStringBuilder.FailIfMissing = true;
             myConn.ConnectionString = connectionStringBuilder.ConnectionString;
             try
             {
-                // Creating the command does not open the connection, so this catch does not see a
-                // missing file.
                 myCommand = new SQLiteCommand(myConn);
+                myConn.Open();
+                myConn.Close();
             }
             catch
             {
@@ -213,8 +212,7 @@ namespace Tab2Sql.Classes.db
                 myCommand = new SQLiteCommand(sqlStatement, myConn);
                 statements.Add(sqlStatement);
                 tryOpen();
-                // The reader is never closed. tryClose closes the connection under it, and
-                // RecordsAffected is then read from the closed reader.
+                // The reader is never closed; tryClose closes the connection under it.
                 SQLiteDataReader reader = myCommand.ExecuteReader(CommandBehavior.SingleResult);
 
                 dataTable.BeginLoadData();
@@ -237,7 +235,7 @@ namespace Tab2Sql.Classes.db
                     }
                 }
                 tryClose();
-                lastRowCount = reader.RecordsAffected;
+                lastRowCount = dataTable.Rows.Count;
                 dataTable.AcceptChanges();
             }
             return dataTable;
