@@ -46,6 +46,10 @@ namespace Tab2Sql
                     _def = "\"";
                     break;
 
+                case "getRid-null":
+                    _def = "'NULL'";
+                    break;
+
                 case "getRid-currency":
                     _def = "£|\\$";
                     break;

@@ -352,7 +352,7 @@ namespace Tab2Sql {
 
 		void matchUPRNToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			GarbageIn garbo = new GarbageIn();
+			Forms.GarbageIn garbo = new Forms.GarbageIn();
 			// Input of 5 characters or fewer produces no match output, and the previous output
 			// stays.
 			if (inStr.TextLength > 5) {
@@ -363,7 +363,7 @@ namespace Tab2Sql {
 
 		void matchAddressToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			GarbageIn garbo = new GarbageIn();
+			Forms.GarbageIn garbo = new Forms.GarbageIn();
 			if (inStr.TextLength > 5) {
 				garbo.MatchAddress(inStr.Lines);
 				outStr.Text = garbo.Output.ToString();
@@ -372,7 +372,7 @@ namespace Tab2Sql {
 
 		void matchAddressFuzzyToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			GarbageIn garbo = new GarbageIn();
+			Forms.GarbageIn garbo = new Forms.GarbageIn();
 			if (inStr.TextLength > 5) {
 				garbo.MatchImperfect(inStr.Lines);
 				outStr.Text = garbo.Output.ToString();

@@ -1224,7 +1224,7 @@ namespace Tab2Sql
             // 
             this.excessSpaces2ToolStripMenuItem.Name = "excessSpaces2ToolStripMenuItem";
             this.excessSpaces2ToolStripMenuItem.Size = new System.Drawing.Size(198, 22);
-            this.excessSpaces2ToolStripMenuItem.Tag = "getRid-spaces";
+            this.excessSpaces2ToolStripMenuItem.Tag = "getRid-excess";
             this.excessSpaces2ToolStripMenuItem.Text = "Spaces (Excess)";
             this.excessSpaces2ToolStripMenuItem.Click += new System.EventHandler(this.getRid);
             // 
@@ -1326,6 +1326,7 @@ namespace Tab2Sql
             this.dDMMYYYYToDDMMYYYYToolStripMenuItem1.Size = new System.Drawing.Size(261, 22);
             this.dDMMYYYYToDDMMYYYYToolStripMenuItem1.Tag = "d-m-y-d/m/y";
             this.dDMMYYYYToDDMMYYYYToolStripMenuItem1.Text = "DD-MM-YYYY to DD/MM/YYYY";
+            this.dDMMYYYYToDDMMYYYYToolStripMenuItem1.Click += new System.EventHandler(this.dateAdjust);
             // 
             // mMDDYYYYToDDMMYYYYToolStripMenuItem
             // 
@@ -1599,6 +1600,7 @@ namespace Tab2Sql
             this.floatArrayToolStripMenuItem.Name = "floatArrayToolStripMenuItem";
             this.floatArrayToolStripMenuItem.Size = new System.Drawing.Size(227, 22);
             this.floatArrayToolStripMenuItem.Text = "float array";
+            this.floatArrayToolStripMenuItem.Click += new System.EventHandler(this.floatArrayToolStripMenuItem_Click);
             // 
             // toolStripMenuItem3
             // 
@@ -1757,6 +1759,7 @@ namespace Tab2Sql
             this.toolStripMenuItem5.Name = "toolStripMenuItem5";
             this.toolStripMenuItem5.Size = new System.Drawing.Size(246, 22);
             this.toolStripMenuItem5.Text = "Filter Rows With x Delimiters";
+            this.toolStripMenuItem5.Click += new System.EventHandler(this.showOnlyXDelimitersToolStripMenuItem_Click);
             // 
             // fixedWidthDisplayToolStripMenuItem
             // 
@@ -1831,6 +1834,7 @@ namespace Tab2Sql
             this.dataOutputToolStripMenuItem.Name = "dataOutputToolStripMenuItem";
             this.dataOutputToolStripMenuItem.Size = new System.Drawing.Size(272, 22);
             this.dataOutputToolStripMenuItem.Text = "Data Output ";
+            this.dataOutputToolStripMenuItem.Click += new System.EventHandler(this.dataOutputToolStripMenuItem_Click);
             // 
             // justHeaderToolStripMenuItem
             // 
@@ -2184,5 +2188,216 @@ namespace Tab2Sql
         }
         
         #endregion
+    
+        private System.ComponentModel.IContainer components;
+        private Tab2Sql.inRtbox inStr;
+        private System.Windows.Forms.ContextMenuStrip contextMenuStrip1;
+        private System.Windows.Forms.ToolStripMenuItem richtextCut;
+        private System.Windows.Forms.ToolStripMenuItem richtextCopy;
+        private System.Windows.Forms.ToolStripMenuItem richtextPaste;
+        private System.Windows.Forms.ToolStripMenuItem richtextPasteGo;
+        private System.Windows.Forms.ToolStripMenuItem goToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem selectAllToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem openFileToolStripMenuItem1;
+        private System.Windows.Forms.ToolStripMenuItem dataFileToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem sqlCommandFileToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem batchFilesIntoSingleTableToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem sqlCmdexeToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem runScriptFileToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem clearToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem bothToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem topToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem bottomToolStripMenuItem;
+        private System.Windows.Forms.Button resetButton;
+        private System.Windows.Forms.Label lblStatus;
+        private System.Windows.Forms.Label lblTopRows;
+        private System.Windows.Forms.Panel rhsPanel;
+        private System.Windows.Forms.CheckBox includeSqlFooter;
+        private System.Windows.Forms.Button AutoDetect;
+        private System.Windows.Forms.GroupBox groupBox1;
+        private System.Windows.Forms.RadioButton singleInsert;
+        private System.Windows.Forms.RadioButton multiInsert;
+        private System.Windows.Forms.CheckBox includeRowNumber;
+        private System.Windows.Forms.Button clearButton;
+        private System.Windows.Forms.Button showGrid;
+        private System.Windows.Forms.Button btnGetUPRNs;
+        private System.Windows.Forms.Label lblDelimiter;
+        private System.Windows.Forms.TextBox boxSeparator;
+        private System.Windows.Forms.Button loadButton;
+        private System.Windows.Forms.CheckBox cbAddCol1;
+        private System.Windows.Forms.ComboBox lstAddCol1;
+        private System.Windows.Forms.Label lblAddCol1;
+        private System.Windows.Forms.TextBox boxAddCol1;
+        private System.Windows.Forms.Button exitButton;
+        private System.Windows.Forms.Button btnTab2SQL;
+        private System.Windows.Forms.CheckBox cbUseFirstRowAsHeader;
+        private System.Windows.Forms.Label lblTableNameChoice;
+        private System.Windows.Forms.TextBox boxChosenTableName;
+        private System.Windows.Forms.Button aboutButton;
+        private System.Windows.Forms.OpenFileDialog loadFileBox;
+        private System.Windows.Forms.TextBox boxStatus;
+        private System.Windows.Forms.Button toclipboardButton;
+        private System.Windows.Forms.Button dbinfoButton;
+        private System.Windows.Forms.Button diagsButton;
+        private System.ComponentModel.BackgroundWorker backgroundWorker1;
+        private System.Windows.Forms.ProgressBar progressBar1;
+        private System.Windows.Forms.ToolTip toolTip1;
+        private System.Windows.Forms.Button pivotButton;
+        private System.Windows.Forms.Button save;
+        private System.Windows.Forms.Button quickSave;
+        private System.Windows.Forms.Button wipeTop;
+        private System.Windows.Forms.Button wipeBottom;
+        private System.Windows.Forms.Button runSQL;
+        private System.Windows.Forms.Button tidyButton;
+        private System.Windows.Forms.Button button1;
+        private System.Windows.Forms.MenuStrip menuStrip1;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem1;
+        private System.Windows.Forms.ToolStripMenuItem openFileToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem openFolderToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem getFileListToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem processAllFilesInFolderToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem recentToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem saveToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem saveAsToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem exitToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem optionsToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem settingsToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem listSToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem toolsToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem sQLConvertToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem mySQLMSSQLToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem insertsToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem sqlAnywhereToTSqlToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem tSqlToInformixToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem tSqlToMSAccessToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem tSqlToSqlAnywhereToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem tSqlToSQLiteToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem sQLTransformToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem multipleUpdatesIntoOneToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem formatStatementToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem dBAnalyseToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem inStrTextToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem targetExistingTableToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem sqliteToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem output2SqliteToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem input2SqliteToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem sqliteSchemaInfoToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem historyDBToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem addFileEntryToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem adhocToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem previousToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem nextToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem inputToolStripMenuItem;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator2;
+        private System.Windows.Forms.ToolStripMenuItem getRidOfToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem2;
+        private System.Windows.Forms.ToolStripMenuItem excessSpaces2ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator3;
+        private System.Windows.Forms.ToolStripMenuItem doubleQuotesToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem singleQuotesToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem currencySymbolsToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem nULLToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem customToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem dateAdjustmentToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem headingUKDateFormat;
+        private System.Windows.Forms.ToolStripMenuItem dDMMYYYYToDDMMYYYYToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem dDMMYYYYToDDMMYYYYToolStripMenuItem1;
+        private System.Windows.Forms.ToolStripMenuItem mMDDYYYYToDDMMYYYYToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem yYYYMMDDToDDMMYYYYToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem dDMMMMYYYYToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem dDMMYYYYToDDMMYYYYToolStripMenuItem2;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator6;
+        private System.Windows.Forms.ToolStripMenuItem headingFromUKDateFormat;
+        private System.Windows.Forms.ToolStripMenuItem dDMMYYYYToYYYYMMDDToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem dDMMYYYYToMMDDYYYYToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem dDMMYYYYToUnixEpochTimeToolStripMenuItem;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator7;
+        private System.Windows.Forms.ToolStripMenuItem headingUSDateFormat;
+        private System.Windows.Forms.ToolStripMenuItem mMDDYYYYToMMDDYYYYToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem mMDDYYYYToMMDDYYYYToolStripMenuItem1;
+        private System.Windows.Forms.ToolStripMenuItem mMDDYYYYToMMDDToolStripMenuItem;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator8;
+        private System.Windows.Forms.ToolStripMenuItem headingFromISOFormat;
+        private System.Windows.Forms.ToolStripMenuItem yYYYMMDDToYYYYMMDDToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem yYYYMMDDToYYYYMMDDToolStripMenuItem1;
+        private System.Windows.Forms.ToolStripMenuItem yYYYMMDDToYYYYMMDDToolStripMenuItem2;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator9;
+        private System.Windows.Forms.ToolStripMenuItem headingGeneral;
+        private System.Windows.Forms.ToolStripMenuItem removeTimeFragment;
+        private System.Windows.Forms.ToolStripMenuItem deleteLinesToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem beyondLine50ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem beyondLine500ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem beyond1000ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem beyondLine5000ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem beyondLine50000ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem last50ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem last90ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem distinctLinesOnlyToolStripMenuItem;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator5;
+        private System.Windows.Forms.ToolStripMenuItem list2ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem stringArrayToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem intArrayToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem floatArrayToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem3;
+        private System.Windows.Forms.ToolStripMenuItem includeStatsToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem sortElementsByName;
+        private System.Windows.Forms.ToolStripMenuItem sortElementsByLength;
+        private System.Windows.Forms.ToolStripMenuItem sortElementsByDate;
+        private System.Windows.Forms.ToolStripMenuItem doNotSortElements;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem14;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
+        private System.Windows.Forms.ToolStripMenuItem delimiterStuffToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem4;
+        private System.Windows.Forms.ToolStripMenuItem aToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem commaToPipeToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem commaToTabToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem tabToPipeToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem tabToCommaToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem pipeToCommaToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem pipeToTabToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem insertDelimiterAtFixedIntervalsToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem5;
+        private System.Windows.Forms.ToolStripMenuItem fixedWidthDisplayToolStripMenuItem;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator4;
+        private System.Windows.Forms.ToolStripMenuItem wordStatsToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem basicStatsToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem outputToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem replaceNULLWithNULLToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem replace0WithNULLToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem responseWritePrefixToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem viewOutputAsHTMLNewWindowToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem dataOutputToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem justHeaderToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem gowithLimitedColumnsToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem columnToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem columnsToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem columnsToolStripMenuItem1;
+        private System.Windows.Forms.ToolStripMenuItem columnsToolStripMenuItem2;
+        private System.Windows.Forms.ToolStripMenuItem columnsToolStripMenuItem4;
+        private System.Windows.Forms.ToolStripMenuItem columnsToolStripMenuItem3;
+        private System.Windows.Forms.ToolStripMenuItem columnsToolStripMenuItem5;
+        private System.Windows.Forms.ToolStripMenuItem unlimitedColumnsToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem displayToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem displayOutputInFixedWidthFontToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem6;
+        private System.Windows.Forms.ToolStripMenuItem zoomToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem8;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem9;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem10;
+        private System.Windows.Forms.ToolStripMenuItem internalDBToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem basicSqliteInfoToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem outputStatementToSqliteToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem matchUPRNToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem matchAddressToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem matchAddressFuzzyToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem chooseDatabaseToolStripMenuItem;
+        private System.Windows.Forms.FolderBrowserDialog folderBrowserDialog1;
+        private System.Windows.Forms.RichTextBox outStr;
+        private System.Windows.Forms.SaveFileDialog saveFileDialog1;
+        private System.Windows.Forms.DataGridView dgv;
+        private System.Windows.Forms.DataGridView statusGrid;
+        private System.ComponentModel.BackgroundWorker bgw;
+        private System.Windows.Forms.ToolStripMenuItem helpToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem aboutToolStripMenuItem;
     }
 }

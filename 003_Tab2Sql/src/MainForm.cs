@@ -713,6 +713,7 @@ namespace Tab2Sql
 					LoadFile myLF = new LoadFile(inputFilename, ref inStr);// replace branch
 					realLineCount = myLF.LineCount;
 					largeFileMode = myLF.LargeFileMode;
+					LoadRecentFileList();
 					return;
 				}
 			}
@@ -724,7 +725,8 @@ namespace Tab2Sql
 		void tSqlToMSAccessToolStripMenuItem_Click(object sender, EventArgs e)
 		{
 			if (inStr.TextLength > 5) {
-				SqlConvert xRef = new SqlConvert(SqlVariants.TSql, SqlVariants.SQLite, inStr.Text);
+				SqlConvert xRef = new SqlConvert(SqlVariants.TSql, SqlVariants.MSAccess, inStr.Text);
+				xRef.Translate();
 				inStr.Text = xRef.EndResult.ToString();
 				return;
 			}
@@ -915,6 +917,9 @@ namespace Tab2Sql
 					break;
 				case "mdy-m/d/y":
 					inStr.Text = InputAdjustment.DateConvert(inStr.Text, DateForms.MMDDYYYY_NONE, DateForms.MMDDYYYY_SLASHES);
+					break;
+				case "y/m/d-y-m-d":
+					inStr.Text = InputAdjustment.DateConvert(inStr.Text, DateForms.YYYYMMDD_SLASHES, DateForms.YYYYMMDD_HYPHENS);
 					break;
 			
 			}

@@ -48,9 +48,14 @@ namespace Tab2Sql
             useSpecialBoundary = true;
             this.generateStats(); 
         }
-        public WordStats(string inString)
+        /// <summary>
+        /// The whole text is one item, so words at the ends of lines stay apart.
+        /// </summary>
+        public WordStats(string inString) : this()
         {
-
+            myArray = new ArrayList();
+            myArray.Add(inString);
+            this.generateStats(inString);
         }
 
 
