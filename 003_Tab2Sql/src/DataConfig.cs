@@ -41,7 +41,8 @@ namespace Tab2Sql
             int affected = 0;
             if (sqlStatement.Text.ToLower().StartsWith("select"))
             {
-                try { statusBox.Text += DT2Text(RenderSQL(sqlStatement.Text)); }
+                // The rows are rendered first: RenderSQL writes its errors to the box itself.
+                try { string rows = DT2Text(RenderSQL(sqlStatement.Text)); statusBox.Text += rows; }
                 catch (Exception h) { statusBox.Text += h.Message; }
             }
             else

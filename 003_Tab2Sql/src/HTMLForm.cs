@@ -33,6 +33,10 @@ namespace Tab2Sql
         {
 
         }
+        private void copyHTML_Click(object sender, System.EventArgs e)
+        {
+            Clipboard.SetText(ourWeb.DocumentText);
+        }
         private System.ComponentModel.IContainer components;
         private System.Windows.Forms.SplitContainer theSplitter;
         private System.Windows.Forms.Button copyHTML;
@@ -72,7 +76,7 @@ namespace Tab2Sql
             this.copyHTML.TabIndex = 0;
             this.copyHTML.Text = "Copy";
             this.copyHTML.UseVisualStyleBackColor = true;
-
+            this.copyHTML.Click += new System.EventHandler(this.copyHTML_Click);
             // 
             // HTMLForm
             // 
