@@ -84,8 +84,8 @@ namespace Tab2Sql
                     if (countNow > maxCount)
                     {
                         maxCount = countNow;
-                        var.ToString();
                     }
+                    s.Append(var.ToString() + "\t" + countNow);
 
                     if (maxCount == 1)
                     { HasUnique = true; }

@@ -42,8 +42,8 @@ namespace Tab2Sql
             Characters = new Document.CharacterCollection(this);
         }
         /// <summary>
-        /// Trimmed lines are joined with no separator, so the last word of one line and the first
-        /// of the next merge into one word.
+        /// Trimmed lines are joined with a space, so the last word of one line and the first of
+        /// the next stay apart.
         /// </summary>
         public Document(ArrayList myArrayList, Boolean useSpecialBoundariesX)
         {
@@ -52,7 +52,7 @@ namespace Tab2Sql
             StringBuilder SB = new StringBuilder(200000);
             foreach (object f in myArrayList.ToArray(typeof(String)))
             {
-                SB.Append(f.ToString().Trim());
+                SB.Append(f.ToString().Trim() + " ");
             }
             {
                 String initialText = SB.ToString();

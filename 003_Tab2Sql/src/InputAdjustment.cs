@@ -55,9 +55,9 @@ namespace Tab2Sql
                     _def = "[ ]{3,}";
                     break;
                 case "getRid-trim":
-                    // Without RegexOptions.Multiline, $ matches only at the end of the whole
-                    // input, so only trailing whitespace of the final line is removed.
-                    _def = @"\s+$";
+                    // Multiline, so the spaces and tabs at the end of every row go, not only those
+                    // at the end of the whole input; line breaks stay.
+                    _def = @"(?m)[ \t]+(?=\r?$)";
                     break;
 
                 case "getRid-timestamp":
@@ -184,6 +184,12 @@ namespace Tab2Sql
                     fromPattern = @"([0-2][0-9][0-9][0-9])\.([0-1][0-9])\.([0-3][0-9])(\s[0-2][0-9]:[0-6][0-9]:[0-9][0-9]\.[0-9][0-9][0-9])?";
                     break;
 
+                case DateForms.YYYYMMDD_NONE:
+                    UK = false;
+                    timeStamped = true;
+                    fromPattern = @"([0-2][0-9][0-9][0-9])([0-1][0-9])([0-3][0-9])";
+                    break;
+
                 case DateForms.YYYYMMDD_SLASHES:
                     UK = false;
                     timeStamped = true;
@@ -243,8 +249,8 @@ namespace Tab2Sql
 
 
                 case DateForms.MMDDYYYY_SLASHES:
-
-                    toPattern = "$2/$1/$3";
+                    // Day-first input swaps day and month; month-first input keeps its order.
+                    toPattern = UK ? "$2/$1/$3" : "$1/$2/$3";
 
 
 
@@ -286,8 +292,10 @@ namespace Tab2Sql
                     break;
             }
             // If To has no case of its own, toPattern stays a fixed date string and every match of
-            // fromPattern is replaced by that literal text.
-            return Regex.Replace(inputText, fromPattern, toPattern);
+            // fromPattern is replaced by that literal text. A month name left in the result
+            // becomes its number, so "25 Dec 2010" gives "25/12/2010".
+            return Regex.Replace(inputText, fromPattern, m => Regex.Replace(m.Result(toPattern), "Jan|Feb|Mar|Apr|May|Jun|Jul|Aug|Sep|Oct|Nov|Dec",
+                n => DateTime.ParseExact(n.Value, "MMM", System.Globalization.CultureInfo.InvariantCulture).Month.ToString("00")));
         }
 
         private static long ToUnixEpoch(string dateTime)

@@ -85,8 +85,9 @@ namespace Tab2Sql
                 else
                 {
                     // Duplicates are dropped by exact text, so "5" and "5 " (or a value with a
-                    // trailing carriage return) count as different.
-                    if (!aa.Contains(line))
+                    // trailing carriage return) count as different. Blank lines are left out, so
+                    // they neither make a numeric list quoted nor leave a trailing comma.
+                    if (!aa.Contains(line) && line.Trim().Length > 0)
                     {
                         numberOfUniqueLines++;
 
@@ -107,8 +108,11 @@ namespace Tab2Sql
                 numberOfLines++;
             }
 
-            // sort before we do anything
-            aa.Sort(new WhichIsLonger(sortOption));
+            // sort before we do anything; an unstable sort would shuffle an unsorted list.
+            if (sortOption != List2CSVSortBy.None)
+            {
+                aa.Sort(new WhichIsLonger(sortOption));
+            }
 
             countUnique = numberOfUniqueLines;
             string[] lines2 = (string[])aa.ToArray(typeof(string));
@@ -414,8 +418,8 @@ namespace Tab2Sql
                 int numDigitsX = 0;
                 int numDigitsY = 0;
 
-                // Counts leading digits; the numeric compare uses only those leading digits, so
-                // "10a" and "10b" compare equal.
+                // Counts leading digits; values with equal leading numbers, or without them,
+                // compare as text, so "9a" comes before "10a" and "apple" before "fig".
                 for (int i = 0; i < sX.Length; i++)
                 {
                     if (!Char.IsNumber(sX[i]))
@@ -437,14 +441,14 @@ namespace Tab2Sql
                 }
 
                 // Only numDigitsY is tested, so an x with no leading digits gives an empty
-                // substring whose parse fails, and the pair compares equal.
+                // substring whose parse fails, and the pair compares as text.
                 if (numDigitsY > 0 && numDigitsY > 0)
                 {
                     int xStart = 0;
                     int yStart = 0;
 
                     // Leading digit runs too large for Int32 fail to parse and the pair compares
-                    // equal.
+                    // as text.
                     bool xNumeric = Int32.TryParse(sX.Substring(0, numDigitsX), out xStart);
                     bool yNumeric = Int32.TryParse(sY.Substring(0, numDigitsY), out yStart);
                     if (xNumeric && yNumeric)
@@ -459,14 +463,12 @@ namespace Tab2Sql
                             return -1;
                         }
 
-                        return 0;
                     }
 
                     // One of them is not a numeric
-                    return 0;
                 }
 
-                return 0;
+                return string.CompareOrdinal(sX, sY);
             }
         }
     }

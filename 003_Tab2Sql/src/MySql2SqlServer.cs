@@ -13,10 +13,10 @@ namespace Tab2Sql
         {
             string sTemp = "";
             sTemp = sMySQL;
-            sTemp = sTemp.Replace("rn", "");
-            // Doubles single quotes so values stay valid inside T-SQL string literals, and turns
-            // \" into a plain double quote.
-            sTemp = sTemp.Replace("'", "''");
+            // Drops MySQL's escaped line breaks (\r\n inside values), turns its escaped quote \'
+            // into T-SQL's doubled '' and \" into a plain double quote.
+            sTemp = sTemp.Replace("\\r\\n", "");
+            sTemp = sTemp.Replace("\\'", "''");
             sTemp = sTemp.Replace("\\" + Strings.Chr(34).ToString(), Strings.Chr(34).ToString());
 
             return sTemp;
@@ -163,9 +163,10 @@ namespace Tab2Sql
                     else
                     {//2
 
-                        // Commas are removed before splitting on single spaces, so "int(11),"
-                        // becomes "int(11)". Column lines need at least two tokens.
-                        aRowSplit = sRowTrim.Replace(",", "").Split(Strings.Chr(32));
+                        // The line's closing comma is removed before splitting on single spaces, so
+                        // "int(11)," becomes "int(11)" and "decimal(10,2)" keeps its scale. Column
+                        // lines need at least two tokens.
+                        aRowSplit = sRowTrim.TrimEnd(',').Split(Strings.Chr(32));
                         sColumnText = aRowSplit[0];
                         sColumnText = sColumnText.Replace("`", "");
 

@@ -5,7 +5,7 @@ using System.Data.SqlClient;
 using System.Windows.Forms;
 namespace Tab2Sql
 {
-    class Pivot
+    public class Pivot
     {
 
         private DataTable endDT;

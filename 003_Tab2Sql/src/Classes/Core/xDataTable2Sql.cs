@@ -394,9 +394,10 @@ GO
                     if (options.IncludeQueryFooter == true)
                         doFooter();
                 }
-                // Closes the BEGIN that the SqlAnywhere drop prefix opens. It is written for every
-                // variant.
-                insertStr.Append("\nEND;\n"); // write the footer.
+                // Closes the BEGIN that the SqlAnywhere drop prefix opens; other variants have no
+                // BEGIN to close.
+                if (xTs.Options.SqlVariant == SqlVariants.SqlAnywhere)
+                    insertStr.Append("\nEND;\n"); // write the footer.
                 insertStr.Append(footer);
                 return insertStr;
             }

@@ -359,6 +359,7 @@ namespace Tab2Sql.Classes.Core
             finalTable = new DataTable();
             options = new Options();
             this.TableName = options.TableName;
+            this.maximumColumns = options.MaximumColumns;
             initStats(startText);
         }
 
@@ -401,13 +402,14 @@ namespace Tab2Sql.Classes.Core
             int deterimenedActualColumns = this.InputColumnsCount;
             if (options.FirstRowIsHeader)
             {
-                // Line 0 supplies headings here; the loop below never imports line 0 in either
-                // branch, so without a header row the first data line is still skipped.
+                // Line 0 supplies headings here, so the loop below does not import it.
                 this.createColumns(deterimenedActualColumns, this.Lines[0].ToString());
             }
             else
             {
                 this.createColumns(deterimenedActualColumns);
+                // Without a header line 0 is data, so the loop below starts there.
+                this.CurrentLineNumber = -1;
             }
 
             // BeginLoadData turns off notifications, index upkeep and constraints while rows are
@@ -418,7 +420,7 @@ namespace Tab2Sql.Classes.Core
             {
                 // Blank lines (including a trailing empty line after the final newline) are
                 // skipped rather than turned into all-null rows.
-                if (CurrentLineNumber != 0 && Lines[CurrentLineNumber].Trim().Length != 0)
+                if ((CurrentLineNumber != 0 || !options.FirstRowIsHeader) && Lines[CurrentLineNumber].Trim().Length != 0)
                 {
                     var row = this.NewRow();
 
@@ -679,8 +681,8 @@ namespace Tab2Sql.Classes.Core
         /// </returns>
         private bool DoNext()
         {
-            // Advances before the first row is read, so line 0 is never visited by the Process
-            // loop.
+            // Advances before the first row is read, so line 0 is visited by the Process loop only
+            // when it starts from -1 (no header row).
             if (InputLineCount > this.CurrentLineNumber + 1)
             {
                 this.CurrentLineNumber++;

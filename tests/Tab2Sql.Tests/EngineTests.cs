@@ -1,0 +1,121 @@
+using System.Text.RegularExpressions;
+using Tab2Sql;
+using Tab2Sql.Classes;
+using Tab2Sql.Classes.Core;
+using Xunit;
+
+namespace Tab2Sql.Tests
+{
+    /// <summary>
+    /// Job 2: the conversion the "Tab2Sql" button runs (MainTab2Sql on the input box's text and
+    /// the options on the right), and the rules it rests on.
+    /// </summary>
+    public class EngineTests
+    {
+        // Padding in the generated script is cosmetic; runs of spaces and tabs become one space.
+        static string Squash(string sql)
+        {
+            return Regex.Replace(sql, @"[ \t]+", " ");
+        }
+
+        static Options NewOptions(RowID rowId)
+        {
+            Options o = new Options();
+            o.TableName = "people";
+            o.IncludeRowNumber = rowId;
+            return o;
+        }
+
+        [Fact]
+        public void PastedTableBecomesCreateAndInsertsWithGuessedTypesAndFooter()
+        {
+            Options o = NewOptions(RowID.None);
+            o.IncludeQueryFooter = true;
+            var conversion = new MainTab2Sql(new InputObject(
+                "Name\tAge\tPrice\tBorn\nAnn\t31\t2.50\t2010-12-25\nBob\t42\t3.75\t2011-01-01\n", o));
+            Assert.Equal("No statement!", conversion.FullSql);
+            conversion.Go();
+            string sql = Squash(conversion.FullSql);
+
+            Assert.Contains("SET DATEFORMAT DMY", sql);
+            Assert.Contains("CREATE TABLE people", sql);
+            Assert.Contains("[Name] VARCHAR(8),", sql);
+            Assert.Contains("[Age] INTEGER,", sql);
+            Assert.Contains("[Price] NUMERIC(14, 2),", sql);
+            Assert.Contains("[Born] DATETIME\n );", sql);
+            Assert.Contains("INSERT INTO people (Name,Age,Price,Born) VALUES ('Ann',31, 2.50, '2010-12-25');", sql);
+            Assert.Contains("VALUES ('Bob',42, 3.75, '2011-01-01');", sql);
+            Assert.EndsWith("COMMIT;\nGO\nSELECT * FROM people;\n", sql);
+            Assert.DoesNotContain("END;", sql);
+            // "Just Header" shows the CREATE statement only; the status grid counts rows and columns.
+            Assert.StartsWith("CREATE TABLE people", conversion.CreateTable);
+            Assert.Equal(2, conversion.OurDataTable.Rows.Count);
+            Assert.Equal(4, conversion.OurDataTable.Columns.Count);
+        }
+
+        [Fact]
+        public void RowNumbersGoFirstInSingleAndMultiStatementForms()
+        {
+            string input = "Name\tAge\nAnn\t31\nBob\t42\n";
+            string single = Squash(new MainTab2Sql(input, NewOptions(RowID.AddRowNumber)).FullSql);
+            Assert.Contains("[RowNo] INTEGER,", single);
+            Assert.Contains("INSERT INTO people (RowNo,Name,Age) VALUES (1 ,'Ann',31);", single);
+            Assert.Contains("VALUES (2 ,'Bob',42);", single);
+
+            Options o = NewOptions(RowID.AddRowNumber);
+            o.StatementType = SqlStatementType.MultiInsert;
+            string multi = Squash(new MainTab2Sql(input, o).FullSql);
+            Assert.Contains("BEGIN TRANSACTION \nINSERT INTO people \nSELECT 1 ,'Ann',31 \nUNION ALL \nSELECT 2 ,'Bob',42\nCOMMIT;", multi);
+        }
+
+        [Fact]
+        public void WithoutHeaderRowEveryLineIsDataUnderNumberedColumns()
+        {
+            Options o = NewOptions(RowID.None);
+            o.FirstRowIsHeader = false;
+            string sql = Squash(new MainTab2Sql("Ann\t31\nBob\t42\n", o).FullSql);
+            Assert.Contains("INSERT INTO people (Column0,Column1) VALUES ('Ann',31);", sql);
+            Assert.Contains("VALUES ('Bob',42);", sql);
+        }
+
+        [Fact]
+        public void CellsAreTypedCleanedAndQuotedByColumn()
+        {
+            string sql = Squash(new MainTab2Sql(
+                "Code\tBig\tPct\tNote\tEmpty\n00123\t3000000000\t45%\tO'Brien\t\n00456\t1\t50%\tnull\t\n",
+                NewOptions(RowID.None)).FullSql);
+            // Leading zeros keep a code as text, a value past Int32 is BIGINT, a percentage is a
+            // fraction, quotes are doubled, "null" is a SQL null, and a column with no values is
+            // dropped.
+            Assert.Contains("[Code] VARCHAR(10),", sql);
+            Assert.Contains("[Big] BIGINT,", sql);
+            Assert.Contains("[Pct] NUMERIC(9,5),", sql);
+            Assert.Contains("(Code,Big,Pct,Note) VALUES ('00123',3000000000, '0.45','O''Brien');", sql);
+            Assert.Contains("VALUES ('00456',1, '0.50',null);", sql);
+        }
+
+        [Fact]
+        public void CommaDelimitedFieldsMayBeQuoted()
+        {
+            Options o = NewOptions(RowID.None);
+            o.Delimiter = ",";
+            string sql = Squash(new MainTab2Sql("Name,Town\n\"Smith, J\",Leeds\n", o).FullSql);
+            Assert.Contains("VALUES ('Smith, J','Leeds');", sql);
+        }
+
+        [Fact]
+        public void DelimiterIsKeptWhenInFirstLineAndGuessedOtherwise()
+        {
+            Assert.Equal("\t", new PrepareText("a\tb,c\n1\t2,3\n", "\t", 500).Delimiter);
+            Assert.Equal(",", new PrepareText("a,b,c\n1,2,3\n", "\t", 500).Delimiter);
+            PrepareText pipes = new PrepareText("a|b\n1|2\n", "\t", 500);
+            Assert.Equal(@"\|", pipes.Delimiter);
+            Assert.Equal(1, pipes.EstimatedColumns);
+
+            // The guessed pipe, escaped for regex use, still splits the conversion's lines.
+            Options o = NewOptions(RowID.None);
+            o.Delimiter = pipes.Delimiter;
+            Assert.Contains("(a,b) VALUES (1, 2);", Squash(new MainTab2Sql("a|b\n1|2\n", o).FullSql));
+        }
+    }
+}
