@@ -11,7 +11,7 @@ using Xunit;
 namespace Tab2Sql.Tests
 {
     /// <summary>
-    /// The text, list, SQL and analysis tools of the main window's menus (jobs 9-11, 13-15, 19,
+    /// The text, list, SQL and analysis tools of the main window's menus (jobs 9-11, 13-16, 19,
     /// 21), called as the window calls them, and the public helpers of job 35.
     /// </summary>
     public class ToolsTests
@@ -22,6 +22,7 @@ namespace Tab2Sql.Tests
             Assert.Equal("OBrien", InputAdjustment.GetRidOf("getRid-sq", "O'Brien"));
             Assert.Equal("a,b", InputAdjustment.GetRidOf("getRid-dq", "\"a\",\"b\""));
             Assert.Equal("5 6", InputAdjustment.GetRidOf("getRid-currency", "£5 $6"));
+            Assert.Equal("a\t\tb", InputAdjustment.GetRidOf("getRid-null", "a\t'NULL'\tb"));
             Assert.Equal("a  bc", InputAdjustment.GetRidOf("getRid-excess", "a  b   c"));
             Assert.Equal("2010-12-25 x", InputAdjustment.GetRidOf("getRid-timestamp", "2010-12-25 10:11:12.123x"));
             Assert.Equal("ab", InputAdjustment.GetRidOf("[0-9]+", "a1b22", true));
@@ -165,6 +166,13 @@ namespace Tab2Sql.Tests
         }
 
         [Fact]
+        public void MultipleUpdatesBecomeOneCaseUpdate()
+        {
+            Assert.Equal("UPDATE t\nSET price = CASE id\n    WHEN 1 THEN 2.5\n    WHEN 7 THEN 3\n    ELSE price END\nWHERE id IN (1, 7);\n",
+                new sqlTransform("UPDATE t SET price = 2.5 WHERE id = 1;\nupdate t set price = 3 where id = 7\n").OutStatement);
+        }
+
+        [Fact]
         public void InStrAnalysisCountsEachDistinctValue()
         {
             DBAnalyse analysis = new DBAnalyse(new xTab2Sql("Name\tTown\nAnn\tLeeds\nBob\tLeeds\nCy\tYork\n"));
@@ -180,9 +188,9 @@ namespace Tab2Sql.Tests
         [Fact]
         public void PivotUnpivotsEachCellAgainstTheFirstColumn()
         {
-            xTab2Sql table = new xTab2Sql("Name\tAge\nAnn\t31\nBob\t42\n");
+            xTab2Sql table = new xTab2Sql("Name\tAge\nAnn\t31\nBob\t42\n", new Options());
             table.Process();
-            Pivot pivot = new Pivot(table.OurDataTable);
+            Pivot pivot = new Pivot(table);
             pivot.doPivot();
             Assert.Equal("Name\tQNumber\tQ\tAnswer\nAnn\t0\tName\tAnn\nAnn\t1\tAge\t31\nBob\t0\tName\tBob\nBob\t1\tAge\t42\n",
                 DorbeRen.DText.ObjectToString.DataTableToString(pivot.EndDT));
