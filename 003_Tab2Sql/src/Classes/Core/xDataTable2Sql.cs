@@ -395,9 +395,9 @@ GO
                     if (options.IncludeQueryFooter == true)
                         doFooter();
                 }
-                // Closes the BEGIN that the SqlAnywhere drop prefix opens. It is written for every
-                // variant but SQLite.
-                if (xTs.Options.SqlVariant != SqlVariants.SQLite)
+                // Closes the BEGIN that the SqlAnywhere drop prefix opens; other variants have no
+                // BEGIN to close.
+                if (xTs.Options.SqlVariant == SqlVariants.SqlAnywhere)
                     insertStr.Append("\nEND;\n"); // write the footer.
                 insertStr.Append(footer);
                 return insertStr;
