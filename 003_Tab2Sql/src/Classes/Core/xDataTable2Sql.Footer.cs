@@ -11,7 +11,10 @@ namespace Tab2Sql.Classes.Core
         /// </summary>
         void doFooter()
         {
-            footer = string.Format("SELECT * FROM {0};{1}", xTs.TableName, Environment.NewLine);
+            // SQLite and Informix table names are written without the '#'.
+            string tableName = xTs.Options.SqlVariant == SqlVariants.SQLite || xTs.Options.SqlVariant == SqlVariants.Informix
+                ? xTs.TableName.Replace("#", "") : xTs.TableName;
+            footer = string.Format("SELECT * FROM {0};{1}", tableName, Environment.NewLine);
         }
     }
 }
