@@ -306,9 +306,9 @@ namespace Tab2Sql
         {
             DateTime sourceDate;
             sourceDate = new DateTime();
-            // Text that DateTime.TryParse cannot read yields -1, and that -1 is written into the
-            // output in place of the match.
-            if (DateTime.TryParse(dateTime, out sourceDate)) { return ToUnixEpoch(sourceDate); }
+            // Dates are read day first, as the menu's DD/MM/YYYY says, whatever the machine's
+            // culture. Text that cannot be read yields -1, written in place of the match.
+            if (DateTime.TryParse(dateTime, System.Globalization.CultureInfo.GetCultureInfo("en-GB"), System.Globalization.DateTimeStyles.None, out sourceDate)) { return ToUnixEpoch(sourceDate); }
             else { return -1; }
         }
 

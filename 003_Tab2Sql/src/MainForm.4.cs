@@ -201,7 +201,7 @@ namespace Tab2Sql
 		/// </summary>
 		void startPivot()
 		{
-			if (inStr.TextLength < 20) {
+			if (inStr.TextLength < 5) {
 				showNoDataMessage();
 				return;
 			}

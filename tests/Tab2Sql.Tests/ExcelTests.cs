@@ -13,7 +13,7 @@ namespace Tab2Sql.Tests
         //   Ann  | 30  |         | Oslo
         //   Bob  |     | x       | Rome
         // "Sheet1" comes second: a | 1, then b | (blank) | c, an empty row, then d.
-        private static string Workbook([CallerFilePath] string here = "")
+        internal static string Workbook([CallerFilePath] string here = "")
         {
             return Path.Combine(Path.GetDirectoryName(here), "ExcelTests.xls");
         }

@@ -23,12 +23,17 @@ namespace Tab2Sql.Tests
         public readonly List<string> Dialogs = new List<string>();
         readonly string oldDir = Environment.CurrentDirectory;
         readonly Timer answerer = new Timer();
+        // A dialog object shows the same form each time: it is forgotten once answered.
+        readonly HashSet<Form> answered = new HashSet<Form>();
 
         public MainWindow()
         {
             Directory.CreateDirectory(Dir);
             Environment.CurrentDirectory = Dir;
             Form = new MainForm();
+            // Mono's file dialogs would otherwise start on a Desktop folder that may not exist.
+            Get<FileDialog>("loadFileBox").InitialDirectory = Dir;
+            Get<FileDialog>("saveFileDialog1").InitialDirectory = Dir;
             Form.Show();
             answerer.Interval = 100;
             answerer.Tick += answer;
@@ -86,16 +91,24 @@ namespace Tab2Sql.Tests
         {
             foreach (Form open in new ArrayList(Application.OpenForms))
             {
-                if (open == Form || !open.Modal) { continue; }
+                if (open == Form || !open.Modal || answered.Contains(open)) { continue; }
+                answered.Add(open);
                 Dialogs.Add(open.Text);
                 string path = Answers.Count > 0 ? Answers.Dequeue() : null;
                 Control name = (Control)open.Controls.OfType<ComboBox>().FirstOrDefault(c => c.DropDownStyle == ComboBoxStyle.DropDown)
-                    ?? open.Controls.OfType<TextBox>().FirstOrDefault();
+                    ?? open.Controls.OfType<TextBox>().OrderBy(t => t.TabIndex).FirstOrDefault();
                 if (path != null && name != null) { name.Text = path; }
                 Button ok = open.Controls.OfType<Button>().FirstOrDefault(b => b.Text == "Save" || b.Text == "Open" || b.Text == "OK" || b.Text == "Go");
-                if (ok != null && (path != null || name == null)) { ok.PerformClick(); }
-                else { open.Close(); }
+                // Pressed after this tick, so that a message box the press opens is answered too.
+                if (ok != null && (path != null || name == null)) { open.BeginInvoke((Action)(() => press(open, ok.PerformClick))); }
+                else { open.BeginInvoke((Action)(() => press(open, open.Close))); }
             }
+        }
+
+        void press(Form dialog, Action action)
+        {
+            action();
+            answered.Remove(dialog);
         }
 
         public void Dispose()

@@ -50,5 +50,495 @@ namespace Tab2Sql.Tests
                 Assert.Equal(4, status.Rows[0]["colCount"]);
             }
         }
+
+        [Fact]
+        public void OptionsOnTheRightAndTheContextMenuChangeTheScript()
+        {
+            using (MainWindow w = new MainWindow())
+            {
+                // Comma-separated text while the box says tab: "Auto" finds the comma.
+                w.In.Text = "a,b\n1,x\n2,y\n";
+                w.Click("AutoDetect");
+                Assert.Equal(",", w.Get<TextBox>("boxSeparator").Text);
+
+                w.Get<CheckBox>("includeRowNumber").Checked = false;
+                w.Get<CheckBox>("includeSqlFooter").Checked = true;
+                w.Click("goToolStripMenuItem");
+                Assert.Matches(@"INSERT INTO #foo\s+SELECT\s+1,\s+'x'\s+UNION ALL\s+SELECT\s+2,\s+'y'", w.Out.Text);
+                Assert.EndsWith("SELECT * FROM #foo;" + Environment.NewLine, w.Out.Text);
+
+                // Without a header row the first line is data too.
+                w.Get<CheckBox>("cbUseFirstRowAsHeader").Checked = false;
+                w.Get<RadioButton>("singleInsert").Checked = true;
+                w.Click("btnTab2SQL");
+                Assert.Contains("'a'", w.Out.Text);
+
+                // "Data Output": the cleaned table instead of SQL.
+                w.Get<CheckBox>("cbUseFirstRowAsHeader").Checked = true;
+                w.Click("dataOutputToolStripMenuItem");
+                w.Click("btnTab2SQL");
+                Assert.StartsWith("a\tb" + Environment.NewLine + "1\tx", w.Out.Text);
+
+                // "Paste && Go" converts what the clipboard holds.
+                w.Click("clearButton");
+                Clipboard.SetText(people);
+                w.Click("richtextPasteGo");
+                Assert.StartsWith("Name\tAge", w.In.Text);
+
+                // An empty box is refused with a message.
+                w.Click("clearButton");
+                w.Click("btnTab2SQL");
+                Assert.Equal(new[] { "ATTENTION : No data." }, w.Dialogs.ToArray());
+            }
+        }
+
+        [Fact]
+        public void JustHeaderAndColumnLimitsRunInTheBackground()
+        {
+            using (MainWindow w = new MainWindow())
+            {
+                BackgroundWorkerWait wait = new BackgroundWorkerWait(w);
+                w.In.Text = people;
+                w.Click("justHeaderToolStripMenuItem");
+                wait.Done();
+                Assert.StartsWith("CREATE TABLE #foo", w.Out.Text.Trim());
+                Assert.DoesNotContain("INSERT", w.Out.Text);
+
+                w.Click("columnsToolStripMenuItem");
+                wait.Done();
+                Assert.Contains("[Age]", w.Out.Text);
+                Assert.DoesNotContain("[Price]", w.Out.Text);
+
+                w.Click("unlimitedColumnsToolStripMenuItem");
+                Assert.Contains("[Born]", w.Out.Text);
+            }
+        }
+
+        sealed class BackgroundWorkerWait
+        {
+            readonly MainWindow w;
+            public BackgroundWorkerWait(MainWindow window) { w = window; }
+            public void Done()
+            {
+                w.WaitFor(() => !w.Get<System.ComponentModel.BackgroundWorker>("bgw").IsBusy && w.Out.TextLength > 0);
+            }
+        }
+
+        [Fact]
+        public void PreviewShowsTheTableAndGToggleSwapsTheStatusGrid()
+        {
+            using (MainWindow w = new MainWindow())
+            {
+                w.In.Text = people;
+                w.Click("showGrid");
+                ShowGrid preview = (ShowGrid)w.Opened<ShowGrid>();
+                DataGridView grid = preview.Controls.OfType<DataGridView>().Single();
+                Assert.Equal(2, ((DataTable)grid.DataSource).Rows.Count);
+
+                w.Click("button1");
+                Assert.False(w.In.Visible);
+                Assert.True(w.Get<DataGridView>("statusGrid").Visible);
+                w.Click("button1");
+                Assert.True(w.In.Visible);
+            }
+        }
+
+        [Fact]
+        public void FilesLoadThroughTheDialogTheSelectionAndRecent()
+        {
+            using (MainWindow w = new MainWindow())
+            {
+                string file = Path.Combine(w.Dir, "people.txt");
+                File.WriteAllText(file, people);
+                w.Answers.Enqueue(file);
+                w.Click("loadButton");
+                Assert.StartsWith("Name\tAge", w.In.Text);
+                Assert.Equal(file, w.Get<ToolStripMenuItem>("recentToolStripMenuItem").DropDownItems[0].Text);
+
+                // "Data File" loads the path selected in the box.
+                w.In.Text = "\"" + file + "\"";
+                w.In.SelectAll();
+                w.Click("dataFileToolStripMenuItem");
+                Assert.StartsWith("Name\tAge", w.In.Text);
+
+                // A recent entry loads its file.
+                w.In.Clear();
+                w.Get<ToolStripMenuItem>("recentToolStripMenuItem").DropDownItems[0].PerformClick();
+                Assert.StartsWith("Name\tAge", w.In.Text);
+
+                // A file over the large-file size shows as a preview.
+                long large = Properties.Settings.Default.LargeFileMode;
+                Properties.Settings.Default.LargeFileMode = 10;
+                try
+                {
+                    w.In.Clear();
+                    w.Answers.Enqueue(file);
+                    w.Click("openFileToolStripMenuItem");
+                    Assert.True(w.Get<bool>("largeFileMode"));
+                    Assert.StartsWith("Name\tAge", w.In.Text);
+                }
+                finally
+                {
+                    Properties.Settings.Default.LargeFileMode = large;
+                }
+            }
+        }
+
+        [Fact]
+        public void SaveWritesThePreambleAndTheOutput()
+        {
+            using (MainWindow w = new MainWindow())
+            {
+                w.Out.Text = "SELECT 1;";
+                string file = Path.Combine(w.Dir, "out.sql");
+                w.Answers.Enqueue(file);
+                w.Click("save");
+                Assert.EndsWith(Environment.NewLine + "SELECT 1;", File.ReadAllText(file));
+                Assert.Contains("SQL statements generated by Tab2Sql", File.ReadAllText(file));
+
+                w.Click("quickSave");
+                string quick = w.Status.Text;
+                Assert.StartsWith(w.Dir, quick);
+                Assert.EndsWith(Environment.NewLine + "SELECT 1;", File.ReadAllText(quick));
+            }
+        }
+
+        [Fact]
+        public void FolderAndBatchMenusWorkOnAFolder()
+        {
+            using (MainWindow w = new MainWindow())
+            {
+                string folder = Path.Combine(w.Dir, "in");
+                Directory.CreateDirectory(folder);
+                File.WriteAllText(Path.Combine(folder, "one.txt"), "A\tB\n1\t2\n");
+                File.WriteAllText(Path.Combine(folder, "two.txt"), "A\tB\n3\t4\n");
+                w.Get<FolderBrowserDialog>("folderBrowserDialog1").SelectedPath = folder;
+
+                w.Click("getFileListToolStripMenuItem");
+                Assert.Equal(2, w.In.Lines.Count(l => l.EndsWith(".txt")));
+
+                // "Batch Files Into Single Table" joins the selected files.
+                w.In.SelectAll();
+                w.Click("batchFilesIntoSingleTableToolStripMenuItem");
+                Assert.Contains("1\t2", w.In.Text);
+                Assert.Contains("3\t4", w.In.Text);
+
+                w.Click("processAllFilesInFolderToolStripMenuItem");
+                string script = w.Out.Lines.Last();
+                Assert.Contains("CREATE TABLE one", File.ReadAllText(script));
+                Assert.Contains("CREATE TABLE two", File.ReadAllText(script));
+
+                // "Sql Command File" shows the file selected in the output box.
+                w.Out.Text = script;
+                w.Out.SelectAll();
+                w.Click("sqlCommandFileToolStripMenuItem");
+                Assert.StartsWith("-- " + script, w.Out.Text);
+            }
+        }
+
+        [Fact]
+        public void ExcelWorkbookLoadsItsFirstSheet()
+        {
+            using (MainWindow w = new MainWindow())
+            {
+                w.Answers.Enqueue(ExcelTests.Workbook());
+                w.Call("doLoadFile", "xls");
+                Assert.StartsWith("[Name]\t[Age]\t[C3]\t[City]" + Environment.NewLine + "Ann\t30\t\tOslo", w.In.Text);
+            }
+        }
+
+        [Fact]
+        public void GetRidOfItemsCleanTheInput()
+        {
+            using (MainWindow w = new MainWindow())
+            {
+                w.In.Text = "'NULL',\"a\"  , £5   12:30:45  \nb  \n";
+                w.Click("nULLToolStripMenuItem");
+                w.Click("doubleQuotesToolStripMenuItem");
+                w.Click("currencySymbolsToolStripMenuItem");
+                w.Click("removeTimeFragment");
+                w.Click("excessSpaces2ToolStripMenuItem");
+                w.Click("toolStripMenuItem2");
+                Assert.Equal(",a  , 5\nb\n", w.In.Text);
+
+                w.Answers.Enqueue("[0-9]");
+                w.In.Text = "a1b2";
+                w.Click("customToolStripMenuItem");
+                Assert.Equal("ab", w.In.Text);
+            }
+        }
+
+        [Fact]
+        public void EveryDateMenuItemConvertsItsForm()
+        {
+            using (MainWindow w = new MainWindow())
+            {
+                string[,] items = {
+                    { "dDMMYYYYToDDMMYYYYToolStripMenuItem", "25.12.2010", "25/12/2010" },
+                    { "dDMMYYYYToDDMMYYYYToolStripMenuItem1", "25-12-2009", "25/12/2009" },
+                    { "mMDDYYYYToDDMMYYYYToolStripMenuItem", "12/25/2010", "25/12/2010" },
+                    { "yYYYMMDDToDDMMYYYYToolStripMenuItem", "2010-12-25", "25/12/2010" },
+                    { "dDMMMMYYYYToolStripMenuItem", "25 Dec 2010", "25/12/2010" },
+                    { "dDMMYYYYToDDMMYYYYToolStripMenuItem2", "25122009", "25/12/2009" },
+                    { "dDMMYYYYToYYYYMMDDToolStripMenuItem", "25/12/2010", "2010-12-25" },
+                    { "dDMMYYYYToMMDDYYYYToolStripMenuItem", "25/12/2010", "12/25/2010" },
+                    { "mMDDYYYYToMMDDYYYYToolStripMenuItem", "12.25.2010", "12/25/2010" },
+                    { "mMDDYYYYToMMDDYYYYToolStripMenuItem1", "12-25-2009", "12/25/2009" },
+                    { "mMDDYYYYToMMDDToolStripMenuItem", "12252009", "12/25/2009" },
+                    { "yYYYMMDDToYYYYMMDDToolStripMenuItem", "2010.12.25", "2010-12-25" },
+                    { "yYYYMMDDToYYYYMMDDToolStripMenuItem1", "2010/12/25", "2010-12-25" },
+                    { "yYYYMMDDToYYYYMMDDToolStripMenuItem2", "20101225", "2010-12-25" },
+                };
+                for (int i = 0; i < items.GetLength(0); i++)
+                {
+                    w.In.Text = "on " + items[i, 1] + " x";
+                    w.Click(items[i, 0]);
+                    Assert.Equal("on " + items[i, 2] + " x", w.In.Text);
+                }
+                w.In.Text = "13/02/2009";
+                w.Click("dDMMYYYYToUnixEpochTimeToolStripMenuItem");
+                Assert.Equal(new DateTime(2009, 2, 13).ToUniversalTime(), new DateTime(1970, 1, 1).AddSeconds(long.Parse(w.In.Text)));
+            }
+        }
+
+        [Fact]
+        public void RowAndDelimiterItemsReshapeTheInput()
+        {
+            using (MainWindow w = new MainWindow())
+            {
+                w.In.Lines = Enumerable.Range(1, 60).Select(i => "r" + i % 3).ToArray();
+                w.Click("beyondLine50ToolStripMenuItem");
+                Assert.Equal(50, w.In.Lines.Length);
+                w.Click("last90ToolStripMenuItem");
+                Assert.Equal(5, w.In.Lines.Length);
+                w.Click("distinctLinesOnlyToolStripMenuItem");
+                Assert.Equal(new[] { "r1", "r2", "r0" }, w.In.Lines);
+
+                w.In.Text = "a\tb|c,d";
+                w.Click("tabToPipeToolStripMenuItem");
+                w.Click("pipeToCommaToolStripMenuItem");
+                Assert.Equal("a,b,c,d", w.In.Text);
+                w.Click("commaToTabToolStripMenuItem");
+                w.Click("tabToCommaToolStripMenuItem");
+                w.Click("commaToPipeToolStripMenuItem");
+                w.Click("pipeToTabToolStripMenuItem");
+                Assert.Equal("a\tb\tc\td", w.In.Text);
+
+                // "Filter Rows With x Delimiters" keeps rows shaped like the first.
+                w.In.Text = "a\tb\n1\t2\n3\n4\t5";
+                w.Click("toolStripMenuItem5");
+                Assert.Equal(new[] { "a\tb", "1\t2", "4\t5" }, w.In.Lines);
+                Assert.Equal("3", w.Out.Text);
+
+                w.Click("toolStripMenuItem4");
+                Assert.StartsWith("Starting.." + Environment.NewLine + "Row \t  DelimiterCount" + Environment.NewLine + "0\t1", w.Out.Text);
+            }
+        }
+
+        [Fact]
+        public void DisplayAndEditingItemsActOnTheBoxes()
+        {
+            using (MainWindow w = new MainWindow())
+            {
+                w.In.Text = "some input text";
+                w.Out.Text = "some output text";
+                w.Click("toolStripMenuItem6");
+                Assert.Equal(9f, w.In.SelectionFont.Size);
+                w.Click("displayOutputInFixedWidthFontToolStripMenuItem");
+                w.Click("toolStripMenuItem10");
+                Assert.Equal(1.2f, w.Out.ZoomFactor, 2);
+                w.Click("toolStripMenuItem8");
+                Assert.Equal(0.8f, w.Out.ZoomFactor, 2);
+
+                w.In.Focus();
+                w.Click("selectAllToolStripMenuItem");
+                Assert.Equal(w.In.TextLength, w.In.SelectionLength);
+                w.Click("richtextCopy");
+                w.Click("richtextCut");
+                Assert.Equal("", w.In.Text);
+                w.Click("richtextPaste");
+                Assert.Equal("some input text", w.In.Text.TrimEnd());
+
+                w.Click("bottomToolStripMenuItem");
+                Assert.Equal("", w.Out.Text);
+                w.Click("topToolStripMenuItem");
+                Assert.Equal("", w.In.Text);
+                w.In.Text = "x"; w.Out.Text = "y";
+                w.Click("bothToolStripMenuItem");
+                Assert.Equal("", w.In.Text + w.Out.Text);
+                w.In.Text = "x"; w.Out.Text = "y";
+                w.Click("wipeTop");
+                w.Click("wipeBottom");
+                Assert.Equal("", w.In.Text + w.Out.Text);
+
+                w.In.Text = people;
+                w.Click("btnTab2SQL");
+                w.Click("clearButton");
+                Assert.Equal("", w.In.Text + w.Out.Text + w.Status.Text);
+                Assert.Null(w.Get<object>("mts"));
+
+                w.Click("exitToolStripMenuItem");
+                Assert.False(w.Form.Visible);
+            }
+        }
+
+        [Fact]
+        public void ListItemsTurnTheInputIntoArraysAndInLists()
+        {
+            using (MainWindow w = new MainWindow())
+            {
+                w.In.Text = "Fruit\nbanana\napple\ncherry\napple";
+                w.Click("stringArrayToolStripMenuItem");
+                Assert.Contains("\"banana\"", w.Out.Text);
+                w.Click("sortElementsByLength");
+                w.Click("toolStripMenuItem3");
+                Assert.Contains("AND [Fruit] IN", w.Out.Text);
+                Assert.True(w.Out.Text.IndexOf("'apple'") < w.Out.Text.IndexOf("'banana'"));
+                w.Click("toolStripMenuItem14");
+                Assert.Contains("words", w.Out.Text);
+
+                w.In.Text = "1.5\n2\n3.25";
+                w.Click("floatArrayToolStripMenuItem");
+                Assert.Contains("1.5,2,3.25", w.Out.Text);
+            }
+        }
+
+        [Fact]
+        public void DialectItemsTranslateTheScript()
+        {
+            using (MainWindow w = new MainWindow())
+            {
+                w.In.Text = people;
+                w.Click("btnTab2SQL");
+                string tsql = w.Out.Text;
+                w.Click("tSqlToSQLiteToolStripMenuItem");
+                Assert.Contains("CREATE TEMP TABLE foo", w.Out.Text);
+                w.Out.Text = tsql;
+                w.Click("tSqlToInformixToolStripMenuItem");
+                Assert.Contains("CREATE TEMP TABLE foo", w.Out.Text);
+                w.Out.Text = "SELECT TOP 10 PERCENT current_timestamp FROM t";
+                w.Click("tSqlToSqlAnywhereToolStripMenuItem");
+                Assert.Equal("SELECT  current timestamp FROM t", w.Out.Text);
+
+                // "T-Sql to MS Access" works on the input box.
+                w.In.Text = "CREATE TABLE [dbo].[t] ([b] [int])";
+                w.Click("tSqlToMSAccessToolStripMenuItem");
+                Assert.Equal("CREATE TABLE [t] ([b] NUMBER)", w.In.Text);
+
+                w.In.Text = "SELECT a || b FROM t";
+                w.Click("sqlAnywhereToTSqlToolStripMenuItem");
+                Assert.Equal("SELECT a + b FROM t", w.Out.Text);
+            }
+        }
+
+        [Fact]
+        public void MySqlItemsConvertTheOutputBox()
+        {
+            using (MainWindow w = new MainWindow())
+            {
+                w.Out.Text = "CREATE TABLE `shop`.`orders` (\n  `id` int(11) NOT NULL,\n  PRIMARY KEY (`id`)\n) ENGINE=InnoDB;";
+                w.Click("mySQLMSSQLToolStripMenuItem");
+                Assert.Contains("DROP TABLE [dbo].[orders]", w.Out.Text);
+                w.Out.Text = "INSERT INTO `orders` VALUES (1,'O\\'Neil');";
+                w.Click("insertsToolStripMenuItem");
+                Assert.Contains("'O''Neil'", w.Out.Text);
+            }
+        }
+
+        [Fact]
+        public void MultipleUpdatesBecomeOne()
+        {
+            using (MainWindow w = new MainWindow())
+            {
+                w.In.Text = "UPDATE t SET a = 1 WHERE id = 5\nUPDATE t SET a = 2 WHERE id = 6\n";
+                w.Click("multipleUpdatesIntoOneToolStripMenuItem");
+                Assert.Equal("UPDATE t\nSET a = CASE id\n    WHEN 5 THEN 1\n    WHEN 6 THEN 2\n    ELSE a END\nWHERE id IN (5, 6);\n",
+                    w.Out.Text.Replace("\r\n", "\n"));
+            }
+        }
+
+        [Fact]
+        public void FormatStatementAndTidyLayOutTheSql()
+        {
+            using (MainWindow w = new MainWindow())
+            {
+                w.In.Text = "select a, b from t where x = 1";
+                w.Click("formatStatementToolStripMenuItem");
+                Assert.StartsWith("SELECT\n", w.Out.Text);
+                Assert.Contains("FROM\n", w.Out.Text);
+                w.Out.Clear();
+                w.Click("tidyButton");
+                Assert.Contains("WHERE\n", w.Out.Text);
+            }
+        }
+
+        [Fact]
+        public void OutputItemsRewriteTheOutputBox()
+        {
+            using (MainWindow w = new MainWindow())
+            {
+                w.Out.Text = "VALUES ('NULL','0')";
+                w.Click("replaceNULLWithNULLToolStripMenuItem");
+                w.Click("replace0WithNULLToolStripMenuItem");
+                Assert.Equal("VALUES (null,null)", w.Out.Text);
+                w.Click("responseWritePrefixToolStripMenuItem");
+                Assert.Equal("Response.Write(\"VALUES (null,null)\")\n", w.Out.Text);
+            }
+        }
+
+        [Fact]
+        public void AnalysisItemsReportOnTheInput()
+        {
+            using (MainWindow w = new MainWindow())
+            {
+                w.In.Text = "City\nLeeds\nYork\nLeeds";
+                w.Click("inStrTextToolStripMenuItem");
+                Assert.Contains("Leeds\t2", w.Out.Text);
+
+                w.In.Text = "the cat and the hat";
+                w.Out.Clear();
+                w.Click("wordStatsToolStripMenuItem");
+                Assert.StartsWith("19 chars\n5 words\nthe", w.Out.Text);
+
+                w.Click("basicStatsToolStripMenuItem");
+                Assert.Single(w.Dialogs);
+
+                w.In.Text = "Id\tA\tB\n1\tx\ty\n2\tz\tw\n";
+                w.Click("pivotButton");
+                Assert.Contains(Environment.NewLine + "2\t2\tB\tw", w.Out.Text);
+
+                w.Click("diagsButton");
+                Assert.Contains("Bytes", w.Status.Text);
+            }
+        }
+
+        [Fact]
+        public void SettingsAboutArchiveAndClipboard()
+        {
+            using (MainWindow w = new MainWindow())
+            {
+                w.Click("settingsToolStripMenuItem");
+                PropertyGrid grid = w.Opened<SettingsPanel>().Controls.OfType<PropertyGrid>().Single();
+                Assert.Same(Properties.Settings.Default, grid.SelectedObject);
+                w.Click("listSToolStripMenuItem");
+                Assert.NotEqual("", w.Out.Text);
+
+                w.Click("aboutButton");
+                Assert.Contains("Version", w.Opened<AboutBox1>().Controls.OfType<TextBox>().Single().Text);
+
+                // Holding Alt turns "Clear" into "Archive", which writes History.xml.
+                w.In.Text = people;
+                w.Click("btnTab2SQL");
+                w.Click("toclipboardButton");
+                Assert.Equal(w.Out.Text, Clipboard.GetText());
+                w.Call("AlternativeMenus", w.Form, new KeyEventArgs(Keys.Alt | Keys.Menu));
+                Assert.Equal("Archive", w.Get<Button>("clearButton").Text);
+                w.Click("clearButton");
+                Assert.Contains("<Input>Name", File.ReadAllText(Path.Combine(w.Dir, "History.xml")));
+                Assert.Equal("", w.In.Text);
+                w.Call("AlternativeMenusSwitch", w.Form, new KeyEventArgs(Keys.Menu));
+                Assert.Equal("Clear", w.Get<Button>("clearButton").Text);
+            }
+        }
     }
 }

@@ -449,6 +449,11 @@ GO
                         batchCount--;
                     }
                 }
+                if (options.IncludeQueryFooter == true)
+                {
+                    doFooter();
+                    insertStr.Append(footer);
+                }
                 return insertStr;
             }
         }
