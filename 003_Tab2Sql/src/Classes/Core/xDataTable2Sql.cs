@@ -25,9 +25,10 @@ namespace Tab2Sql.Classes.Core
             options = xTs.Options;
             // A Standard request is silently upgraded to MultiInsert when the row count exceeds
             // the threshold. This changes the shared Options object, so the change persists after
-            // this instance.
+            // this instance. SQLite keeps its single inserts, which it runs in one transaction.
             if (options.StatementType == SqlStatementType.Standard
-                && xTs.RowCount > options.MultiInsertThreshold)
+                && xTs.RowCount > options.MultiInsertThreshold
+                && options.SqlVariant != SqlVariants.SQLite)
             {
                 options.StatementType = SqlStatementType.MultiInsert;
             }
@@ -322,7 +323,7 @@ GO
                 createStatement.AppendLine(Environment.NewLine + @"    );");
                 // Only TSql, SqlAnywhere and SQLite get a closing parenthesis. Other variants
                 // leave the column list unclosed.
-                createStatement.AppendLine("GO;");
+                createStatement.AppendLine("GO");
             }
             if (xTs.Options.SqlVariant == SqlVariants.SqlAnywhere || xTs.Options.SqlVariant == SqlVariants.SQLite)
             {

@@ -5,7 +5,6 @@ using System.Text;
 using System.Data;
 using System.Data.SQLite;
 using System.IO;
-[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("Tab2Sql.Tests")]
 namespace Tab2Sql.Classes.db
 {
     using DorbeRen;
