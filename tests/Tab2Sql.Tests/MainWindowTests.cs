@@ -413,6 +413,9 @@ namespace Tab2Sql.Tests
                 string tsql = w.Out.Text;
                 w.Click("tSqlToSQLiteToolStripMenuItem");
                 Assert.Contains("CREATE TEMP TABLE foo", w.Out.Text);
+                // The translated script runs in SQLite ("Output Statement to Sqlite").
+                w.Click("outputStatementToSqliteToolStripMenuItem");
+                Assert.Equal("2 rows affected", w.Status.Text.Trim());
                 w.Out.Text = tsql;
                 w.Click("tSqlToInformixToolStripMenuItem");
                 Assert.Contains("CREATE TEMP TABLE foo", w.Out.Text);
