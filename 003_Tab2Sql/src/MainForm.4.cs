@@ -116,6 +116,7 @@ namespace Tab2Sql
 
 		void doSave()
 		{
+			saveFileDialog1.InitialDirectory = Environment.CurrentDirectory;
 			saveFileDialog1.ShowDialog(this);
 		}
 
@@ -140,8 +141,8 @@ namespace Tab2Sql
 		}
 
 		/// <summary>
-		/// Asks for a file and loads it: "txt" into the input box, "xls" (its first sheet) into
-		/// the input box, "sqlite" as the internal database.
+		/// Asks for a file, starting in the working folder, and loads it: "txt" into the input
+		/// box, "xls" (its first sheet) into the input box, "sqlite" as the internal database.
 		/// </summary>
 		void doLoadFile(string kind)
 		{
@@ -156,6 +157,7 @@ namespace Tab2Sql
 					loadFileBox.Filter = "Text files (*.txt;*.csv;*.tsv)|*.txt;*.csv;*.tsv|All files (*.*)|*.*";
 					break;
 			}
+			loadFileBox.InitialDirectory = Environment.CurrentDirectory;
 			if (loadFileBox.ShowDialog(this) != DialogResult.OK || !File.Exists(loadFileBox.FileName)) {
 				return;
 			}

@@ -31,9 +31,6 @@ namespace Tab2Sql.Tests
             Directory.CreateDirectory(Dir);
             Environment.CurrentDirectory = Dir;
             Form = new MainForm();
-            // Mono's file dialogs would otherwise start on a Desktop folder that may not exist.
-            Get<FileDialog>("loadFileBox").InitialDirectory = Dir;
-            Get<FileDialog>("saveFileDialog1").InitialDirectory = Dir;
             Form.Show();
             answerer.Interval = 100;
             answerer.Tick += answer;
