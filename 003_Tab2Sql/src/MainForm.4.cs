@@ -235,7 +235,7 @@ namespace Tab2Sql
 				showNoDataMessage();
 				return;
 			}
-			string delimiter = MyOptions.Delimiter == @"\|" ? "|" : MyOptions.Delimiter;
+			string delimiter = literalDelimiter;
 			int wanted = DText.CountOccurences(delimiter, inStr.Lines[0]);
 			string[] kept = inStr.Lines.Where(l => DText.CountOccurences(delimiter, l) == wanted).ToArray();
 			outStr.Lines = inStr.Lines.Where(l => DText.CountOccurences(delimiter, l) != wanted).ToArray();
@@ -245,8 +245,15 @@ namespace Tab2Sql
 
 		string delimiterScan(string[] lines)
 		{
-			string delimiter = MyOptions.Delimiter == @"\|" ? "|" : MyOptions.Delimiter;
-			return Classes.Convertors.Delimiter.DelimiterScan(lines, delimiter);
+			return Classes.Convertors.Delimiter.DelimiterScan(lines, literalDelimiter);
+		}
+
+		/// <summary>
+		/// The current delimiter as it stands in the text: the options hold a pipe escaped.
+		/// </summary>
+		string literalDelimiter
+		{
+			get { return MyOptions.Delimiter == @"\|" ? "|" : MyOptions.Delimiter; }
 		}
 
 		void replaceNULLWithNULLToolStripMenuItem_Click_1(object sender, EventArgs e)

@@ -97,30 +97,20 @@ namespace Tab2Sql.Tests
         {
             using (MainWindow w = new MainWindow())
             {
-                BackgroundWorkerWait wait = new BackgroundWorkerWait(w);
+                Action done = () => w.WaitFor(() => !w.Get<System.ComponentModel.BackgroundWorker>("bgw").IsBusy && w.Out.TextLength > 0);
                 w.In.Text = people;
                 w.Click("justHeaderToolStripMenuItem");
-                wait.Done();
+                done();
                 Assert.StartsWith("CREATE TABLE #foo", w.Out.Text.Trim());
                 Assert.DoesNotContain("INSERT", w.Out.Text);
 
                 w.Click("columnsToolStripMenuItem");
-                wait.Done();
+                done();
                 Assert.Contains("[Age]", w.Out.Text);
                 Assert.DoesNotContain("[Price]", w.Out.Text);
 
                 w.Click("unlimitedColumnsToolStripMenuItem");
                 Assert.Contains("[Born]", w.Out.Text);
-            }
-        }
-
-        sealed class BackgroundWorkerWait
-        {
-            readonly MainWindow w;
-            public BackgroundWorkerWait(MainWindow window) { w = window; }
-            public void Done()
-            {
-                w.WaitFor(() => !w.Get<System.ComponentModel.BackgroundWorker>("bgw").IsBusy && w.Out.TextLength > 0);
             }
         }
 
