@@ -8,17 +8,25 @@ using System;
 namespace DorbeRen
 {
     /// <summary>
-    /// Reads attributes of the executing assembly, meaning this library rather than the calling
-    /// application.
+    /// Reads attributes of the assembly that made this object, meaning the calling application
+    /// rather than this library.
     /// </summary>
     public class Assemblage
     {
+        System.Reflection.Assembly assembly;
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public Assemblage()
+        {
+            assembly = System.Reflection.Assembly.GetCallingAssembly();
+        }
+
         public string AssemblyTitle
         {
             get
             {
                 // Get all Title attributes on this assembly
-                object[] attributes = System.Reflection.Assembly.GetExecutingAssembly().GetCustomAttributes(typeof(System.Reflection.AssemblyTitleAttribute), false);
+                object[] attributes = assembly.GetCustomAttributes(typeof(System.Reflection.AssemblyTitleAttribute), false);
                 // If there is at least one Title attribute
                 if (attributes.Length > 0)
                 {
@@ -29,7 +37,7 @@ namespace DorbeRen
                         return titleAttribute.Title;
                 }
                 // If there was no Title attribute, or if the Title attribute was the empty string, return the .exe name
-                return System.IO.Path.GetFileNameWithoutExtension(System.Reflection.Assembly.GetExecutingAssembly().CodeBase);
+                return System.IO.Path.GetFileNameWithoutExtension(assembly.CodeBase);
             }
         }
         public string AssemblyVersion
@@ -37,7 +45,7 @@ namespace DorbeRen
             get
             {
                 // Reports the assembly identity version, not the file version.
-                return System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString();
+                return assembly.GetName().Version.ToString();
             }
         }
 
@@ -49,7 +57,7 @@ namespace DorbeRen
             get
             {
                 // Get all Description attributes on this assembly
-                object[] attributes = System.Reflection.Assembly.GetExecutingAssembly().GetCustomAttributes(typeof(System.Reflection.AssemblyDescriptionAttribute), false);
+                object[] attributes = assembly.GetCustomAttributes(typeof(System.Reflection.AssemblyDescriptionAttribute), false);
                 // If there aren't any Description attributes, return an empty string
                 if (attributes.Length == 0) { return ""; }
                 // If there is a Description attribute, return its value
@@ -65,7 +73,7 @@ namespace DorbeRen
             get
             {
                 // Get all Product attributes on this assembly
-                object[] attributes = System.Reflection.Assembly.GetExecutingAssembly().GetCustomAttributes(typeof(System.Reflection.AssemblyProductAttribute), false);
+                object[] attributes = assembly.GetCustomAttributes(typeof(System.Reflection.AssemblyProductAttribute), false);
                 // If there aren't any Product attributes, return an empty string
                 if (attributes.Length == 0)
                 {
@@ -81,7 +89,7 @@ namespace DorbeRen
         {
             get
             {              
-                object[] attributes = System.Reflection.Assembly.GetExecutingAssembly().GetCustomAttributes(typeof(System.Reflection.AssemblyCopyrightAttribute), false);             
+                object[] attributes = assembly.GetCustomAttributes(typeof(System.Reflection.AssemblyCopyrightAttribute), false);             
                 if (attributes.Length == 0)
                 {
                     return "";
@@ -99,7 +107,7 @@ namespace DorbeRen
             get
             {
                 // Get all Company attributes on this assembly
-                object[] attributes = System.Reflection.Assembly.GetExecutingAssembly().GetCustomAttributes(typeof(System.Reflection.AssemblyCompanyAttribute), false);
+                object[] attributes = assembly.GetCustomAttributes(typeof(System.Reflection.AssemblyCompanyAttribute), false);
                 // If there aren't any Company attributes, return an empty string
                 if (attributes.Length == 0)
                 {

@@ -94,16 +94,12 @@ namespace DorbeRen
 
         }
 
-        /// <summary>
-        /// FileMode.Open requires the file to exist and does not truncate it, so shorter output
-        /// leaves old bytes after the new lines.
-        /// </summary>
         public static void WriteToFile(string fileName, string[] input)
         {
             System.IO.StreamWriter sw = null;
             try
             {
-                System.IO.FileStream fs = new System.IO.FileStream(fileName, System.IO.FileMode.Open, System.IO.FileAccess.Write);
+                System.IO.FileStream fs = new System.IO.FileStream(fileName, System.IO.FileMode.Create, System.IO.FileAccess.Write);
                 sw = new StreamWriter(fs);
                 foreach (string item in input)
                 {

@@ -572,10 +572,10 @@ namespace Tab2Sql
 		{
 			string inFile = "";
 			if (inStr.SelectionLength > 0) {
-				// The whole box is lower-cased and used as the path, not just the selection, so
-				// the file name must be the only text in inStr.
-				inFile = inStr.Text.ToLower();
-				if (File.Exists(inFile) && inFile.EndsWith(".sql")) {
+				// The whole box is used as the path, not just the selection, so the file name must
+				// be the only text in inStr.
+				inFile = inStr.Text;
+				if (File.Exists(inFile) && inFile.ToLower().EndsWith(".sql")) {
 					outStr.Text += "Starting..." + Environment.NewLine;
 					SqlCmd p = new SqlCmd(inFile);
 					outStr.Text += p.Stderror;

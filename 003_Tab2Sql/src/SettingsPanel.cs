@@ -3,7 +3,8 @@ using System.Windows.Forms;
 namespace Tab2Sql
 {
     /// <summary>
-    /// "View Settings": the program's settings in a property grid; changes are saved on close.
+    /// "View Settings": the program's settings in a property grid; a change takes effect at once
+    /// and lasts until the program ends.
     /// </summary>
     public class SettingsPanel : Form
     {
@@ -32,13 +33,7 @@ namespace Tab2Sql
             this.Controls.Add(this.settingsGrid);
             this.Name = "SettingsPanel";
             this.Text = "Settings";
-            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.SettingsPanel_FormClosed);
             this.ResumeLayout(false);
-        }
-
-        private void SettingsPanel_FormClosed(object sender, FormClosedEventArgs e)
-        {
-            Properties.Settings.Default.Save();
         }
     }
 }

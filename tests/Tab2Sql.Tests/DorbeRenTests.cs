@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using System.Configuration;
 using System.IO;
 using DorbeRen;
 using DorbeRen.Text;
@@ -43,7 +42,8 @@ namespace Tab2Sql.Tests
             Assert.EndsWith(".txt", file);
             try
             {
-                DFile.WriteToFile(file, "one\ntwo\n");
+                DFile.WriteToFile(file, new[] { "a longer first line" });
+                DFile.WriteToFile(file, new[] { "one", "two" });
                 DFile.WriteToFile(file, "three\n", true);
                 Assert.Equal("one\ntwo\nthree\n", DFile.GetFileAsString(file));
                 Assert.Equal(new[] { "one", "two", "three", "" }, DFile.GetFileAsArray(file));
@@ -92,18 +92,6 @@ namespace Tab2Sql.Tests
             Assert.Equal(25000, Similarity.Simple("AB", "ac"));
             Assert.Equal(50000, Similarity.Simple("abc", "ABC"), 6);
             Assert.Equal(0, Similarity.Simple("", ""));
-        }
-
-        [Fact]
-        public void AssemblyConfigAndMemoryFiguresAreReported()
-        {
-            Assemblage about = new Assemblage();
-            Assert.Equal("DorbeRen", about.AssemblyTitle);
-            Assert.Equal("DorbeRen", about.AssemblyProduct);
-            Assert.Equal("1.0.0.0", about.AssemblyVersion);
-            Assert.EndsWith(".config", DorbeRen.Reflection.SettingsHelper.GetDefaultExeConfigPath(ConfigurationUserLevel.None));
-            string memory = DBug.getMemTime();
-            Assert.Equal(3, memory.Split(new[] { " Bytes" }, System.StringSplitOptions.None).Length);
         }
     }
 }

@@ -510,14 +510,22 @@ namespace Tab2Sql.Tests
         {
             using (MainWindow w = new MainWindow())
             {
+                // A change in "View Settings" holds at once; closing it saves nothing, so the next
+                // start (Reload) reads the defaults, not blanks.
                 w.Click("settingsToolStripMenuItem");
                 PropertyGrid grid = w.Opened<SettingsPanel>().Controls.OfType<PropertyGrid>().Single();
-                Assert.Same(Properties.Settings.Default, grid.SelectedObject);
+                System.ComponentModel.TypeDescriptor.GetProperties(grid.SelectedObject)["DBServer"].SetValue(grid.SelectedObject, "elsewhere");
+                Assert.Equal("elsewhere", Properties.Settings.Default.DBServer);
+                w.Opened<SettingsPanel>().Close();
+                Properties.Settings.Default.Reload();
+                Assert.Equal("127.0.0.1", Properties.Settings.Default.DBServer);
+                Assert.Equal("#foo", Properties.Settings.Default.TableName);
                 w.Click("listSToolStripMenuItem");
                 Assert.NotEqual("", w.Out.Text);
 
                 w.Click("aboutButton");
-                Assert.Contains("Version", w.Opened<AboutBox1>().Controls.OfType<TextBox>().Single().Text);
+                Assert.Equal("About Tab2Sql", w.Opened<AboutBox1>().Text);
+                Assert.StartsWith("Tab2Sql" + Environment.NewLine, w.Opened<AboutBox1>().Controls.OfType<TextBox>().Single().Text);
 
                 // Holding Alt turns "Clear" into "Archive", which writes History.xml.
                 w.In.Text = people;

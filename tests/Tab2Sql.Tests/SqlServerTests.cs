@@ -9,6 +9,7 @@ namespace Tab2Sql.Tests
     /// <summary>
     /// The SQL Server jobs, against the stand-in server that scripts/test starts on 127.0.0.1.
     /// </summary>
+    [Collection("WorkingDirectory")]
     public class SqlServerTests
     {
         static readonly string NL = Environment.NewLine;
@@ -29,14 +30,15 @@ namespace Tab2Sql.Tests
         }
 
         [Fact]
-        public void DataConfigRunsItsSqlOnTheServerOfItsConnectionString()
+        public void DbButtonRunsTheOutputBoxOnTheServerOfItsConnectionString()
         {
-            // The "db" button hands the output box to the window through Global.
-            Global.generatedSQL = "DROP TABLE IF EXISTS dcrows; CREATE TABLE dcrows (id int, name varchar(10));"
-                + " INSERT INTO dcrows VALUES (1, 'one'), (2, 'two')";
-            using (DataConfig form = new DataConfig())
+            using (MainWindow w = new MainWindow())
             {
-                form.Show();
+                w.Out.Text = "DROP TABLE IF EXISTS dcrows; CREATE TABLE dcrows (id int, name varchar(10));"
+                    + " INSERT INTO dcrows VALUES (1, 'one'), (2, 'two')";
+                w.Click("dbinfoButton");
+                Assert.Equal("", w.Out.Text);
+                Form form = w.Opened<DataConfig>();
                 Assert.Equal("2 row(s) affected", Try(form, null));
                 Assert.Equal("1\tone\t" + NL + "2\ttwo\t" + NL, Try(form, "select id, name FROM dcrows ORDER BY id"));
                 Assert.Contains("no such table: nosuch", Try(form, "SELECT * FROM nosuch"));
@@ -48,23 +50,35 @@ namespace Tab2Sql.Tests
         {
             Server().ExecuteSql("DROP TABLE IF EXISTS attcodes;"
                 + " CREATE TABLE attcodes (code varchar(10) NOT NULL PRIMARY KEY, label varchar(40), qty int)");
-            string sql = new IntoExisting("attcodes").InsertStatement;
-            Assert.StartsWith("INSERT INTO [DBTools].[dbo].[attcodes] ([code], [label], [qty])" + NL, sql);
-            Assert.Contains("LEFT([code],10) AS [code]," + NL + "         LEFT([label],40) AS [label]," + NL, sql);
-            Assert.Contains("CASE WHEN ISNUMERIC([qty])=1 THEN [qty] ELSE -1000 END AS [qty]," + NL, sql);
-            Assert.Contains("ROW_NUMBER() OVER (PARTITION BY code  ORDER BY code) AS RN001" + NL + " FROM TableSource) T1", sql);
-            Assert.EndsWith(" WHERE T1.RN001=1 AND T1.code NOT IN (SELECT code FROM [DBTools].[dbo].[attcodes]);" + NL, sql);
+            using (MainWindow w = new MainWindow())
+            {
+                w.In.Text = "code\tlabel\tqty\nA1\tFirst\t3\n";
+                w.Click("targetExistingTableToolStripMenuItem");
+                string sql = w.Out.Text;
+                Assert.StartsWith("INSERT INTO [DBTools].[dbo].[attcodes] ([code], [label], [qty])" + NL, sql);
+                Assert.Contains("LEFT([code],10) AS [code]," + NL + "         LEFT([label],40) AS [label]," + NL, sql);
+                Assert.Contains("CASE WHEN ISNUMERIC([qty])=1 THEN [qty] ELSE -1000 END AS [qty]," + NL, sql);
+                Assert.Contains("ROW_NUMBER() OVER (PARTITION BY code  ORDER BY code) AS RN001" + NL + " FROM TableSource) T1", sql);
+                Assert.EndsWith(" WHERE T1.RN001=1 AND T1.code NOT IN (SELECT code FROM [DBTools].[dbo].[attcodes]);" + NL, sql);
+            }
         }
 
         [Fact]
-        public void RunScriptFileShowsTheOutputAndErrorsOfSqlcmd()
+        public void RunScriptFileShowsWhatSqlcmdWrites()
         {
-            string path = Path.Combine(Path.GetTempPath(), "tab2sql-script.sql");
-            File.WriteAllText(path, "DROP TABLE IF EXISTS cmdrows;\nCREATE TABLE cmdrows (id int, name varchar(10));\n"
-                + "INSERT INTO cmdrows VALUES (1, 'one');\nGO\nSELECT id, name FROM cmdrows\nGO\nSELECT * FROM nosuch\nGO\n");
-            SqlCmd p = new SqlCmd(path);
-            Assert.Contains("id\tname" + NL + "1\tone" + NL, p.Stdout);
-            Assert.Contains("no such table: nosuch", p.Stderror);
+            using (MainWindow w = new MainWindow())
+            {
+                // The path as typed: a capital letter in it, and in ".SQL".
+                string path = Path.Combine(w.Dir, "Load.SQL");
+                File.WriteAllText(path, "DROP TABLE IF EXISTS cmdrows;\nCREATE TABLE cmdrows (id int, name varchar(10));\n"
+                    + "INSERT INTO cmdrows VALUES (1, 'one');\nGO\nSELECT id, name FROM cmdrows\nGO\nSELECT * FROM nosuch\nGO\n");
+                w.In.Text = path;
+                w.In.SelectAll();
+                w.Click("runScriptFileToolStripMenuItem");
+                Assert.StartsWith("Starting..." + NL, w.Out.Text);
+                Assert.Contains("no such table: nosuch", w.Out.Text);
+                Assert.Contains("------------------------------" + NL + "(1 rows affected)" + NL + "id\tname" + NL + "1\tone" + NL, w.Out.Text);
+            }
         }
 
         [Fact]

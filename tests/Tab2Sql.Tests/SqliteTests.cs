@@ -1,154 +1,144 @@
 using System;
 using System.Data;
 using System.IO;
-using Tab2Sql.Classes;
-using Tab2Sql.Classes.db;
+using System.Windows.Forms;
 using Xunit;
 
 namespace Tab2Sql.Tests
 {
     /// <summary>
-    /// The SQLite jobs, called as the main window's handlers call them. The classes use the working
-    /// directory, so each test runs in a fresh one, and the tests share one collection so none runs
-    /// beside another that moves the directory.
+    /// The SQLite jobs (the internal database the.db, the history database, address matching),
+    /// driven through the main window's menu items.
     /// </summary>
     [Collection("WorkingDirectory")]
-    public class SqliteTests : IDisposable
+    public class SqliteTests
     {
-        readonly string oldDir = Environment.CurrentDirectory;
-        readonly string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
         readonly string nl = Environment.NewLine;
 
-        public SqliteTests()
+        [Fact]
+        public void InternalDatabaseItems()
         {
-            Directory.CreateDirectory(dir);
-            Environment.CurrentDirectory = dir;
-        }
-
-        public void Dispose()
-        {
-            Environment.CurrentDirectory = oldDir;
-            Directory.Delete(dir, true);
-        }
-
-        // input2Sqlite on a first run: the pasted table becomes the new table t<timestamp>.
-        static internalDB Input2Sqlite(string inStr, out string tableName)
-        {
-            internalDB theInternalDB = new internalDB(inStr, true);
-            tableName = null;
-            foreach (DataRow r in theInternalDB.Schema.Rows)
+            using (MainWindow w = new MainWindow())
             {
-                if (r[0].ToString().StartsWith("t")) { tableName = r[0].ToString(); }
+                // "input2Sqlite": the first feed makes the.db with the table t<date and time>.
+                w.In.Text = "Name\tAge\nAnn\t31\nBob O'Neil\t42\n";
+                w.Click("input2SqliteToolStripMenuItem");
+                string db = Path.Combine(w.Dir, "the.db");
+                Assert.StartsWith(w.Dir + nl + "data source=" + db, w.Out.Text);
+                w.Click("sqliteSchemaInfoToolStripMenuItem");
+                string t = ((DataTable)w.Get<DataGridView>("dgv").DataSource).Rows[0][0].ToString();
+                Assert.Matches("^t[0-9]+$", t);
+
+                // "Basic Sqlite Info": the connection, the file and the tables, a line each.
+                w.In.Text = "";
+                w.Click("basicSqliteInfoToolStripMenuItem");
+                Assert.EndsWith(nl + db + nl + "Name" + nl + t + nl, w.In.Text);
+
+                // "Output Statement to Sqlite" runs the output box; a later input2Sqlite the input box.
+                w.Out.Text = "INSERT INTO " + t + " (Name, Age) VALUES ('Cy', 7)";
+                w.Click("outputStatementToSqliteToolStripMenuItem");
+                Assert.EndsWith("1 rows affected", w.Status.Text.Trim());
+                w.In.Text = "INSERT INTO nosuch VALUES (1)";
+                w.Click("input2SqliteToolStripMenuItem");
+                Assert.EndsWith("Error.SQL logic error" + nl + "no such table: nosuch", w.Out.Text.Trim());
+
+                // "output2Sqlite": the input box runs, then the output box.
+                w.In.Text = "DELETE FROM " + t + " WHERE Age < 40";
+                w.Out.Text = "CREATE TABLE copied AS SELECT * FROM " + t;
+                w.Click("output2SqliteToolStripMenuItem");
+                Assert.EndsWith("2 rows affected", w.Out.Text.Trim());
+                w.Out.Text = "DELETE FROM copied";
+                w.Click("outputStatementToSqliteToolStripMenuItem");
+                Assert.EndsWith("1 rows affected", w.Status.Text.Trim());
+
+                // "Choose Database" opens the chosen file instead.
+                File.WriteAllText(Path.Combine(w.Dir, "chosen.db"), "");
+                w.Answers.Enqueue(Path.Combine(w.Dir, "chosen.db"));
+                w.Click("chooseDatabaseToolStripMenuItem");
+                Assert.EndsWith(nl + Path.Combine(w.Dir, "chosen.db"), w.Status.Text.Trim());
+                w.Click("sqliteSchemaInfoToolStripMenuItem");
+                Assert.Equal(0, ((DataTable)w.Get<DataGridView>("dgv").DataSource).Rows.Count);
             }
-            return theInternalDB;
         }
 
         [Fact]
-        public void InternalDatabaseMenus()
+        public void HistoryDatabaseItems()
         {
-            string t;
-            internalDB theInternalDB = Input2Sqlite("Name\tAge\nAnn\t31\nBob O'Neil\t42\n", out t);
-            Assert.True(File.Exists(Path.Combine(dir, "the.db")));
-            Assert.StartsWith(dir + nl + "data source=" + Path.Combine(dir, "the.db"), theInternalDB.Output.ToString());
-            Assert.Matches("^t[0-9]+$", t);
+            using (MainWindow w = new MainWindow())
+            {
+                // "AddFileEntry" stores the selected text.
+                w.In.Text = "data.txt";
+                w.In.SelectAll();
+                w.Click("addFileEntryToolStripMenuItem");
+                Assert.StartsWith("Success! 1 record(s) added.", w.Out.Text);
+                Assert.Contains(nl + "1\tdata.txt\t", w.Out.Text);
 
-            // "Basic Sqlite Info"
-            string info = theInternalDB.BasicInfo + theInternalDB.SchemaInfo;
-            Assert.Contains("the.db", info);
-            Assert.Contains("Name" + nl + t + nl, info);
+                // "Adhoc" runs the input box as SQL or as one of its words.
+                Func<string, string> adhoc = text =>
+                {
+                    w.In.Text = text;
+                    w.Out.Clear();
+                    w.Click("adhocToolStripMenuItem");
+                    return w.Out.Text;
+                };
+                Assert.Equal("No Rows", adhoc("CREATE TABLE people (name TEXT)"));
+                Assert.Equal("1 row(s) affected.", adhoc("INSERT INTO people VALUES ('Ann')").Trim());
+                adhoc("insert into people values ('Bob')");
+                Assert.Equal("name" + nl + "Ann" + nl + "Bob" + nl, adhoc("SELECT name FROM people"));
+                Assert.Contains("1   . CREATE TABLE people (name TEXT)", adhoc("history"));
+                Assert.Equal("", adhoc("cls") + w.In.Text);
+                Assert.Contains("people" + nl, adhoc("schema"));
+                Assert.Contains("people\tCREATE TABLE people (name TEXT)" + nl, adhoc("fullschema"));
+                Assert.Contains("CREATE TABLE people", File.ReadAllText(adhoc("save")));
+                Assert.Contains("deletedupes - deleteDuplicates" + nl + "help - help" + nl, adhoc("help"));
+                adhoc("SELECT name FROM people");
+                Assert.Equal("1 row(s) affected.", adhoc("deletedupes").Trim());
 
-            // "Output Statement to Sqlite" runs the output box.
-            theInternalDB.Process("INSERT INTO " + t + " (Name, Age) VALUES ('Cy', 7)");
-            Assert.Equal("1 rows affected" + nl, theInternalDB.Output.ToString().Substring(theInternalDB.Output.Length - 15 - nl.Length));
-
-            // "output2Sqlite" once the database exists: the input box runs, then the output box.
-            theInternalDB.Process("DELETE FROM " + t + " WHERE Age < 40");
-            new internalDB("CREATE TABLE copied AS SELECT * FROM " + t);
-            Assert.EndsWith("2 rows affected" + nl, theInternalDB.Output.ToString());
-            Assert.Equal("RowNo\tName\tAge" + nl + "2\tBob O'Neil\t42" + nl + nl,
-                new internalDB("SELECT * FROM copied").Output.ToString());
-
-            // "Choose Database" opens the chosen file, made when missing.
-            theInternalDB = new internalDB(true, Path.Combine(dir, "chosen.db"));
-            Assert.Contains("chosen.db", theInternalDB.BasicInfo);
-            Assert.Equal("Name" + nl, theInternalDB.SchemaInfo);
-            Assert.True(File.Exists(Path.Combine(dir, "chosen.db")));
+                // "Next" and "Previous" step through the log and stop at either end.
+                w.Click("nextToolStripMenuItem");
+                Assert.Equal("SELECT name FROM people", w.In.Text);
+                w.Click("nextToolStripMenuItem");
+                Assert.Equal("SELECT name FROM people", w.In.Text);
+                Assert.EndsWith("1 / 1", w.Status.Text.Trim());
+                w.Click("previousToolStripMenuItem");
+                w.Click("previousToolStripMenuItem");
+                Assert.Equal("CREATE TABLE people (name TEXT)", w.In.Text);
+            }
         }
 
         [Fact]
-        public void HistoryDatabaseMenus()
+        public void AddressMatchingItems()
         {
-            // "AddFileEntry" with nothing selected stores "moo".
-            historyDB hist = new historyDB();
-            Assert.Equal(1, hist.AddFileEntry("moo"));
-            Assert.Contains(nl + "1\tmoo\t", hist.ReadFileEntries());
-            Assert.True(File.Exists(Path.Combine(dir, "historyDB.sqlite")));
+            using (MainWindow w = new MainWindow())
+            {
+                // The shipped tables and the user's address list, through "Output Statement to Sqlite".
+                w.Out.Text = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "addresses.sql"));
+                w.Click("outputStatementToSqliteToolStripMenuItem");
+                w.Out.Text = "INSERT INTO Lite VALUES (1, '100012345678', '12 High Street'), (2, '100012345679', '14 High Street'),"
+                    + " (3, '100012345680', '3 Low Road');" + nl + "INSERT INTO staticAddress VALUES"
+                    + " (1, '100012345678', '12 High Street', 'Upper Town', 'Westshire', 'Townsville', '12', 'a', 'AB1 2CD', 'AB1', '12 High Street, Townsville, AB1 2CD', 'SEC'),"
+                    + " (2, '100012345679', '14 High Street', '', '', 'Townsville', '14', '', 'AB1 2CD', 'AB1', '14 High Street, Townsville, AB1 2CD', 'SEC'),"
+                    + " (3, '100012345680', '3 Low Road', '', '', 'Townsville', '3', '', 'AB2 3EF', 'AB2', '3 Low Road, Townsville, AB2 3EF', 'SEC'),"
+                    + " (4, '100012345681', '3 Low Row', '', '', 'Townsville', '3', '', 'AB2 3EF', 'AB2', '3 Low Row, Townsville, AB2 3EF', 'DIS');";
+                w.Click("outputStatementToSqliteToolStripMenuItem");
+                Assert.EndsWith("7 rows affected", w.Status.Text.Trim());
 
-            // Loading a file records it, and "Recent" lists it.
-            string data = Path.Combine(dir, "data.txt");
-            File.WriteAllText(data, "a\tb\n1\t2\n");
-            inRtbox inStr = new inRtbox();
-            new LoadFile(data, ref inStr);
-            Assert.Contains(data, new historyDB().ReadFileEntryList());
+                w.In.Text = "100012345679\n\n999999";
+                w.Click("matchUPRNToolStripMenuItem");
+                Assert.Equal("1 \t 100012345679 \t   14 High Street\n3 \t 999999 \t   \n", w.Out.Text);
 
-            historyDB history = new historyDB();
-            Assert.Equal("No Rows", history.Adhoc("CREATE TABLE people (name TEXT)"));
-            Assert.Equal("\n1 row(s) affected.\n", history.Adhoc("INSERT INTO people VALUES ('Ann')"));
-            history.Adhoc("insert into people values ('Bob')");
-            Assert.Equal("name" + nl + "Ann" + nl + "Bob" + nl, history.Adhoc("SELECT name FROM people"));
-            history.Adhoc("create table if not exists people (name TEXT)");
-            history.Adhoc("create table if not exists people (name TEXT)");
-            Assert.Contains("create table if not exists people", history.Adhoc("history"));
-            Assert.Equal("CLS", history.Adhoc("cls"));
-            Assert.Contains("people" + nl, history.Adhoc("schema"));
-            Assert.Contains("commandLog" + nl, history.Adhoc("fullschema"));
-            string saved = history.Adhoc("save");
-            Assert.Contains("CREATE TABLE people", File.ReadAllText(saved));
-            Assert.Equal("\n1 row(s) affected.\n", history.Adhoc("deletedupes"));
-            Assert.Contains("deletedupes - deleteDuplicates", history.Adhoc("help"));
+                w.In.Text = "3 Low Road\nNowhere";
+                w.Click("matchAddressToolStripMenuItem");
+                Assert.Equal("1 \t 3 Low Road \t   100012345680\n2 \t Nowhere \t   \n", w.Out.Text);
 
-            // "Next" and "Previous" step through the log and stop at either end.
-            Assert.Equal("SELECT name FROM people", history.StatementLoad(historyDB.Direction.Next));
-            Assert.Equal("create table if not exists people (name TEXT)", history.StatementLoad(historyDB.Direction.Next));
-            Assert.Equal("create table if not exists people (name TEXT)", history.StatementLoad(historyDB.Direction.Next));
-            Assert.Equal(2, history.InternalCounter);
-            Assert.Equal("SELECT name FROM people", history.StatementLoad(historyDB.Direction.Previous));
-            Assert.Equal("CREATE TABLE people (name TEXT)", history.StatementLoad(historyDB.Direction.Previous));
-            Assert.Equal("CREATE TABLE people (name TEXT)", history.StatementLoad(historyDB.Direction.Previous));
-        }
-
-        [Fact]
-        public void AddressMatching()
-        {
-            // The user loads the address tables with input2Sqlite and names them with "Output
-            // Statement to Sqlite"; each load is a new session of the program.
-            string t;
-            internalDB theInternalDB = Input2Sqlite(
-                "Lo_Code\tUPRN\tAdd_1\n1\t100012345678\t12 High Street\n2\t100012345679\t14 High Street\n3\t100012345680\t3 Low Road\n", out t);
-            theInternalDB.Process("ALTER TABLE " + t + " RENAME TO Lite");
-            theInternalDB = Input2Sqlite(
-                "Lo_Code\tUPRN\tAdd_1\tAdd_2\tAdd_3\tDistrict\tHouse_No\tHouse_No_Suffix\tPost_Code\tPost_Stub\tFull_Address\tTenure\n"
-                + "1\t100012345678\t12 High Street\tUpper Town\tWestshire\tTownsville\t12\ta\tAB1 2CD\tAB1\t12 High Street, Townsville, AB1 2CD\tSEC\n"
-                + "2\t100012345679\t14 High Street\t\t\tTownsville\t14\t\tAB1 2CD\tAB1\t14 High Street, Townsville, AB1 2CD\tSEC\n"
-                + "3\t100012345680\t3 Low Road\t\t\tTownsville\t3\t\tAB2 3EF\tAB2\t3 Low Road, Townsville, AB2 3EF\tSEC\n"
-                + "4\t100012345681\t3 Low Row\t\t\tTownsville\t3\t\tAB2 3EF\tAB2\t3 Low Row, Townsville, AB2 3EF\tDIS\n", out t);
-            theInternalDB.Process("ALTER TABLE " + t + " RENAME TO staticAddress");
-
-            Forms.GarbageIn garbo = new Forms.GarbageIn();
-            garbo.MatchUPRN(new[] { "100012345679", "", "999999" });
-            Assert.Equal("1 \t 100012345679 \t   14 High Street\n3 \t 999999 \t   \n", garbo.Output.ToString());
-
-            garbo = new Forms.GarbageIn();
-            garbo.MatchAddress(new[] { "3 Low Road", "Nowhere" });
-            Assert.Equal("1 \t 3 Low Road \t   100012345680\n2 \t Nowhere \t   \n", garbo.Output.ToString());
-
-            // Fuzzy: the first six letters of the first line and the first word pick the line, then
-            // every address sharing that word is a candidate; the 'DIS' row never is.
-            garbo = new Forms.GarbageIn();
-            garbo.MatchImperfect(new[] { "12 High St, Townsville", "3 Low Ro, Townsville AB2 3EF", "9 Nowhere Lane" });
-            Assert.Equal("\n--------------------->\t12 High St, Townsville\t|12 High Street, Townsville, AB1 2CD\t|14 High Street, Townsville, AB1 2CD\t|2\t|\t"
-                + "\n->\t3 Low Ro, Townsville AB2 3EF\t|3 Low Road, Townsville, AB2 3EF\t|3 Low Road, Townsville, AB2 3EF\t|1\t|\t",
-                garbo.Output.ToString());
+                // Fuzzy: the first six letters of the first line and the first word pick the line, then
+                // every address sharing that word is a candidate; the 'DIS' row never is.
+                w.In.Text = "12 High St, Townsville\n3 Low Ro, Townsville AB2 3EF\n9 Nowhere Lane";
+                w.Click("matchAddressFuzzyToolStripMenuItem");
+                Assert.Equal("\n--------------------->\t12 High St, Townsville\t|12 High Street, Townsville, AB1 2CD\t|14 High Street, Townsville, AB1 2CD\t|2\t|\t"
+                    + "\n->\t3 Low Ro, Townsville AB2 3EF\t|3 Low Road, Townsville, AB2 3EF\t|3 Low Road, Townsville, AB2 3EF\t|1\t|\t",
+                    w.Out.Text);
+            }
         }
     }
 }

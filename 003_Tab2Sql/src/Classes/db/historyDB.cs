@@ -301,8 +301,7 @@ namespace Tab2Sql.Classes.db
             StringBuilder sb = new StringBuilder();
             foreach (KeyValuePair<string, historyCommands> kvp in SystemCommands)
             {
-                // No separator is appended, so the entries run together on one line.
-                sb.AppendFormat("{0} - {1}", kvp.Key, kvp.Value);
+                sb.AppendFormat("{0} - {1}\n", kvp.Key, kvp.Value);
             }
             return sb.ToString();
         }

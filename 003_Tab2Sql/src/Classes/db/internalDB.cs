@@ -27,7 +27,7 @@ namespace Tab2Sql.Classes.db
         }
         public string BasicInfo
         {
-            get { return sDB.BasicInfo + "\n" + sDB.FileName; }
+            get { return sDB.BasicInfo + "\n" + sDB.FileName + "\n"; }
         }
         public string SchemaInfo
         {
@@ -172,7 +172,7 @@ namespace Tab2Sql.Classes.db
             try
             {
                 i = sDB.ExecuteSql(p);
-                iString = string.Format("{0} rows affected", i);
+                iString = i == -3 ? "Error." + sDB.LastError : string.Format("{0} rows affected", i);
             }
             catch (Exception err)
             {

@@ -75,8 +75,7 @@ namespace Tab2Sql.Classes.db
             errorList = new List<string>();
             myConn = new SQLiteConnection();
             connectionStringBuilder = new SQLiteConnectionStringBuilder();
-            // The path is resolved against the working directory at construction, so changing that
-            // directory later moves where FileName points.
+            // The path is resolved against the working directory at construction.
             string CRt = Environment.CurrentDirectory;
             string odbName = Path.Combine(CRt, fileName);
             connectionStringBuilder.DataSource = odbName;
@@ -115,7 +114,7 @@ namespace Tab2Sql.Classes.db
 
         public string DisplaySchema(bool showFull)
         {
-            string x = DorbeRen.DText.ObjectToString.DataTableToString(Schema);
+            string x = DorbeRen.DText.ObjectToString.DataTableToString(showFull ? RenderSql("SELECT name, sql FROM sqlite_master WHERE type = 'table'") : Schema);
             return x;
         }
 
@@ -140,13 +139,13 @@ namespace Tab2Sql.Classes.db
 
         public string FileName
         {
-            get { return (Path.Combine(Environment.CurrentDirectory, DataSource)); }
+            get { return connectionStringBuilder.DataSource; }
         }
 
         #region sql workers
         /// <summary>
-        /// Returns -1 with no connection and -3 on any exception. The statement is logged before it
-        /// runs, even when it fails.
+        /// Returns -1 with no connection and -3 on any exception, whose message is kept in LastError.
+        /// The statement is logged before it runs, even when it fails.
         /// </summary>
         public int ExecuteSql(string sqlStatement)
         {
@@ -162,8 +161,9 @@ namespace Tab2Sql.Classes.db
                     lastRowCount = rt;
                     tryClose();
                 }
-                catch
+                catch (Exception ex)
                 {
+                    LastError = ex.Message;
                     return -3;
                 }
                 return (rt);
