@@ -199,7 +199,7 @@ namespace DorbeRen
             }
             else
             {
-                outType = DataTypes.varchar;
+                outType = colValue.Trim().Length == 0 ? DataTypes.NULL : DataTypes.varchar;
             }
             {
                 if (IsDate(colValue))

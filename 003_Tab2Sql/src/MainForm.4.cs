@@ -58,6 +58,8 @@ namespace Tab2Sql
 				return 1;
 			}
 			MyOptions.StatementType = multiInsert.Checked ? SqlStatementType.MultiInsert : SqlStatementType.Standard;
+			MyOptions.AdditionalColumn = cbAddCol1.Checked ? boxAddCol1.Text : null;
+			MyOptions.AdditionalColumnType = lstAddCol1.Text;
 			if (MyOptions.AutoDetectDelimiter) {
 				MyOptions.Delimiter = autoDelimiter;
 			}

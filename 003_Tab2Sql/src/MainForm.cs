@@ -21,9 +21,7 @@ namespace Tab2Sql
 			// The column limit is raised before conversion, so each click overrides any smaller
 			// value set elsewhere.
 			MyOptions.MaximumColumns = 10000;
-			// Start on a running stopwatch does not reset it, so the reported time builds up
-			// across clicks.
-			s.Start(); // stopwatch now running.
+			s.Restart(); // stopwatch now running.
 			LaunchConversion();
 			DataTable d = getStatusTable();
 			this.statusGrid.DataSource = d;
@@ -217,13 +215,11 @@ namespace Tab2Sql
 		void showGrid_Click(object sender, EventArgs e)
 		{
 			
-			// The three checks leave a gap: with exactly 20 characters and the grid hidden, none
-			// matches and nothing happens.
 			if (inStr.Text.Length < 20 && !dgv.Visible) {
 				showNoDataMessage();
 				return;
 			}
-			if(inStr.Text.Length > 20 && dgv.Visible == true) {
+			if(inStr.Text.Length >= 20 && dgv.Visible == true) {
 				// When the grid is visible, its current DataSource is shown as it is, not a fresh
 				// parse of inStr.
 				ShowGrid SG = new ShowGrid((DataTable)(dgv.DataSource));
@@ -233,8 +229,8 @@ namespace Tab2Sql
 				return;
 			}
 			
-			if(inStr.Text.Length > 20) {
-				xTab2Sql myX = new xTab2Sql(inStr.Text);
+			if(inStr.Text.Length >= 20) {
+				xTab2Sql myX = new xTab2Sql(inStr.Text, MyOptions);
 				myX.Process();
 				ShowGrid SG = new ShowGrid(myX);
 				SG.Owner = this;
@@ -1147,7 +1143,8 @@ namespace Tab2Sql
 
 		void bgw_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
 		{
-			// (result on bgw_DoWork)
+			// (result on bgw_DoWork) "Just Header" is a one-off.
+			if (MyOptions.OutputType == OutputTypes.JustCreateStatement) MyOptions.OutputType = OutputTypes.Default;
 			string outStuff = e.Result.ToString();
 			outStr.Text = outStuff;			
 		}

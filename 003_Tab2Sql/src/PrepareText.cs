@@ -52,9 +52,8 @@ namespace Tab2Sql
         }
 
         /// <summary>
-        /// Counts needle in each line, but the last line is never scanned and its slot stays 0, as
-        /// do slots past numberOfRowsToCheck. Example: 4 lines with limit 10 scans indexes 0 to 2.
-        /// Also overwrites rowCount with lines minus one.
+        /// Counts needle in each line; slots past numberOfRowsToCheck stay 0. Also overwrites
+        /// rowCount with the number of lines.
         /// </summary>
         private int[] getOccurances(string needle, string[] Lines)
 
@@ -62,7 +61,6 @@ namespace Tab2Sql
             rowCount = Lines.Count();
             int[] occurances = new int[rowCount];
             string line = "";
-            rowCount = rowCount - 1;
             for (int c = 0; c < Math.Min(rowCount, numberOfRowsToCheck); c++)
             {
                 line = Lines[c];

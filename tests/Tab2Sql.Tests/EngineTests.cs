@@ -27,33 +27,6 @@ namespace Tab2Sql.Tests
         }
 
         [Fact]
-        public void PastedTableBecomesCreateAndInsertsWithGuessedTypesAndFooter()
-        {
-            Options o = NewOptions(RowID.None);
-            o.IncludeQueryFooter = true;
-            var conversion = new MainTab2Sql(new InputObject(
-                "Name\tAge\tPrice\tBorn\nAnn\t31\t2.50\t2010-12-25\nBob\t42\t3.75\t2011-01-01\n", o));
-            Assert.Equal("No statement!", conversion.FullSql);
-            conversion.Go();
-            string sql = Squash(conversion.FullSql);
-
-            Assert.Contains("SET DATEFORMAT DMY", sql);
-            Assert.Contains("CREATE TABLE people", sql);
-            Assert.Contains("[Name] VARCHAR(8),", sql);
-            Assert.Contains("[Age] INTEGER,", sql);
-            Assert.Contains("[Price] NUMERIC(14, 2),", sql);
-            Assert.Contains("[Born] DATETIME\n );", sql);
-            Assert.Contains("INSERT INTO people (Name,Age,Price,Born) VALUES ('Ann',31, 2.50, '2010-12-25');", sql);
-            Assert.Contains("VALUES ('Bob',42, 3.75, '2011-01-01');", sql);
-            Assert.EndsWith("COMMIT;\nGO\nSELECT * FROM people;\n", sql);
-            Assert.DoesNotContain("END;", sql);
-            // "Just Header" shows the CREATE statement only; the status grid counts rows and columns.
-            Assert.StartsWith("CREATE TABLE people", conversion.CreateTable);
-            Assert.Equal(2, conversion.OurDataTable.Rows.Count);
-            Assert.Equal(4, conversion.OurDataTable.Columns.Count);
-        }
-
-        [Fact]
         public void RowNumbersGoFirstInSingleAndMultiStatementForms()
         {
             string input = "Name\tAge\nAnn\t31\nBob\t42\n";
@@ -76,6 +49,10 @@ namespace Tab2Sql.Tests
             string sql = Squash(new MainTab2Sql("Ann\t31\nBob\t42\n", o).FullSql);
             Assert.Contains("INSERT INTO people (Column0,Column1) VALUES ('Ann',31);", sql);
             Assert.Contains("VALUES ('Bob',42);", sql);
+
+            // Empty cells keep their place in the widest line.
+            sql = Squash(new MainTab2Sql("1\t\t3\n4\t\t6\n", o).FullSql);
+            Assert.Contains("INSERT INTO people (Column0,Column2) VALUES (1, 3);", sql);
         }
 
         [Fact]
@@ -92,6 +69,12 @@ namespace Tab2Sql.Tests
             Assert.Contains("[Pct] NUMERIC(9,5),", sql);
             Assert.Contains("(Code,Big,Pct,Note) VALUES ('00123',3000000000, '0.45','O''Brien');", sql);
             Assert.Contains("VALUES ('00456',1, '0.50',null);", sql);
+
+            // A percentage is the number over 100; brackets mark a negative.
+            sql = Squash(new MainTab2Sql("Pct\tDebit\n5%\t(12)\n100%\t3\n4.5%\t(1.5)\n", NewOptions(RowID.None)).FullSql);
+            Assert.Contains("VALUES ('0.05', -12);", sql);
+            Assert.Contains("VALUES ('1.00', 3);", sql);
+            Assert.Contains("VALUES ('0.045',-1.5);", sql);
         }
 
         [Fact]
@@ -101,6 +84,11 @@ namespace Tab2Sql.Tests
             o.Delimiter = ",";
             string sql = Squash(new MainTab2Sql("Name,Town\n\"Smith, J\",Leeds\n", o).FullSql);
             Assert.Contains("VALUES ('Smith, J','Leeds');", sql);
+
+            // An empty field keeps its place, and a blank leaves a number column a number.
+            sql = Squash(new MainTab2Sql("x,y,z\n1,,3\n4,5,6\n", o).FullSql);
+            Assert.Contains("[y] INTEGER,", sql);
+            Assert.Contains("(x,y,z) VALUES (1, null,3);", sql);
         }
 
         [Fact]
@@ -108,6 +96,7 @@ namespace Tab2Sql.Tests
         {
             Assert.Equal("\t", new PrepareText("a\tb,c\n1\t2,3\n", "\t", 500).Delimiter);
             Assert.Equal(",", new PrepareText("a,b,c\n1,2,3\n", "\t", 500).Delimiter);
+            Assert.Equal(",", new PrepareText("a,b,c", "\t", 500).Delimiter);
             PrepareText pipes = new PrepareText("a|b\n1|2\n", "\t", 500);
             Assert.Equal(@"\|", pipes.Delimiter);
             Assert.Equal(1, pipes.EstimatedColumns);
@@ -116,6 +105,14 @@ namespace Tab2Sql.Tests
             Options o = NewOptions(RowID.None);
             o.Delimiter = pipes.Delimiter;
             Assert.Contains("(a,b) VALUES (1, 2);", Squash(new MainTab2Sql("a|b\n1|2\n", o).FullSql));
+        }
+
+        [Fact]
+        public void InformixClosesItsCreateTable()
+        {
+            Options o = NewOptions(RowID.None);
+            o.SqlVariant = SqlVariants.Informix;
+            Assert.Contains("[Age] INTEGER\n );", Squash(new MainTab2Sql("Name\tAge\nAnn\t31\n", o).FullSql));
         }
     }
 }

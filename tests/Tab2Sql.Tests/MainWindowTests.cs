@@ -39,15 +39,25 @@ namespace Tab2Sql.Tests
                 w.Get<RadioButton>("singleInsert").Checked = true;
                 w.Click("btnTab2SQL");
                 string sql = w.Out.Text;
+                Assert.Contains("SET DATEFORMAT DMY", sql);
                 Assert.Contains("CREATE TABLE #people", sql);
                 Assert.Matches(@"\[Age\]\s+INTEGER", sql);
-                Assert.Matches(@"\[Price\]\s+NUMERIC", sql);
-                Assert.Matches(@"\[Born\]\s+DATETIME", sql);
+                Assert.Matches(@"\[Price\]\s+NUMERIC\(14, 2\)", sql);
+                Assert.Matches(@"\[Born\]\s+DATETIME\s+\);", sql);
                 Assert.Matches(@"\[Name\]\s+VARCHAR\(8\)", sql);
                 Assert.Contains("INSERT INTO #people (RowNo,Name,Age,Price,Born) VALUES (1   ,'Ann',31,    12.50,    '1990-12-25');", sql);
+                Assert.Contains("COMMIT;", sql);
                 DataTable status = (DataTable)w.Get<DataGridView>("statusGrid").DataSource;
                 Assert.Equal(2, status.Rows[0]["rowCount"]);
                 Assert.Equal(4, status.Rows[0]["colCount"]);
+
+                // Each conversion is timed on its own: a long one, then a short one.
+                w.In.Text = "n\n" + string.Concat(Enumerable.Repeat("1\n", 3000));
+                w.Click("btnTab2SQL");
+                long longOne = (long)((DataTable)w.Get<DataGridView>("statusGrid").DataSource).Rows[0]["timeToProcess"];
+                w.In.Text = "n\n1\n";
+                w.Click("btnTab2SQL");
+                Assert.True((long)((DataTable)w.Get<DataGridView>("statusGrid").DataSource).Rows[0]["timeToProcess"] < longOne);
             }
         }
 
@@ -67,6 +77,14 @@ namespace Tab2Sql.Tests
                 Assert.Matches(@"INSERT INTO #foo\s+SELECT\s+1,\s+'x'\s+UNION ALL\s+SELECT\s+2,\s+'y'", w.Out.Text);
                 Assert.EndsWith("SELECT * FROM #foo;" + Environment.NewLine, w.Out.Text);
 
+                // "Additional Col 1": a column after the input's, left null in each row.
+                w.Get<CheckBox>("cbAddCol1").Checked = true;
+                w.Get<ComboBox>("lstAddCol1").Text = "MONEY";
+                w.Click("btnTab2SQL");
+                Assert.Matches(@"\[b\]\s+VARCHAR\(6\),\s+\[C1\]\s+MONEY\s+\);", w.Out.Text);
+                Assert.Matches(@"SELECT\s+1,\s+'x', null\s+UNION ALL", w.Out.Text);
+                w.Get<CheckBox>("cbAddCol1").Checked = false;
+
                 // Without a header row the first line is data too.
                 w.Get<CheckBox>("cbUseFirstRowAsHeader").Checked = false;
                 w.Get<RadioButton>("singleInsert").Checked = true;
@@ -78,6 +96,11 @@ namespace Tab2Sql.Tests
                 w.Click("dataOutputToolStripMenuItem");
                 w.Click("btnTab2SQL");
                 Assert.StartsWith("a\tb" + Environment.NewLine + "1\tx", w.Out.Text);
+                // Dates are day-first (en-GB): every row is read.
+                w.In.Text = "d,n\n01/02/1975,1\n25/12/1980,2\n13/01/2000,3\n";
+                w.Click("btnTab2SQL");
+                Assert.Equal(5, w.Out.Lines.Length);
+                Assert.Contains("25/12/1980", w.Out.Text);
 
                 // "Paste && Go" converts what the clipboard holds.
                 w.Click("clearButton");
@@ -108,6 +131,8 @@ namespace Tab2Sql.Tests
                 done();
                 Assert.Contains("[Age]", w.Out.Text);
                 Assert.DoesNotContain("[Price]", w.Out.Text);
+                // "Just Header" was a one-off; the list names the columns the rows hold.
+                Assert.Contains("INSERT INTO #foo (RowNo,Name,Age) VALUES", w.Out.Text);
 
                 w.Click("unlimitedColumnsToolStripMenuItem");
                 Assert.Contains("[Born]", w.Out.Text);
@@ -124,6 +149,12 @@ namespace Tab2Sql.Tests
                 ShowGrid preview = (ShowGrid)w.Opened<ShowGrid>();
                 DataGridView grid = preview.Controls.OfType<DataGridView>().Single();
                 Assert.Equal(2, ((DataTable)grid.DataSource).Rows.Count);
+                // Exactly 20 characters, split by the delimiter box.
+                w.Get<TextBox>("boxSeparator").Text = ",";
+                w.In.Text = "nm,age\nann,31\nbob,42";
+                w.Click("showGrid");
+                grid = w.Opened<ShowGrid>().Controls.OfType<DataGridView>().Single();
+                Assert.Equal(2, ((DataTable)grid.DataSource).Columns.Count);
 
                 w.Click("button1");
                 Assert.False(w.In.Visible);

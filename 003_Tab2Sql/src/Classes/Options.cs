@@ -387,6 +387,13 @@ namespace Tab2Sql.Classes
             }
         }
 
+        /// <summary>
+        /// "Additional Col 1": a column of this name and type after the input's columns, null in
+        /// every row; null for none.
+        /// </summary>
+        public string AdditionalColumn { get; set; }
+        public string AdditionalColumnType { get; set; }
+
         public bool AddColumnsAddRequired
         {
             get

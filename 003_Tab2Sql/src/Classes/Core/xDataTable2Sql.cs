@@ -314,6 +314,10 @@ GO
                     i++;
                 }
             }
+            if (options.AdditionalColumn != null)
+            {
+                createStatement.Append(Environment.NewLine + @"        [" + options.AdditionalColumn + @"]" + DorbeRen.DText.Replicate(" ", indentationLevel) + options.AdditionalColumnType + @",");
+            }
             // Drops the trailing comma after the last column. When no column is written it drops
             // the '(' of the opening line.
             createStatement.Remove(createStatement.Length - 1, 1);
@@ -321,11 +325,11 @@ GO
             if (xTs.Options.SqlVariant == SqlVariants.TSql)
             {
                 createStatement.AppendLine(Environment.NewLine + @"    );");
-                // Only TSql, SqlAnywhere and SQLite get a closing parenthesis. Other variants
-                // leave the column list unclosed.
+                // TSql, SqlAnywhere, SQLite and Informix close the column list; ANSI and MSAccess
+                // have no CREATE TABLE form.
                 createStatement.AppendLine("GO");
             }
-            if (xTs.Options.SqlVariant == SqlVariants.SqlAnywhere || xTs.Options.SqlVariant == SqlVariants.SQLite)
+            if (xTs.Options.SqlVariant == SqlVariants.SqlAnywhere || xTs.Options.SqlVariant == SqlVariants.SQLite || xTs.Options.SqlVariant == SqlVariants.Informix)
             {
                 createStatement.AppendLine(Environment.NewLine + @"        );");
             }
@@ -532,6 +536,7 @@ GO
                     currPadding++;
                 }
             }
+            if (options.AdditionalColumn != null) { insertStr.Append(", null"); }
 
             // Via the short overload rowsLeftInBatch is -1, so only the last row adds COMMIT.
             // Standard mode also needs the suffix here, because its COMMIT follows the row's
@@ -576,11 +581,12 @@ GO
             // The row number or GUID written first in each row needs its column named too.
             if (options.IncludeRowNumber == RowID.AddRowNumber) { rtn += "RowNo,"; }
             if (options.IncludeRowNumber == RowID.AddRowGUID) { rtn += "RID,"; }
-            foreach (DataColumn cs in xTs.Columns)
+            foreach (DataColumn cs in xTs.Columns.Cast<DataColumn>().Take(xTs.ColumnTypes.Count()))
             {
                 // Names are used as they are, without brackets or quoting.
                 rtn = rtn + cs.ColumnName + ",";
             }
+            if (options.AdditionalColumn != null) { rtn += options.AdditionalColumn + ","; }
             rtn = rtn.Remove(rtn.Length - 1, 1) + ")";
             return rtn;
         }

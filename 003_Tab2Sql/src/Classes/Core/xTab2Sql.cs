@@ -208,13 +208,12 @@ namespace Tab2Sql.Classes.Core
                 int mostSoFar = 0;
                 int current = 0;
 
-                // The widest line decides the column count; empty fields are dropped here, so
-                // "a\t\tb" counts as 2 even though a later Split without that option yields 3.
+                // The widest line decides the column count; empty fields count, so "a\t\tb" is 3.
                 for (int i = 0; i < this.InputLineCount; i++)
                 {
                     // Recomputed on every call, splitting every line each time, so callers that
                     // read this in a loop pay for a full pass each time.
-                    string[] data = Lines[i].Split(this.Delimiter, StringSplitOptions.RemoveEmptyEntries);
+                    string[] data = Lines[i].Split(this.Delimiter, StringSplitOptions.None);
 
                     current = data.Count();
 
@@ -398,7 +397,7 @@ namespace Tab2Sql.Classes.Core
 
             columnTypes = new Dictionary<string, DataTypes>();
 
-            // Column count comes from the widest line, counted with empty fields removed.
+            // Column count comes from the widest line, empty fields included.
             int deterimenedActualColumns = this.InputColumnsCount;
             if (options.FirstRowIsHeader)
             {
@@ -449,23 +448,17 @@ namespace Tab2Sql.Classes.Core
                             if (currentDType == DataTypes.integer || currentDType == DataTypes.numeric
                                 || currentDType == DataTypes.bigint || currentDType == DataTypes.percentage)
                             {
-                                // A percent sign becomes a fraction only when there is no decimal
-                                // point: "45%" gives "0.45", but "4.5%" gives "4.5" unchanged, and
-                                // "5%" gives "0.5".
+                                // A percentage is the number over 100: "45%" gives "0.45", "4.5%"
+                                // gives "0.045".
                                 if (colValue.Contains("%"))
                                 {
-                                    colValue = colValue.Replace("%", "");
-                                    if (!colValue.Contains("."))
-                                    {
-                                        colValue = "0." + colValue;
-                                    }
+                                    colValue = (decimal.Parse(colValue.Replace("%", ""), System.Globalization.NumberStyles.Any) * 0.01m).ToString();
                                 }
 
-                                // Parentheses are stripped without adding a minus sign, so "(12)"
-                                // is stored as 12, not -12.
+                                // Brackets mark an accounting negative, so "(12)" is stored as -12.
                                 if (colValue.Contains("("))
                                 {
-                                    colValue = colValue.Replace("(", "");
+                                    colValue = colValue.Replace("(", "-");
                                 }
 
                                 if (colValue.Contains(")"))
@@ -556,13 +549,12 @@ namespace Tab2Sql.Classes.Core
 
             if (Delimiter[0] == @",")
             {
-                // A field is either a run of characters with no quote, comma or line break, or a
-                // quoted run where "" stands for one quote; each must end at a comma or end of
-                // line. Empty fields between two commas produce no match, so later values shift
-                // left.
+                // A field starts the line or follows a comma, and is either a run, maybe empty, of
+                // characters with no quote, comma or line break, or a quoted run where "" stands
+                // for one quote; each must end at a comma or end of line.
                 var regexObj =
                     new System.Text.RegularExpressions.Regex(
-                        "((?<field>[^\",\\r\\n]+)|\"(?<field>([^\"]|\"\")+)\")(,|$)");
+                        "(?<=^|,)((?<field>[^\",\\r\\n]*)|\"(?<field>([^\"]|\"\")+)\")(,|$)");
                 var matchResults = regexObj.Matches(lineOfText);
                 foreach (System.Text.RegularExpressions.Match match in matchResults)
                 {
@@ -723,16 +715,12 @@ namespace Tab2Sql.Classes.Core
                 // highest and lowest matches what was stored.
                 if (colValue.Contains("%"))
                 {
-                    colValue = colValue.Replace("%", "");
-                    if (!colValue.Contains("."))
-                    {
-                        colValue = "0." + colValue;
-                    }
+                    colValue = (decimal.Parse(colValue.Replace("%", ""), System.Globalization.NumberStyles.Any) * 0.01m).ToString();
                 }
 
                 if (colValue.Contains("("))
                 {
-                    colValue = colValue.Replace("(", "");
+                    colValue = colValue.Replace("(", "-");
                 }
 
                 if (colValue.Contains(")"))
@@ -797,8 +785,8 @@ namespace Tab2Sql.Classes.Core
 
             if (this.longestLine.ContainsKey(colName))
             {
-                // Length is measured on the cleaned value, so "(12%)" counts as 4 characters
-                // ("0.12").
+                // Length is measured on the cleaned value, so "(12%)" counts as 5 characters
+                // ("-0.12").
                 this.longestLine[colName] = Math.Max(colValue.Trim().Length, this.longestLine[colName]);
             }
             else
