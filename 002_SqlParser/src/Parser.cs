@@ -112,6 +112,7 @@ namespace SqlParser
                         || Current == SqlCharTypes.bracketOpen
                         || Current == SqlCharTypes.bracketClose
                         || Current == SqlCharTypes.comma
+                        || Current == SqlCharTypes.semicolon
                         || Current == SqlCharTypes.equals
                         || Current == SqlCharTypes.greaterThan
                         || Current == SqlCharTypes.lessThan)
@@ -124,17 +125,18 @@ namespace SqlParser
                 #endregion
 
                 #region Special operatory classifications
-                // Comma, asterisk and comparison characters each become a one-character word.
-                // currentWord is cleared, so any text that was pending before them without a flush
-                // is lost.
+                // Comma, semicolon, asterisk and comparison characters each end a word. Text still
+                // pending before them without a flush, such as "t." before "*", joins that word,
+                // which is then kept as written.
                 if (Current == SqlCharTypes.comma
+                     || Current == SqlCharTypes.semicolon
                      || Current == SqlCharTypes.asterisk
                      || Current == SqlCharTypes.equals
                      || Current == SqlCharTypes.greaterThan
                      || Current == SqlCharTypes.lessThan)
                 {
-                    // Only the five characters in the condition above reach this switch, so
-                    // SqlUnknown is never kept.
+                    // Only the characters in the condition above reach this switch; the semicolon
+                    // keeps SqlUnknown.
                     SqlWordCategory wordType = SqlWordCategory.SqlUnknown;
                     switch (Current)
                     {
@@ -145,7 +147,7 @@ namespace SqlParser
                         case SqlCharTypes.lessThan: wordType = SqlWordCategory.SqlOperator; break;
                     }
 
-                    SqlWord thisWord = new SqlWord(wordNumber, CurrentC.ToString(), wordType, bracketNumber, singleQuoteNumber, isComment);
+                    SqlWord thisWord = new SqlWord(wordNumber, currentWord + CurrentC, currentWord.Length > 0 ? SqlWordCategory.SqlUnknown : wordType, bracketNumber, singleQuoteNumber, isComment);
                     mySentence.Add(thisWord);
                     currentWord = "";
                     wordNumber++;

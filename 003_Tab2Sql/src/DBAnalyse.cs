@@ -54,8 +54,8 @@ namespace Tab2Sql
             get { return myTable.Columns.Count; }
         }
         /// <summary>
-        /// Writes one header line per column, then one line per distinct value, marked UNIQUE once
-        /// the highest count seen so far is 1.
+        /// Writes one header line per column, then one line per distinct value, marked UNIQUE when
+        /// the value occurs once.
         /// </summary>
         public string AnalysisText()
         {
@@ -87,8 +87,7 @@ namespace Tab2Sql
                     }
                     s.Append(var.ToString() + "\t" + countNow);
 
-                    if (maxCount == 1)
-                    { HasUnique = true; }
+                    HasUnique = countNow == 1;
 
                     if (HasUnique)
                     {

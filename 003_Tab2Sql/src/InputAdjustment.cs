@@ -54,9 +54,8 @@ namespace Tab2Sql
                     _def = "£|\\$";
                     break;
                 case "getRid-excess":
-                    // This removes runs of three or more spaces entirely rather than shrinking
-                    // them to one space.
-                    _def = "[ ]{3,}";
+                    // Runs of three or more spaces shrink to one space: the spaces after the first go.
+                    _def = "(?<= )[ ]{2,}";
                     break;
                 case "getRid-trim":
                     // Multiline, so the spaces and tabs at the end of every row go, not only those
@@ -114,12 +113,11 @@ namespace Tab2Sql
                     break;
 
                 case DateForms.DDMMYYYY_HYPHENS:
-                    // The hyphen and no-separator four-digit forms only accept years 2002 to 2009.
-                    fromPattern = @"([0-3][0-9])\-([0-1][0-9])\-(200[2-9])";
+                    fromPattern = @"([0-3][0-9])\-([0-1][0-9])\-([0-2][0-9][0-9][0-9])";
                     break;
 
                 case DateForms.DDMMYYYY_NONE:
-                    fromPattern = @"([0-3][0-9])([0-1][0-9])(200[2-9])";
+                    fromPattern = @"([0-3][0-9])([0-1][0-9])([0-2][0-9][0-9][0-9])";
                     break;
 
                 case DateForms.DDMMYY_SLASHES:

@@ -133,9 +133,6 @@ namespace Tab2Sql
             // Now over to the cleanup things
 
             numberOfLines = 0;
-            // Two extra spaces of padding, so the longest element, for example 10 characters, pads
-            // all entries to 12.
-            longestLine += 2; // padding
             string thisLine;
             foreach (string line in lines)
             {
@@ -156,7 +153,9 @@ namespace Tab2Sql
                     }
 
                     sb.Append("\t\t");
-                    sb.Append(thisLine.PadRight(longestLine, ' '));
+                    // Two extra spaces of padding, so the longest element, for example 10
+                    // characters, pads all entries to 12.
+                    sb.Append(thisLine.PadRight(longestLine + 2, ' '));
                     sb.Append(",");
                 }
 

@@ -428,9 +428,9 @@ namespace Tab2Sql {
 			StringBuilder mySB = new StringBuilder();
 			mySB.AppendFormat("\nLines : {0}", inStr.Lines.Count());
 			mySB.AppendFormat("\nChars : {0}", inStr.TextLength);
-			// This is integer division of delimiter occurrences by lines. For example, 6
-			// delimiters over 3 lines shows 2.
-			mySB.AppendFormat("\nColumns : {0}", DorbeRen.DText.CountOccurences(MyOptions.Delimiter, inStr.Text) / inStr.Lines.Count());
+			// Delimiters per line (integer division) plus one. For example, 6 delimiters over 3
+			// lines shows 3.
+			mySB.AppendFormat("\nColumns : {0}", DorbeRen.DText.CountOccurences(MyOptions.Delimiter, inStr.Text) / inStr.Lines.Count() + 1);
 
 			MessageBox.Show(mySB.ToString());
 		}

@@ -76,6 +76,7 @@ namespace Tab2Sql
             this.menuStrip1 = new System.Windows.Forms.MenuStrip();
             this.toolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
             this.openFileToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.openExcelFileToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.openFolderToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.getFileListToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.processAllFilesInFolderToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -882,6 +883,7 @@ namespace Tab2Sql
             // 
             this.toolStripMenuItem1.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.openFileToolStripMenuItem,
+            this.openExcelFileToolStripMenuItem,
             this.openFolderToolStripMenuItem,
             this.recentToolStripMenuItem,
             this.saveToolStripMenuItem,
@@ -897,6 +899,13 @@ namespace Tab2Sql
             this.openFileToolStripMenuItem.Size = new System.Drawing.Size(139, 22);
             this.openFileToolStripMenuItem.Text = "Open File...";
             this.openFileToolStripMenuItem.Click += new System.EventHandler(this.openFileToolStripMenuItem_Click);
+            // 
+            // openExcelFileToolStripMenuItem
+            // 
+            this.openExcelFileToolStripMenuItem.Name = "openExcelFileToolStripMenuItem";
+            this.openExcelFileToolStripMenuItem.Size = new System.Drawing.Size(139, 22);
+            this.openExcelFileToolStripMenuItem.Text = "Open Excel File...";
+            this.openExcelFileToolStripMenuItem.Click += new System.EventHandler(this.OpenXLS);
             // 
             // openFolderToolStripMenuItem
             // 
@@ -1594,6 +1603,7 @@ namespace Tab2Sql
             this.intArrayToolStripMenuItem.Name = "intArrayToolStripMenuItem";
             this.intArrayToolStripMenuItem.Size = new System.Drawing.Size(227, 22);
             this.intArrayToolStripMenuItem.Text = "int array";
+            this.intArrayToolStripMenuItem.Click += new System.EventHandler(this.list2arrayToolStripMenuItem_Click);
             // 
             // floatArrayToolStripMenuItem
             // 
@@ -1753,6 +1763,7 @@ namespace Tab2Sql
             this.insertDelimiterAtFixedIntervalsToolStripMenuItem.Name = "insertDelimiterAtFixedIntervalsToolStripMenuItem";
             this.insertDelimiterAtFixedIntervalsToolStripMenuItem.Size = new System.Drawing.Size(246, 22);
             this.insertDelimiterAtFixedIntervalsToolStripMenuItem.Text = "Insert Delimiter At Fixed Intervals";
+            this.insertDelimiterAtFixedIntervalsToolStripMenuItem.Click += new System.EventHandler(this.insertDelimiterAtFixedIntervalsToolStripMenuItem_Click);
             // 
             // toolStripMenuItem5
             // 
@@ -2253,6 +2264,7 @@ namespace Tab2Sql
         private System.Windows.Forms.MenuStrip menuStrip1;
         private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem1;
         private System.Windows.Forms.ToolStripMenuItem openFileToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem openExcelFileToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem openFolderToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem getFileListToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem processAllFilesInFolderToolStripMenuItem;

@@ -746,7 +746,7 @@ namespace Tab2Sql
 
 		void tSqlToInformixToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			if (inStr.TextLength > 5) {
+			if (outStr.TextLength > 5) {
 				SqlConvert xRef = new SqlConvert(SqlVariants.TSql, SqlVariants.Informix, outStr.Text);
 				xRef.Translate();
 				outStr.Text = xRef.EndResult.ToString();
@@ -757,7 +757,7 @@ namespace Tab2Sql
 
 		void tSqlToSqlAnywhereToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			if (inStr.TextLength > 5) {
+			if (outStr.TextLength > 5) {
 				SqlConvert xRef = new SqlConvert(SqlVariants.TSql, SqlVariants.SqlAnywhere, outStr.Text);
 				xRef.Translate();
 				outStr.Text = xRef.EndResult.ToString();
@@ -768,7 +768,7 @@ namespace Tab2Sql
 
 		void tSqlToSQLiteToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			if (inStr.TextLength > 5) {
+			if (outStr.TextLength > 5) {
 				SqlConvert xRef = new SqlConvert(SqlVariants.TSql, SqlVariants.SQLite, outStr.Text);
 				xRef.Translate();
 				outStr.Text = xRef.EndResult.ToString();
@@ -808,10 +808,10 @@ namespace Tab2Sql
 			}
 			bool isSweep = false;
 			ToolStripItem me = (ToolStripItem)sender;
-			// The menu item's Tag selects the mode; "STATS" turns on the sweep, any other tag does
-			// not, and a missing Tag throws here.
+			// The menu item's Tag selects the mode; "STATS" or a ticked "Include Stats" turns on the
+			// sweep, and a missing Tag throws here.
 			string myTag = me.Tag.ToString();
-			if (myTag == "STATS") {
+			if (myTag == "STATS" || includeStatsToolStripMenuItem.Checked) {
 				isSweep = true;
 			}
 			// The stopwatch is reset only if it was running, so the timing covers only this list
@@ -931,6 +931,16 @@ namespace Tab2Sql
 			FilterByDelimiter();
 		}
 		
+		void insertDelimiterAtFixedIntervalsToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+			if (inStr.TextLength > 5) {
+				Classes.Convertors.Delimiter fixedWidth = new Classes.Convertors.Delimiter(true, inStr.Lines);
+				inStr.Lines = Array.ConvertAll(inStr.Lines, l => fixedWidth.Insert(l, literalDelimiter));
+				return;
+			}
+			showNoDataMessage();
+		}
+
 		// DELIMITER SCAN REFACTOR;
 		void toolStripMenuItem4_Click(object sender, EventArgs e)
 		{

@@ -76,12 +76,9 @@ namespace Tab2Sql
                     if (sRowTrim.StartsWith("CREATE TABLE"))
                     {//2
 
-                        // Strings.Mid is 1-based. For "CREATE TABLE `shop`.`orders` (" the dot is
-                        // at index 19, so Mid starts at index 21 and gives "orders` (". Left up to
-                        // the last backtick then gives "orders".
-                        TableName = Strings.Mid(sRowTrim, sRowTrim.IndexOf(".") + 3);
-                        TableName = Strings.Trim(Strings.Left(TableName, TableName.LastIndexOf("`")));
-						TableName = TableName.Replace("REATE TABLE `b","");
+                        // The backtick-quoted name just before "(": "CREATE TABLE `shop`.`orders` ("
+                        // and "CREATE TABLE `orders` (" both give "orders".
+                        TableName = Regex.Match(sRowTrim, "`([^`]*)`\\s*\\(").Groups[1].Value;
                         // The table is dropped if it exists before being created, so the script
                         // can be run again.
                         if (bCreateTable)
@@ -160,12 +157,12 @@ namespace Tab2Sql
                         TableName = String.Empty;
 
                     }//2
-                    else
+                    else if (TableName.Length > 0)
                     {//2
 
-                        // The line's closing comma is removed before splitting on single spaces, so
-                        // "int(11)," becomes "int(11)" and "decimal(10,2)" keeps its scale. Column
-                        // lines need at least two tokens.
+                        // Only lines inside a CREATE TABLE are columns. The line's closing comma is
+                        // removed before splitting on single spaces, so "int(11)," becomes "int(11)"
+                        // and "decimal(10,2)" keeps its scale. Column lines need at least two tokens.
                         aRowSplit = sRowTrim.TrimEnd(',').Split(Strings.Chr(32));
                         sColumnText = aRowSplit[0];
                         sColumnText = sColumnText.Replace("`", "");

@@ -257,7 +257,7 @@ namespace Tab2Sql
             syntax.Add(@"\[numeric\]\(\d+,\s\d+\)", "NUMBER");
             syntax.Add(@"\[smallint\]", "NUMBER");
             syntax.Add(@"\[datetime\]", "DATETIME");
-            syntax.Add(@"\nGO\s", string.Empty);
+            syntax.Add(@"\nGO\s", "\n");
             syntax.Add(@"ON\s\[PRIMARY\]", string.Empty);
             syntax.Add(@"\[dbo\]\.", string.Empty);
             return syntax;

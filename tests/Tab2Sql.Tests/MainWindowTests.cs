@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -232,7 +233,7 @@ namespace Tab2Sql.Tests
             using (MainWindow w = new MainWindow())
             {
                 w.Answers.Enqueue(ExcelTests.Workbook());
-                w.Call("doLoadFile", "xls");
+                w.Click("openExcelFileToolStripMenuItem");
                 Assert.StartsWith("[Name]\t[Age]\t[C3]\t[City]" + Environment.NewLine + "Ann\t30\t\tOslo", w.In.Text);
             }
         }
@@ -242,19 +243,21 @@ namespace Tab2Sql.Tests
         {
             using (MainWindow w = new MainWindow())
             {
-                w.In.Text = "'NULL',\"a\"  , £5   12:30:45  \nb  \n";
+                w.In.Text = "'NULL',\"a\"  , £5   12:30:45.123  \nb  \nJohn     O'Brien\n";
                 w.Click("nULLToolStripMenuItem");
                 w.Click("doubleQuotesToolStripMenuItem");
+                w.Click("singleQuotesToolStripMenuItem");
                 w.Click("currencySymbolsToolStripMenuItem");
                 w.Click("removeTimeFragment");
                 w.Click("excessSpaces2ToolStripMenuItem");
                 w.Click("toolStripMenuItem2");
-                Assert.Equal(",a  , 5\nb\n", w.In.Text);
+                Assert.Equal(",a  , 5\nb\nJohn OBrien\n", w.In.Text);
 
                 w.Answers.Enqueue("[0-9]");
                 w.In.Text = "a1b2";
                 w.Click("customToolStripMenuItem");
                 Assert.Equal("ab", w.In.Text);
+                Assert.True(w.Form.Enabled);
             }
         }
 
@@ -265,11 +268,11 @@ namespace Tab2Sql.Tests
             {
                 string[,] items = {
                     { "dDMMYYYYToDDMMYYYYToolStripMenuItem", "25.12.2010", "25/12/2010" },
-                    { "dDMMYYYYToDDMMYYYYToolStripMenuItem1", "25-12-2009", "25/12/2009" },
+                    { "dDMMYYYYToDDMMYYYYToolStripMenuItem1", "25-12-2010", "25/12/2010" },
                     { "mMDDYYYYToDDMMYYYYToolStripMenuItem", "12/25/2010", "25/12/2010" },
                     { "yYYYMMDDToDDMMYYYYToolStripMenuItem", "2010-12-25", "25/12/2010" },
                     { "dDMMMMYYYYToolStripMenuItem", "25 Dec 2010", "25/12/2010" },
-                    { "dDMMYYYYToDDMMYYYYToolStripMenuItem2", "25122009", "25/12/2009" },
+                    { "dDMMYYYYToDDMMYYYYToolStripMenuItem2", "25122010", "25/12/2010" },
                     { "dDMMYYYYToYYYYMMDDToolStripMenuItem", "25/12/2010", "2010-12-25" },
                     { "dDMMYYYYToMMDDYYYYToolStripMenuItem", "25/12/2010", "12/25/2010" },
                     { "mMDDYYYYToMMDDYYYYToolStripMenuItem", "12.25.2010", "12/25/2010" },
@@ -320,8 +323,15 @@ namespace Tab2Sql.Tests
                 Assert.Equal(new[] { "a\tb", "1\t2", "4\t5" }, w.In.Lines);
                 Assert.Equal("3", w.Out.Text);
 
+                // "Delimiter Scan" skips blank rows.
+                w.In.Text = "a\tb\n\n1\t2\t3";
                 w.Click("toolStripMenuItem4");
-                Assert.StartsWith("Starting.." + Environment.NewLine + "Row \t  DelimiterCount" + Environment.NewLine + "0\t1", w.Out.Text);
+                Assert.StartsWith("Starting.." + Environment.NewLine + "Row \t  DelimiterCount" + Environment.NewLine + "0\t1" + Environment.NewLine + "2\t2", w.Out.Text);
+
+                // "Insert Delimiter At Fixed Intervals" cuts every row where the first row's columns end.
+                w.In.Text = "Ann   31  Oslo\nBob   4   Rome";
+                w.Click("insertDelimiterAtFixedIntervalsToolStripMenuItem");
+                Assert.Equal(new[] { "Ann\t31\tOslo", "Bob\t4\tRome" }, w.In.Lines);
             }
         }
 
@@ -384,12 +394,20 @@ namespace Tab2Sql.Tests
                 w.Click("toolStripMenuItem3");
                 Assert.Contains("AND [Fruit] IN", w.Out.Text);
                 Assert.True(w.Out.Text.IndexOf("'apple'") < w.Out.Text.IndexOf("'banana'"));
+                Assert.Contains("Longest Element : 6 /", w.Out.Text);
+                Assert.DoesNotContain("/*", w.Out.Text);
+                w.Click("includeStatsToolStripMenuItem");
+                w.Click("toolStripMenuItem3");
+                Assert.Contains("/*", w.Out.Text);
                 w.Click("toolStripMenuItem14");
                 Assert.Contains("words", w.Out.Text);
 
                 w.In.Text = "1.5\n2\n3.25";
                 w.Click("floatArrayToolStripMenuItem");
                 Assert.Contains("1.5,2,3.25", w.Out.Text);
+                w.In.Text = "7\n8";
+                w.Click("intArrayToolStripMenuItem");
+                Assert.Contains("8", w.Out.Text);
             }
         }
 
@@ -401,6 +419,8 @@ namespace Tab2Sql.Tests
                 w.In.Text = people;
                 w.Click("btnTab2SQL");
                 string tsql = w.Out.Text;
+                // The T-Sql items convert the output box, whatever the input box holds.
+                w.In.Clear();
                 w.Click("tSqlToSQLiteToolStripMenuItem");
                 Assert.Contains("CREATE TEMP TABLE foo", w.Out.Text);
                 // The translated script runs in SQLite ("Output Statement to Sqlite").
@@ -413,10 +433,12 @@ namespace Tab2Sql.Tests
                 w.Click("tSqlToSqlAnywhereToolStripMenuItem");
                 Assert.Equal("SELECT  current timestamp FROM t", w.Out.Text);
 
+                Assert.Empty(w.Dialogs);
+
                 // "T-Sql to MS Access" works on the input box.
-                w.In.Text = "CREATE TABLE [dbo].[t] ([b] [int])";
+                w.In.Text = "CREATE TABLE [dbo].[t] ([a] [varchar](50), [b] [int]) ON [PRIMARY]\nGO\nSELECT 1";
                 w.Click("tSqlToMSAccessToolStripMenuItem");
-                Assert.Equal("CREATE TABLE [t] ([b] NUMBER)", w.In.Text);
+                Assert.Equal("CREATE TABLE [t] ([a] TEXT, [b] NUMBER) \nSELECT 1", w.In.Text);
 
                 w.In.Text = "SELECT a || b FROM t";
                 w.Click("sqlAnywhereToTSqlToolStripMenuItem");
@@ -432,6 +454,13 @@ namespace Tab2Sql.Tests
                 w.Out.Text = "CREATE TABLE `shop`.`orders` (\n  `id` int(11) NOT NULL,\n  PRIMARY KEY (`id`)\n) ENGINE=InnoDB;";
                 w.Click("mySQLMSSQLToolStripMenuItem");
                 Assert.Contains("DROP TABLE [dbo].[orders]", w.Out.Text);
+                // A dump: a table without a schema name, statements outside the table.
+                w.Out.Text = "DROP TABLE IF EXISTS `items`;\nCREATE TABLE `items` (\n  `id` int(11) NOT NULL,\n  PRIMARY KEY (`id`)\n) ENGINE=InnoDB;\nINSERT INTO `items` VALUES (1);";
+                w.Click("mySQLMSSQLToolStripMenuItem");
+                Assert.Contains("DROP TABLE [dbo].[items]", w.Out.Text);
+                Assert.Contains("ALTER TABLE [dbo].[items] ADD", w.Out.Text);
+                Assert.DoesNotContain("[INSERT]", w.Out.Text);
+                Assert.DoesNotContain("[DROP]", w.Out.Text);
                 w.Out.Text = "INSERT INTO `orders` VALUES (1,'O\\'Neil');";
                 w.Click("insertsToolStripMenuItem");
                 Assert.Contains("'O''Neil'", w.Out.Text);
@@ -462,6 +491,12 @@ namespace Tab2Sql.Tests
                 w.Out.Clear();
                 w.Click("tidyButton");
                 Assert.Contains("WHERE\n", w.Out.Text);
+
+                // Text before "*" stays, and ";" ends a word.
+                w.In.Text = "select t.*, x from t where id=1; insert into people values (1)";
+                w.Click("formatStatementToolStripMenuItem");
+                Assert.Contains("t.* , [x]", w.Out.Text);
+                Assert.Contains("[id] = 1 ; INSERT", w.Out.Text);
             }
         }
 
@@ -486,15 +521,22 @@ namespace Tab2Sql.Tests
             {
                 w.In.Text = "City\nLeeds\nYork\nLeeds";
                 w.Click("inStrTextToolStripMenuItem");
-                Assert.Contains("Leeds\t2", w.Out.Text);
+                Assert.Contains("Leeds\t2" + Environment.NewLine, w.Out.Text);
+                Assert.Contains("York\t1 UNIQUE", w.Out.Text);
 
                 w.In.Text = "the cat and the hat";
                 w.Out.Clear();
                 w.Click("wordStatsToolStripMenuItem");
                 Assert.StartsWith("19 chars\n5 words\nthe", w.Out.Text);
 
+                // "BasicStats" counts the columns of a three-column table (read from its open message box).
+                MessageText stats = new MessageText();
+                Application.AddMessageFilter(stats);
+                w.In.Text = "a\tb\tc\n1\t2\t3";
                 w.Click("basicStatsToolStripMenuItem");
+                Application.RemoveMessageFilter(stats);
                 Assert.Single(w.Dialogs);
+                Assert.Contains("Columns : 3", stats.Text);
 
                 w.In.Text = "Id\tA\tB\n1\tx\ty\n2\tz\tw\n";
                 w.Click("pivotButton");
@@ -502,6 +544,21 @@ namespace Tab2Sql.Tests
 
                 w.Click("diagsButton");
                 Assert.Contains("Bytes", w.Status.Text);
+            }
+        }
+
+        /// <summary>
+        /// Keeps the text of the message box open while messages pass.
+        /// </summary>
+        sealed class MessageText : IMessageFilter
+        {
+            public string Text;
+
+            public bool PreFilterMessage(ref Message m)
+            {
+                Form box = Application.OpenForms.OfType<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
+                Text = box == null ? Text : (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
+                return false;
             }
         }
 

@@ -23,7 +23,7 @@ namespace Tab2Sql.Tests
             Assert.Equal("a,b", InputAdjustment.GetRidOf("getRid-dq", "\"a\",\"b\""));
             Assert.Equal("5 6", InputAdjustment.GetRidOf("getRid-currency", "£5 $6"));
             Assert.Equal("a\t\tb", InputAdjustment.GetRidOf("getRid-null", "a\t'NULL'\tb"));
-            Assert.Equal("a  bc", InputAdjustment.GetRidOf("getRid-excess", "a  b   c"));
+            Assert.Equal("a  b c", InputAdjustment.GetRidOf("getRid-excess", "a  b   c"));
             Assert.Equal("2010-12-25 x", InputAdjustment.GetRidOf("getRid-timestamp", "2010-12-25 10:11:12.123x"));
             Assert.Equal("ab", InputAdjustment.GetRidOf("[0-9]+", "a1b22", true));
         }
@@ -76,7 +76,7 @@ namespace Tab2Sql.Tests
             // duplicates and blank lines go, and an all-numeric list is left unquoted.
             string numbers = List2Csv.List2InStatement("Code\n3\n10\n3\n", false, List2CSVSortBy.Name);
             Assert.Equal("WHERE 1=1 \n AND [Code] IN \n\t(\n\t\t3   ,\t\t10  \n\t)\n\n"
-                + "-- Elements : 4 / Unique : 2 / Longest Element : 4 / Which is : 10 \n", numbers);
+                + "-- Elements : 4 / Unique : 2 / Longest Element : 2 / Which is : 10 \n", numbers);
             Assert.Contains("'fig'  ,\t\t'pear' ,\t\t'apple'", List2Csv.List2InStatement("Fruit\nfig\napple\npear", false, List2CSVSortBy.Length));
             Assert.Contains("'007',\t\t'42'", List2Csv.List2InStatement("007\n42", false, List2CSVSortBy.Name));
 
@@ -137,7 +137,7 @@ namespace Tab2Sql.Tests
             SqlConvert toAccess = new SqlConvert(SqlVariants.TSql, SqlVariants.MSAccess,
                 "CREATE TABLE [dbo].[t] ([a] [varchar](50), [b] [int], [c] [numeric](9, 2), [d] [datetime]) ON [PRIMARY]\nGO\n");
             toAccess.Translate();
-            Assert.Equal("CREATE TABLE [t] ([a] TEXT, [b] NUMBER, [c] NUMBER, [d] DATETIME) ", toAccess.EndResult.ToString());
+            Assert.Equal("CREATE TABLE [t] ([a] TEXT, [b] NUMBER, [c] NUMBER, [d] DATETIME) \n", toAccess.EndResult.ToString());
         }
 
         [Fact]

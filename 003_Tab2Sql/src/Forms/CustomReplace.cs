@@ -34,9 +34,9 @@ namespace Tab2Sql.Forms
         private void button1_Click(object sender, EventArgs e)
         {
             searchTerm = Search.Text;
-            // Hides the form instead of closing it, so the caller can still read SearchTerm.
-            // Closing is done with RemoteClose.
-            this.Hide();
+            // Ends ShowDialog through the dialog's result; the form stays undisposed, so the caller
+            // can still read SearchTerm. Closing is done with RemoteClose.
+            this.DialogResult = DialogResult.OK;
         }
 
         public void RemoteClose()

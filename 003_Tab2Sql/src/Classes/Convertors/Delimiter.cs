@@ -54,6 +54,22 @@ namespace Tab2Sql.Classes.Convertors
         }
 
         /// <summary>
+        /// Puts the delimiter at each boundary found in the first line, the spaces around it
+        /// trimmed; boundaries past the end of a shorter line are left out.
+        /// </summary>
+        public string Insert(string line, string d)
+        {
+            for (int i = _fixedWidths.Length - 1; i >= 0; i--)
+            {
+                if (_fixedWidths[i] < line.Length)
+                {
+                    line = line.Substring(0, _fixedWidths[i]).TrimEnd() + d + line.Substring(_fixedWidths[i]).TrimStart();
+                }
+            }
+            return line;
+        }
+
+        /// <summary>
         /// Diagnostic dump: per-line delimiter counts plus a table of each occurrence's line and
         /// position, returned as text. Blank lines are skipped but still advance the row number.
         /// </summary>
