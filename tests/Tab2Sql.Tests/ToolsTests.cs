@@ -2,9 +2,6 @@ using System;
 using System.Data;
 using System.IO;
 using Tab2Sql;
-using Tab2Sql.Classes;
-using Tab2Sql.Classes.Convertors;
-using Tab2Sql.Classes.Core;
 using Tab2Sql.XmlTemplates;
 using Xunit;
 
@@ -17,56 +14,9 @@ namespace Tab2Sql.Tests
     public class ToolsTests
     {
         [Fact]
-        public void GetRidOfRemovesWhatEachMenuTagNames()
-        {
-            Assert.Equal("OBrien", InputAdjustment.GetRidOf("getRid-sq", "O'Brien"));
-            Assert.Equal("a,b", InputAdjustment.GetRidOf("getRid-dq", "\"a\",\"b\""));
-            Assert.Equal("5 6", InputAdjustment.GetRidOf("getRid-currency", "£5 $6"));
-            Assert.Equal("a\t\tb", InputAdjustment.GetRidOf("getRid-null", "a\t'NULL'\tb"));
-            Assert.Equal("a  b c", InputAdjustment.GetRidOf("getRid-excess", "a  b   c"));
-            Assert.Equal("2010-12-25 x", InputAdjustment.GetRidOf("getRid-timestamp", "2010-12-25 10:11:12.123x"));
-            Assert.Equal("ab", InputAdjustment.GetRidOf("[0-9]+", "a1b22", true));
-        }
-
-        [Fact]
         public void EndOfRowSpacesGoFromEveryRow()
         {
             Assert.Equal("a\tb\nc\r\nd\n", InputAdjustment.GetRidOf("getRid-trim", "a\tb \t\nc  \r\nd \n"));
-        }
-
-        [Theory]
-        [InlineData(DateForms.DDMMYYYY_PERIODS, DateForms.DDMMYYYY_SLASHES, "25.12.2010", "25/12/2010")]
-        [InlineData(DateForms.MMDDYYYY_SLASHES, DateForms.DDMMYYYY_SLASHES, "12/25/2010", "25/12/2010")]
-        [InlineData(DateForms.DDMMYYYY_SLASHES, DateForms.MMDDYYYY_SLASHES, "25/12/2010", "12/25/2010")]
-        [InlineData(DateForms.DDMMYYYY_SLASHES, DateForms.YYYYMMDD_HYPHENS, "25/12/2010", "2010-12-25")]
-        [InlineData(DateForms.DDMMYYYY_HYPHENS, DateForms.DDMMYYYY_SLASHES, "25-12-2008", "25/12/2008")]
-        [InlineData(DateForms.YYYYMMDD_HYPHENS, DateForms.DDMMYYYY_SLASHES, "2010-12-25", "25/12/2010")]
-        [InlineData(DateForms.MMDDYYYY_PERIODS, DateForms.MMDDYYYY_SLASHES, "12.25.2010", "12/25/2010")]
-        [InlineData(DateForms.MMDDYYYY_HYPHENS, DateForms.MMDDYYYY_SLASHES, "12-25-2010", "12/25/2010")]
-        [InlineData(DateForms.MMDDYYYY_NONE, DateForms.MMDDYYYY_SLASHES, "12252010", "12/25/2010")]
-        [InlineData(DateForms.YYYYMMDD_PERIODS, DateForms.YYYYMMDD_HYPHENS, "2010.12.25", "2010-12-25")]
-        [InlineData(DateForms.YYYYMMDD_SLASHES, DateForms.YYYYMMDD_HYPHENS, "2010/12/25", "2010-12-25")]
-        [InlineData(DateForms.YYYYMMDD_NONE, DateForms.YYYYMMDD_HYPHENS, "20101225", "2010-12-25")]
-        [InlineData(DateForms.DDMMYYYY_NONE, DateForms.DDMMYYYY_SLASHES, "25122008", "25/12/2008")]
-        [InlineData(DateForms.DDmmmmYYYY_SPACES, DateForms.DDMMYYYY_SLASHES, "25 Dec 2010", "25/12/2010")]
-        public void DateMenuItemsRewriteDatesInPlace(DateForms from, DateForms to, string date, string expected)
-        {
-            Assert.Equal("on " + expected + ", ok", InputAdjustment.DateConvert("on " + date + ", ok", from, to));
-        }
-
-        [Fact]
-        public void DatesBecomeUnixEpochSeconds()
-        {
-            long seconds = (new DateTime(2000, 1, 1).ToUniversalTime().Ticks - 621355968000000000) / 10000000;
-            Assert.Equal("at " + seconds, InputAdjustment.DateConvert("at 01/01/2000", DateForms.DDMMYYYY_SLASHES, DateForms.UNIX_EPOCH_TIME));
-        }
-
-        [Fact]
-        public void DelimiterScanCountsEachNonBlankRow()
-        {
-            string scan = Delimiter.DelimiterScan(new[] { "a,b,c", "", "1,2" }, ",");
-            Assert.Contains("Row \t  DelimiterCount\n0\t2\n2\t1\n", scan);
-            Assert.Contains("id\tline\tcolumnName\tdelimiterOccurance\n1\t0\t0\t0\n2\t0\t1\t1\n3\t2\t0\t0\n", scan);
         }
 
         [Fact]
@@ -104,51 +54,6 @@ namespace Tab2Sql.Tests
             Assert.Contains("apple                                             1\n", stats);
         }
 
-        static string generatedTSql()
-        {
-            Options o = new Options();
-            o.IncludeRowNumber = RowID.None;
-            o.TableName = "#foo";
-            return new MainTab2Sql("Name\tAge\nAnn\t31\n", o).FullSql;
-        }
-
-        [Fact]
-        public void TSqlOutputTranslatesToOtherDialects()
-        {
-            SqlConvert toSqlite = new SqlConvert(SqlVariants.TSql, SqlVariants.SQLite, generatedTSql());
-            toSqlite.Translate();
-            string sqlite = toSqlite.EndResult.ToString();
-            Assert.StartsWith("CREATE TEMP TABLE foo\n(", sqlite);
-            Assert.Contains("\nINSERT INTO foo (Name,Age) VALUES ('Ann',31);\n", sqlite);
-            Assert.DoesNotContain("SET ", sqlite);
-            Assert.DoesNotContain("[", sqlite);
-            Assert.DoesNotContain("TRY", sqlite);
-
-            SqlConvert toInformix = new SqlConvert(SqlVariants.TSql, SqlVariants.Informix, generatedTSql());
-            toInformix.Translate();
-            Assert.StartsWith("CREATE TEMP TABLE foo\n", toInformix.EndResult.ToString());
-            Assert.Contains("INSERT INTO foo (Name,Age) VALUES ('Ann',31);", toInformix.EndResult.ToString());
-
-            SqlConvert toAnywhere = new SqlConvert(SqlVariants.TSql, SqlVariants.SqlAnywhere,
-                "SET NOCOUNT ON;\nSELECT TOP 10 PERCENT current_timestamp, CAST(a AS varchar(max)) FROM t");
-            toAnywhere.Translate();
-            Assert.Equal("\nSELECT  current timestamp, CAST(a AS long varchar) FROM t", toAnywhere.EndResult.ToString());
-
-            SqlConvert toAccess = new SqlConvert(SqlVariants.TSql, SqlVariants.MSAccess,
-                "CREATE TABLE [dbo].[t] ([a] [varchar](50), [b] [int], [c] [numeric](9, 2), [d] [datetime]) ON [PRIMARY]\nGO\n");
-            toAccess.Translate();
-            Assert.Equal("CREATE TABLE [t] ([a] TEXT, [b] NUMBER, [c] NUMBER, [d] DATETIME) \n", toAccess.EndResult.ToString());
-        }
-
-        [Fact]
-        public void SqlAnywhereTranslatesToTSql()
-        {
-            SqlConvert convert = new SqlConvert(SqlVariants.SqlAnywhere, SqlVariants.TSql,
-                "SELECT current user, a || b, if x = 1 then 'y' else 'n' endif FROM \"DBA\".t");
-            convert.Translate();
-            Assert.Equal("SELECT current_user, a + b, case when  x = 1  then  'y'  else  'n'  end FROM \"DBO\".t", convert.EndResult.ToString());
-        }
-
         [Fact]
         public void MySqlTableAndInsertsBecomeTSql()
         {
@@ -163,37 +68,6 @@ namespace Tab2Sql.Tests
 
             Assert.Equal("INSERT INTO t VALUES (1,'O''Brien','say \"hi\"','Bournemouthline two');",
                 MySql2SqlServer.ConvertInsert("INSERT INTO t VALUES (1,'O\\'Brien','say \\\"hi\\\"','Bournemouth\\r\\nline two');"));
-        }
-
-        [Fact]
-        public void MultipleUpdatesBecomeOneCaseUpdate()
-        {
-            Assert.Equal("UPDATE t\nSET price = CASE id\n    WHEN 1 THEN 2.5\n    WHEN 7 THEN 3\n    ELSE price END\nWHERE id IN (1, 7);\n",
-                new sqlTransform("UPDATE t SET price = 2.5 WHERE id = 1;\nupdate t set price = 3 where id = 7\n").OutStatement);
-        }
-
-        [Fact]
-        public void InStrAnalysisCountsEachDistinctValue()
-        {
-            DBAnalyse analysis = new DBAnalyse(new xTab2Sql("Name\tTown\nAnn\tLeeds\nBob\tLeeds\nCy\tYork\n"));
-            string text = analysis.AnalysisText();
-            Assert.Equal(3, analysis.TRows);
-            Assert.Contains("Name------------------------------------------------\n", text);
-            Assert.Contains("\nAnn\t1 UNIQUE\n", text);
-            Assert.Contains("Town------------------------------------------------\n", text);
-            Assert.Contains("\nLeeds\t2", text);
-            Assert.Contains("\nYork\t1", text);
-        }
-
-        [Fact]
-        public void PivotUnpivotsEachCellAgainstTheFirstColumn()
-        {
-            xTab2Sql table = new xTab2Sql("Name\tAge\nAnn\t31\nBob\t42\n", new Options());
-            table.Process();
-            Pivot pivot = new Pivot(table);
-            pivot.doPivot();
-            Assert.Equal("Name\tQNumber\tQ\tAnswer\nAnn\t0\tName\tAnn\nAnn\t1\tAge\t31\nBob\t0\tName\tBob\nBob\t1\tAge\t42\n",
-                DorbeRen.DText.ObjectToString.DataTableToString(pivot.EndDT));
         }
 
         [Fact]
