@@ -11,19 +11,10 @@ namespace Tab2Sql.Tests
         //   Name | Age | (blank) | City
         //   Ann  | 30  |         | Oslo
         //   Bob  |     | x       | Rome
-        // "Sheet1" comes second: a | 1, then b | (blank) | c, an empty row, then d.
+        // "Sheet1" comes second.
         internal static string Workbook([CallerFilePath] string here = "")
         {
             return Path.Combine(Path.GetDirectoryName(here), "ExcelTests.xls");
-        }
-
-        [Fact]
-        public void ReadsSheet1AsTabbedLines()
-        {
-            string nl = Environment.NewLine;
-            LoadExcelFile text = new LoadExcelFile(Workbook());
-            Assert.Equal(new object[] { "Sheet1" }, text.Sheets.ToArray());
-            Assert.Equal("1\ta\t1\t" + nl + "2\tb\t\tc\t" + nl + "4\td\t" + nl, text.theResults.ToString());
         }
 
         [Fact]

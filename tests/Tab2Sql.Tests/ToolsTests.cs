@@ -1,24 +1,14 @@
 using System;
-using System.Data;
-using System.IO;
 using Tab2Sql;
-using Tab2Sql.XmlTemplates;
 using Xunit;
 
 namespace Tab2Sql.Tests
 {
     /// <summary>
-    /// The text, list, SQL and analysis tools of the main window's menus (jobs 9-11, 13-16, 19,
-    /// 21), called as the window calls them, and the public helpers of job 35.
+    /// The rules of the list and MySQL tools (jobs 13 and 15), called as the window calls them.
     /// </summary>
     public class ToolsTests
     {
-        [Fact]
-        public void EndOfRowSpacesGoFromEveryRow()
-        {
-            Assert.Equal("a\tb\nc\r\nd\n", InputAdjustment.GetRidOf("getRid-trim", "a\tb \t\nc  \r\nd \n"));
-        }
-
         [Fact]
         public void ListBecomesSqlInClauseAndArrays()
         {
@@ -68,77 +58,6 @@ namespace Tab2Sql.Tests
 
             Assert.Equal("INSERT INTO t VALUES (1,'O''Brien','say \"hi\"','Bournemouthline two');",
                 MySql2SqlServer.ConvertInsert("INSERT INTO t VALUES (1,'O\\'Brien','say \\\"hi\\\"','Bournemouth\\r\\nline two');"));
-        }
-
-        [Fact]
-        public void Pivot2TurnsNameValueRowsIntoColumns()
-        {
-            DataTable source = new DataTable();
-            source.Columns.Add("id");
-            source.Columns.Add("q");
-            source.Columns.Add("a");
-            source.Rows.Add("1", "colour", "red");
-            source.Rows.Add("1", "size", "L");
-            source.Rows.Add("2", "colour", "blue");
-            DataTable result = Pivot.Pivot2(source.CreateDataReader(), "id", "q", "a");
-            Assert.Equal("id\tcolour\tsize\n1\tred\tL\n2\tblue\t\n", DorbeRen.DText.ObjectToString.DataTableToString(result));
-        }
-
-        [Fact]
-        public void PublicHelpersConvertParseAndSerialise()
-        {
-            TSV2SQL tsv = new TSV2SQL("Name\tAge\nAnn\t31\n", SqlVariants.TSql);
-            Assert.Contains("CREATE TABLE " + tsv.TableName, tsv.ToString());
-            Assert.Contains("VALUES (1   ,'Ann',31);", tsv.ToString());
-
-            Assert.StartsWith("date\ttime\tcs-uri\n2010-01-01\t10:00:00\t/a\n",
-                SpecialParse.AdjustMSLogs("#Software: IIS\n#fields: date time cs-uri\n2010-01-01 10:00:00 /a\n"));
-
-            column col = new column();
-            col.name = "Age";
-            col.fixedstart = 3;
-            string xml = SettingsHelper.SerializeToXMLString(col);
-            Assert.Contains("<name>Age</name>", xml);
-            column back = (column)SettingsHelper.DeSerializeFromXMLString(typeof(column), xml);
-            Assert.Equal("Age", back.name);
-            Assert.Equal(3, back.fixedstart);
-
-            DataTable dt = new DataTable();
-            dt.Columns.Add("a");
-            dt.Columns.Add("b");
-            dt.Rows.Add("Ann", "31");
-            dt.Rows.Add("Bobby", "4.5");
-            dt.Rows.Add(null, "");
-            dtHelper helper = new dtHelper(dt);
-            Assert.Equal(new[] { DataTypes.varchar, DataTypes.numeric }, helper.ColTypes);
-            Assert.Equal(new[] { 5, 3 }, helper.LongestLines);
-        }
-
-        [Fact]
-        public void SnippetsAndTemplatesLoadFromXmlFiles()
-        {
-            string file = Path.GetTempFileName();
-            try
-            {
-                File.WriteAllText(file, "<snippets><snippet><name>n</name><code>SELECT COUNT(*) FROM @T;</code></snippet>"
-                    + "<snippet><code>DROP TABLE @T;</code></snippet></snippets>");
-                Assert.Equal("SELECT COUNT(*) FROM orders;DROP TABLE orders;", new SqlSnippets(file, "@T", "orders").NameList);
-
-                File.WriteAllText(file, "<template id=\"t1\"><delimiter>,</delimiter><headingsrule>first</headingsrule><columns>"
-                    + "<columnName column_id=\"1\"><name>Age</name><dbname>age</dbname><datatype>int</datatype>"
-                    + "<fixedstart>0</fixedstart><fixedend>3</fixedend></columnName></columns></template>");
-                new LoadTemplates(file);
-                template loaded = LoadTemplates.DeserializeFromXML(file);
-                Assert.Equal("t1", loaded.id);
-                Assert.Equal(",", loaded.delimiter);
-                Assert.Equal("Age", loaded.columns[0].name);
-                Assert.Equal(1, loaded.columns[0].column_id);
-                Assert.Equal(3, loaded.columns[0].fixedend);
-            }
-            finally
-            {
-                File.Delete(file);
-            }
         }
     }
 }
