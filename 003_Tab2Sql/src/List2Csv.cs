@@ -271,11 +271,14 @@ namespace Tab2Sql
             string declaredHere = "";
             string varName = "myFloat";
             int counter;
-            // Only numeric produces output; any other type returns an empty string.
+            // Only integer and numeric produce output; any other type returns an empty string.
             switch (dataType)
             {
+                case DataTypes.integer:
                 case DataTypes.numeric:
-                    sb.AppendLine("float[] " + varName + " = new float[] ");
+                    string typeName = dataType == DataTypes.integer ? "int" : "float";
+                    if (dataType == DataTypes.integer) varName = "myInt";
+                    sb.AppendLine(typeName + "[] " + varName + " = new " + typeName + "[] ");
                     sb.AppendLine("\t{");
                     sb.Append("\t\t");
                     counter = 0;

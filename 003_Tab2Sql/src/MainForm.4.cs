@@ -209,6 +209,8 @@ namespace Tab2Sql
 				showNoDataMessage();
 				return;
 			}
+			// The pivot takes every column, whatever limit a column item set.
+			MyOptions.MaximumColumns = 10000;
 			xTab2Sql table = new xTab2Sql(inStr.Text, MyOptions);
 			table.Process();
 			Pivot pivot = new Pivot(table);

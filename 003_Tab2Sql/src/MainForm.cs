@@ -230,6 +230,8 @@ namespace Tab2Sql
 			}
 			
 			if(inStr.Text.Length >= 20) {
+				// The preview shows every column, whatever limit a column item set.
+				MyOptions.MaximumColumns = 10000;
 				xTab2Sql myX = new xTab2Sql(inStr.Text, MyOptions);
 				myX.Process();
 				ShowGrid SG = new ShowGrid(myX);
@@ -776,7 +778,7 @@ namespace Tab2Sql
 		// LIST TO CSV
 		void list2arrayToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			outStr.Text = List2Csv.List2Array(inStr.Text);
+			outStr.Text = List2Csv.List2Array(inStr.Text, DataTypes.integer);
 		}
 		
 		// LIST TO FLOAT ARRAY

@@ -1,10 +1,11 @@
+using System.Configuration;
 using System.Windows.Forms;
 
 namespace Tab2Sql
 {
     /// <summary>
-    /// "View Settings": the program's settings in a property grid; a change takes effect at once
-    /// and lasts until the program ends.
+    /// "View Settings": the program's settings in a property grid; closing the window saves them,
+    /// and the next start (or "Reset") reads them.
     /// </summary>
     public class SettingsPanel : Form
     {
@@ -14,6 +15,17 @@ namespace Tab2Sql
         {
             InitializeComponent();
             settingsGrid.SelectedObject = Properties.Settings.Default;
+        }
+
+        void SettingsPanel_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            // Under Mono, Save() writes each setting not assigned in this run as empty, so every
+            // setting is assigned its own value first.
+            foreach (SettingsProperty p in Properties.Settings.Default.Properties)
+            {
+                Properties.Settings.Default[p.Name] = Properties.Settings.Default[p.Name];
+            }
+            Properties.Settings.Default.Save();
         }
 
         private void InitializeComponent()
@@ -33,6 +45,7 @@ namespace Tab2Sql
             this.Controls.Add(this.settingsGrid);
             this.Name = "SettingsPanel";
             this.Text = "Settings";
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.SettingsPanel_FormClosed);
             this.ResumeLayout(false);
         }
     }

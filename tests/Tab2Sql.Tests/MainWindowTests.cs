@@ -1,4 +1,5 @@
 using System;
+using System.Configuration;
 using System.Data;
 using System.IO;
 using System.Linq;
@@ -59,6 +60,13 @@ namespace Tab2Sql.Tests
                 w.In.Text = "n\n1\n";
                 w.Click("btnTab2SQL");
                 Assert.True((long)((DataTable)w.Get<DataGridView>("statusGrid").DataSource).Rows[0]["timeToProcess"] < longOne);
+
+                // Informix has no multi-statement form: "Multi Statement" writes single inserts.
+                w.Get<Classes.Options>("MyOptions").SqlVariant = SqlVariants.Informix;
+                w.Get<RadioButton>("multiInsert").Checked = true;
+                w.In.Text = people;
+                w.Click("btnTab2SQL");
+                Assert.Contains("INSERT INTO people (RowNo,Name,Age,Price,Born) VALUES (1", w.Out.Text);
             }
         }
 
@@ -145,11 +153,15 @@ namespace Tab2Sql.Tests
         {
             using (MainWindow w = new MainWindow())
             {
+                // Every column, after "1 Column" limited a conversion.
                 w.In.Text = people;
+                w.Click("columnToolStripMenuItem");
+                w.WaitFor(() => !w.Get<System.ComponentModel.BackgroundWorker>("bgw").IsBusy && w.Out.TextLength > 0);
                 w.Click("showGrid");
                 ShowGrid preview = (ShowGrid)w.Opened<ShowGrid>();
                 DataGridView grid = preview.Controls.OfType<DataGridView>().Single();
                 Assert.Equal(2, ((DataTable)grid.DataSource).Rows.Count);
+                Assert.Equal("42", ((DataTable)grid.DataSource).Rows[1]["Age"].ToString());
                 // Exactly 20 characters, split by the delimiter box.
                 w.Get<TextBox>("boxSeparator").Text = ",";
                 w.In.Text = "nm,age\nann,31\nbob,42";
@@ -367,10 +379,11 @@ namespace Tab2Sql.Tests
                 w.Click("toolStripMenuItem4");
                 Assert.StartsWith("Starting.." + Environment.NewLine + "Row \t  DelimiterCount" + Environment.NewLine + "0\t1" + Environment.NewLine + "2\t2", w.Out.Text);
 
-                // "Insert Delimiter At Fixed Intervals" cuts every row where the first row's columns end.
-                w.In.Text = "Ann   31  Oslo\nBob   4   Rome";
+                // "Insert Delimiter At Fixed Intervals" cuts every row where the first row's
+                // columns begin, so a value longer than its heading stays whole.
+                w.In.Text = "Name      City      Age\nAnn       Leeds     30\nCharlotte Harrogate 7";
                 w.Click("insertDelimiterAtFixedIntervalsToolStripMenuItem");
-                Assert.Equal(new[] { "Ann\t31\tOslo", "Bob\t4\tRome" }, w.In.Lines);
+                Assert.Equal(new[] { "Name\tCity\tAge", "Ann\tLeeds\t30", "Charlotte\tHarrogate\t7" }, w.In.Lines);
             }
         }
 
@@ -451,7 +464,7 @@ namespace Tab2Sql.Tests
                 Assert.Contains("1.5,2,3.25", w.Out.Text);
                 w.In.Text = "7\n8";
                 w.Click("intArrayToolStripMenuItem");
-                Assert.Contains("8", w.Out.Text);
+                Assert.Matches(@"int\[\] myInt = new int\[\]\s+\{\s+7,8\s+\};", w.Out.Text);
             }
         }
 
@@ -582,7 +595,10 @@ namespace Tab2Sql.Tests
                 Assert.Single(w.Dialogs);
                 Assert.Contains("Columns : 3", stats.Text);
 
+                // Every column, after "1 Column" limited a conversion.
                 w.In.Text = "Id\tA\tB\n1\tx\ty\n2\tz\tw\n";
+                w.Click("columnToolStripMenuItem");
+                w.WaitFor(() => !w.Get<System.ComponentModel.BackgroundWorker>("bgw").IsBusy && w.Out.TextLength > 0);
                 w.Click("pivotButton");
                 Assert.Contains(Environment.NewLine + "2\t2\tB\tw", w.Out.Text);
 
@@ -611,16 +627,36 @@ namespace Tab2Sql.Tests
         {
             using (MainWindow w = new MainWindow())
             {
-                // A change in "View Settings" holds at once; closing it saves nothing, so the next
-                // start (Reload) reads the defaults, not blanks.
-                w.Click("settingsToolStripMenuItem");
-                PropertyGrid grid = w.Opened<SettingsPanel>().Controls.OfType<PropertyGrid>().Single();
-                System.ComponentModel.TypeDescriptor.GetProperties(grid.SelectedObject)["DBServer"].SetValue(grid.SelectedObject, "elsewhere");
-                Assert.Equal("elsewhere", Properties.Settings.Default.DBServer);
-                w.Opened<SettingsPanel>().Close();
-                Properties.Settings.Default.Reload();
-                Assert.Equal("127.0.0.1", Properties.Settings.Default.DBServer);
-                Assert.Equal("#foo", Properties.Settings.Default.TableName);
+                // Closing "View Settings" saves a change made in it, and every other setting
+                // unchanged; the next start (Reload) reads them. The saved settings are put back
+                // as they were found.
+                string store = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData);
+                Directory.CreateDirectory(store);
+                var found = Directory.GetFiles(store, "user.config", SearchOption.AllDirectories).ToDictionary(f => f, File.ReadAllText);
+                var before = Properties.Settings.Default.Properties.Cast<SettingsProperty>().ToDictionary(p => p.Name, p => Properties.Settings.Default[p.Name]);
+                try
+                {
+                    w.Click("settingsToolStripMenuItem");
+                    PropertyGrid grid = w.Opened<SettingsPanel>().Controls.OfType<PropertyGrid>().Single();
+                    System.ComponentModel.TypeDescriptor.GetProperties(grid.SelectedObject)["DBServer"].SetValue(grid.SelectedObject, "elsewhere");
+                    w.Opened<SettingsPanel>().Close();
+                    Properties.Settings.Default.Reload();
+                    Assert.Equal("elsewhere", Properties.Settings.Default.DBServer);
+                    // A saved tab reads back blank, which Options turns into a tab again.
+                    Assert.Equal("\t", new Classes.Options().Delimiter);
+                    foreach (var b in before.Where(b => b.Key != "DBServer" && b.Key != "Delimiter"))
+                    {
+                        Assert.Equal(b.Value, Properties.Settings.Default[b.Key]);
+                    }
+                }
+                finally
+                {
+                    foreach (string f in Directory.GetFiles(store, "user.config", SearchOption.AllDirectories))
+                    {
+                        if (found.ContainsKey(f)) { File.WriteAllText(f, found[f]); } else { File.Delete(f); }
+                    }
+                    Properties.Settings.Default.Reload();
+                }
                 w.Click("listSToolStripMenuItem");
                 Assert.NotEqual("", w.Out.Text);
 

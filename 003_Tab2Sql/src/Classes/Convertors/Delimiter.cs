@@ -25,9 +25,8 @@ namespace Tab2Sql.Classes.Convertors
         }
 
         /// <summary>
-        /// Builds column boundaries from the first line only: a whitespace index is recorded when
-        /// it is more than one position after the previous whitespace. The flag is ignored and an
-        /// empty array throws.
+        /// Builds column boundaries from the first line only: after each word, the start of the
+        /// next word is recorded. The flag is ignored and an empty array throws.
         /// </summary>
         public Delimiter(bool useFixedWidth, string[] inputString)
         {
@@ -43,9 +42,12 @@ namespace Tab2Sql.Classes.Convertors
                 {
                     lastpos = thisPose;
                     thisPose = x;
-                    if (thisPose > lastpos + 1)
+                    // A column begins where the next word begins, so a value longer than its
+                    // heading stays whole.
+                    int nextWord = Array.FindIndex(testl, x, c => !Char.IsWhiteSpace(c));
+                    if (thisPose > lastpos + 1 && nextWord > 0)
                     {
-                        oWidts.Add(x);
+                        oWidts.Add(nextWord);
                     }
                 }
             }

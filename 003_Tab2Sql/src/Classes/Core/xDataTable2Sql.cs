@@ -25,12 +25,18 @@ namespace Tab2Sql.Classes.Core
             options = xTs.Options;
             // A Standard request is silently upgraded to MultiInsert when the row count exceeds
             // the threshold. This changes the shared Options object, so the change persists after
-            // this instance. SQLite keeps its single inserts, which it runs in one transaction.
+            // this instance. SQLite and Informix have no multi-statement form, so they write
+            // single inserts whatever the INSERT method; SQLite runs them in one transaction.
+            bool singleInsertsOnly = options.SqlVariant == SqlVariants.SQLite || options.SqlVariant == SqlVariants.Informix;
             if (options.StatementType == SqlStatementType.Standard
                 && xTs.RowCount > options.MultiInsertThreshold
-                && options.SqlVariant != SqlVariants.SQLite)
+                && !singleInsertsOnly)
             {
                 options.StatementType = SqlStatementType.MultiInsert;
+            }
+            if (options.StatementType == SqlStatementType.MultiInsert && singleInsertsOnly)
+            {
+                options.StatementType = SqlStatementType.Standard;
             }
         }
         #endregion
