@@ -79,6 +79,14 @@ namespace Tab2Sql.Tests
             Pump();
         }
 
+        /// <summary>
+        /// Waits for a conversion that the background worker runs to write the output box.
+        /// </summary>
+        public void WaitForConversion()
+        {
+            WaitFor(() => !Get<System.ComponentModel.BackgroundWorker>("bgw").IsBusy && Out.TextLength > 0);
+        }
+
         public Form Opened<T>() where T : Form
         {
             return Application.OpenForms.OfType<T>().LastOrDefault();

@@ -129,15 +129,14 @@ namespace Tab2Sql.Tests
         {
             using (MainWindow w = new MainWindow())
             {
-                Action done = () => w.WaitFor(() => !w.Get<System.ComponentModel.BackgroundWorker>("bgw").IsBusy && w.Out.TextLength > 0);
                 w.In.Text = people;
                 w.Click("justHeaderToolStripMenuItem");
-                done();
+                w.WaitForConversion();
                 Assert.StartsWith("CREATE TABLE #foo", w.Out.Text.Trim());
                 Assert.DoesNotContain("INSERT", w.Out.Text);
 
                 w.Click("columnsToolStripMenuItem");
-                done();
+                w.WaitForConversion();
                 Assert.Contains("[Age]", w.Out.Text);
                 Assert.DoesNotContain("[Price]", w.Out.Text);
                 // "Just Header" was a one-off; the list names the columns the rows hold.
@@ -156,7 +155,7 @@ namespace Tab2Sql.Tests
                 // Every column, after "1 Column" limited a conversion.
                 w.In.Text = people;
                 w.Click("columnToolStripMenuItem");
-                w.WaitFor(() => !w.Get<System.ComponentModel.BackgroundWorker>("bgw").IsBusy && w.Out.TextLength > 0);
+                w.WaitForConversion();
                 w.Click("showGrid");
                 ShowGrid preview = (ShowGrid)w.Opened<ShowGrid>();
                 DataGridView grid = preview.Controls.OfType<DataGridView>().Single();
@@ -598,7 +597,7 @@ namespace Tab2Sql.Tests
                 // Every column, after "1 Column" limited a conversion.
                 w.In.Text = "Id\tA\tB\n1\tx\ty\n2\tz\tw\n";
                 w.Click("columnToolStripMenuItem");
-                w.WaitFor(() => !w.Get<System.ComponentModel.BackgroundWorker>("bgw").IsBusy && w.Out.TextLength > 0);
+                w.WaitForConversion();
                 w.Click("pivotButton");
                 Assert.Contains(Environment.NewLine + "2\t2\tB\tw", w.Out.Text);
 
