@@ -29,7 +29,8 @@ namespace DorbeRen
 
         /// <summary>
         /// Same MD5 digest as ComputeFileHash, but the bytes are turned into a string by decoding
-        /// them as text rather than hex, so the result can hold unprintable characters.
+        /// them as Latin-1 text rather than hex, one character a byte, so the result can hold
+        /// unprintable characters.
         /// </summary>
         public static string ComputeFileHashAsString(string fileName)
         {
@@ -40,7 +41,7 @@ namespace DorbeRen
                 MD5 md5 = MD5.Create();
                 byte[] hashValue = md5.ComputeHash(fileStream);
 
-                result =  ASCIIEncoding.UTF8.GetString(hashValue).ToString(); 
+                result =  Encoding.GetEncoding(28591).GetString(hashValue).ToString(); 
             }
            
             return result;
@@ -48,15 +49,15 @@ namespace DorbeRen
 
 
         /// <summary>
-        /// The input is encoded as ASCII before hashing, so any character outside ASCII becomes the
-        /// same replacement byte and such strings can hash alike.
+        /// The input is encoded as UTF-8 before hashing, and the digest is decoded as Latin-1, one
+        /// character a byte.
         /// </summary>
         public static string ComputeHashAsString(string input)
         {
-            byte[] inputAsByteArray = ASCIIEncoding.ASCII.GetBytes(input);
+            byte[] inputAsByteArray = ASCIIEncoding.UTF8.GetBytes(input);
             byte[] hashValueAsByteArray = MD5.Create().ComputeHash(inputAsByteArray);
 
-            return ASCIIEncoding.ASCII.GetString(hashValueAsByteArray).ToString();
+            return Encoding.GetEncoding(28591).GetString(hashValueAsByteArray).ToString();
         }
 
 

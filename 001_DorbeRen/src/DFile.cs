@@ -11,8 +11,8 @@ namespace DorbeRen
     public static class DFile
     {
         /// <summary>
-        /// Reads the whole file as Windows-1252 text. On any failure the error text is returned as
-        /// if it were the content, so callers cannot tell a read error apart by type.
+        /// Reads the whole file as Windows-1252 text. On any failure an IOException carrying the
+        /// error text is thrown.
         /// </summary>
         public static string GetFileAsString(string fileName)
         {
@@ -29,7 +29,7 @@ namespace DorbeRen
             }
             catch (Exception ex)
             {
-                return "Problem Reading File" + "\t" + ex.Message;
+                throw new IOException("Problem Reading File" + "\t" + ex.Message, ex);
             }
         }
 
@@ -42,8 +42,7 @@ namespace DorbeRen
 
 
         /// <summary>
-        /// Any error is written to the console and swallowed; the caller gets no signal that the
-        /// write failed.
+        /// Any error is written to the console and thrown on to the caller.
         /// </summary>
         public static void WriteToFile(string fileName, string input)
         {
@@ -60,6 +59,7 @@ namespace DorbeRen
             {
                 Console.Write("Can't find that file, dumbass!\\n");
                 Console.Write(x.Message);
+                throw;
             }
             finally
             {
@@ -86,6 +86,7 @@ namespace DorbeRen
             {
                 Console.Write("Can't find that file, dumbass!\\n");
                 Console.Write(x.Message);
+                throw;
             }
             finally
             {
@@ -110,6 +111,7 @@ namespace DorbeRen
             {
                 Console.Write("Can't find that file, dumbass!\\n");
                 Console.Write(x.Message);
+                throw;
             }
             finally
             {

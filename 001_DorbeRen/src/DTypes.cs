@@ -91,7 +91,7 @@ namespace DorbeRen
             input = input.Replace('/', '-');
             input = input.Replace('.', '-');
             // This pattern is unanchored, so it matches anywhere in the text.
-            string p = "(\\d+)-(\\d+)-(\\d+)(\\d+):(\\d+):(\\d+)-(\\d+)";
+            string p = "(\\d+)-(\\d+)-(\\d+) (\\d+):(\\d+):(\\d+)-(\\d+)";
 
             // Day-month-year with a four-digit year from 1000 to 2999; the day is not checked
             // against the month.
@@ -139,7 +139,7 @@ namespace DorbeRen
                 {
                     outType = DataTypes.varchar;
                 }
-                else if (!colValue.Trim().StartsWith("-") && colValue.Contains("-"))
+                else if (!colValue.Trim().StartsWith("-") && colValue.Trim().TrimEnd('-').Contains("-"))
                 {
                     outType = DataTypes.varchar;
 

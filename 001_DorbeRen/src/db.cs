@@ -161,13 +161,13 @@ namespace DorbeRen
 
 
         /// <summary>
-        /// isProcedure is ignored; the call always runs as a procedure with no parameters.
+        /// Runs a procedure with no parameters when isProcedure is true, else a plain query.
         /// </summary>
         public DataTable RenderSQL(string SqlString, bool isProcedure)
         {
 
             SqlParameter[] paramEmpty = new SqlParameter[0];
-            return this.RenderSQL(SqlString, paramEmpty);
+            return isProcedure ? this.RenderSQL(SqlString, paramEmpty) : this.RenderSQL(SqlString);
       
         }
 
@@ -222,8 +222,8 @@ namespace DorbeRen
 
         #endregion
         /// <summary>
-        /// Reads column 1 as an int for each row. Any row it cannot convert becomes 3. Errors from
-        /// the query itself propagate.
+        /// Reads column 1 as an int for each row, or column 0 when the result only fills the preset
+        /// ID column. Any row it cannot convert becomes 3. Errors from the query itself propagate.
         /// </summary>
         public int[] GetColumn(string procName)
         {
@@ -255,9 +255,9 @@ namespace DorbeRen
 
                 try
                 {
-                    // Index 1 is the second column; the table starts with an extra ID column, so
-                    // column 1 is where Load puts the first result column when names differ.
-                    object t = table.Rows[c][1];
+                    // The table starts with an extra ID column, so Load puts the first result
+                    // column at index 1, or into column 0 when that result column is named ID.
+                    object t = table.Rows[c][table.Columns.Count > 1 ? 1 : 0];
                     int colStatus = Convert.ToInt32(t);
                     returnVals[c] = colStatus;
                 }

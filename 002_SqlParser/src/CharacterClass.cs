@@ -7,8 +7,8 @@ namespace SqlParser
         public static SqlCharTypes GetCharType(char CurrentC)
         {
             // The order of the checks matters. '£' and '%' are matched before IsLetter and
-            // IsNumber, and all whitespace, including '\n', returns whitespace here before the
-            // newline checks below.
+            // IsNumber, and all whitespace but '\n' returns whitespace here; '\n' returns newline
+            // below.
             if (CurrentC == '&')
                 return SqlCharTypes.ampersand;
             if (CurrentC == '-')
@@ -19,9 +19,8 @@ namespace SqlParser
                 return SqlCharTypes.percentage;
             if (CurrentC == '\'')
                 return SqlCharTypes.singleQuote;
-            // '\n' is whitespace, so it never reaches the newline branches further down. This
-            // means a comment begun with "--" is never ended by a line break.
-            if (char.IsWhiteSpace(CurrentC))
+            // '\n' is left for the newline branch further down, which ends a "--" comment.
+            if (char.IsWhiteSpace(CurrentC) && CurrentC != '\n')
                 return SqlCharTypes.whitespace;
             if (char.IsNumber(CurrentC))
                 return SqlCharTypes.number;

@@ -52,8 +52,8 @@ namespace SqlParser
             startingStatement = startingStatement.Replace("\"", string.Empty);
 
             myStatement = new StringBuilder(10000);
-            // AppendLine adds a trailing newline, so the final word is always followed by
-            // whitespace and gets flushed by checkWord, and a trailing "--" comment is closed.
+            // AppendLine adds a trailing newline, so the final word is always followed by a line
+            // break and gets flushed by checkWord, the last word of a trailing "--" comment too.
             myStatement.AppendLine(startingStatement);
 
             mySentence = new List<SqlWord>();
@@ -75,14 +75,14 @@ namespace SqlParser
                 PositionChar++;
 
                 #region Check for comments when two hierarchy of minus signs are detected.
-                // A comment starts at the second of two adjacent hyphens and ends at the next
-                // '\n'. Both hyphens are still appended to currentWord, so "--" becomes part of
-                // the comment's first word.
+                // A comment starts at the second of two adjacent hyphens and ends after the next
+                // '\n', so the word that line break closes is still part of it. Both hyphens are
+                // still appended to currentWord, so "--" becomes part of the comment's first word.
                 if (Current == SqlCharTypes.hyphen && oldState == SqlCharTypes.hyphen && !isComment)
                 {
                     isComment = true;
                 }
-                if (isComment && Current == SqlCharTypes.newline)
+                if (isComment && oldState == SqlCharTypes.newline)
                 {
                     isComment = false;
                 }
@@ -109,6 +109,7 @@ namespace SqlParser
                 // underscore or quote. A word that ends in a period, percent, ampersand or hyphen
                 // is not flushed here and carries over into the next word.
                 if (Current == SqlCharTypes.whitespace
+                        || Current == SqlCharTypes.newline
                         || Current == SqlCharTypes.bracketOpen
                         || Current == SqlCharTypes.bracketClose
                         || Current == SqlCharTypes.comma

@@ -38,7 +38,7 @@ namespace SqlParser
             {
                 Before = LineBreakRule.Always;
                 After = LineBreakRule.Always;
-                LeftIndent = BracketCount;
+                LeftIndent = brckt;
             }
             if (worduc == "SET")
             {

@@ -24,9 +24,12 @@ namespace Tab2Sql.Tests
             Assert.Equal(DataTypes.numeric, DTypes.GuessMyType("2.50"));
             Assert.Equal(DataTypes.varchar, DTypes.GuessMyType("00123"));
             Assert.Equal(DataTypes.varchar, DTypes.GuessMyType("12-34"));
+            // A trailing minus is an accounting debit.
+            Assert.Equal(DataTypes.integer, DTypes.GuessMyType("100-"));
             Assert.Equal(DataTypes.varchar, DTypes.GuessMyType("abc"));
             Assert.Equal(DataTypes.datetime, DTypes.GuessMyType("25/12/2010"));
             Assert.Equal(DataTypes.datetime, DTypes.GuessMyType("2010-12-25"));
+            Assert.Equal(DataTypes.datetime, DTypes.GuessMyType("2010-12-25 10:30:00.000"));
             Assert.Equal(DataTypes.percentage, DTypes.GuessMyType("45%"));
             Assert.False(DTypes.IsStringPercentage("%"));
             Assert.False(DTypes.IsNumeric(null));
@@ -55,7 +58,12 @@ namespace Tab2Sql.Tests
             {
                 File.Delete(file);
             }
-            Assert.StartsWith("Problem Reading File\t", DFile.GetFileAsString(file));
+            Assert.ThrowsAny<IOException>(() => DFile.GetFileAsString(file));
+            // A folder that does not exist: nothing is written, and the caller hears of it.
+            string lost = Path.Combine(file, "lost.txt");
+            Assert.ThrowsAny<IOException>(() => DFile.WriteToFile(lost, "x"));
+            Assert.ThrowsAny<IOException>(() => DFile.WriteToFile(lost, "x", true));
+            Assert.ThrowsAny<IOException>(() => DFile.WriteToFile(lost, new[] { "x" }));
         }
 
         [Fact]
@@ -70,6 +78,11 @@ namespace Tab2Sql.Tests
                 File.WriteAllText(file, "abc");
                 Assert.Equal("900150983cd24fb0d6963f7d28e17f72",
                     System.BitConverter.ToString(DCrypt.ComputeFileHash(file)).Replace("-", "").ToLower());
+                // One character a digest byte, bytes above 127 included.
+                string digest = new string(System.Array.ConvertAll(DCrypt.ComputeFileHash(file), b => (char)b));
+                Assert.Equal(digest, DCrypt.ComputeFileHashAsString(file));
+                Assert.Equal(digest, DCrypt.ComputeHashAsString("abc"));
+                Assert.NotEqual(DCrypt.ComputeHashAsString("é"), DCrypt.ComputeHashAsString("è"));
             }
             finally
             {

@@ -21,6 +21,13 @@ namespace Tab2Sql.Tests
             Assert.Contains("SqlOperator", listing[8]);
             Assert.Contains("SqlValue", listing[9]);
 
+            // A "--" comment ends at its line break.
+            listing = new Parser("-- a note\nselect x").ReadToEnd()
+                .Split(new[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries);
+            Assert.Equal(4, listing.Length);
+            Assert.StartsWith("1   0   0   True   note ", listing[1]);
+            Assert.StartsWith("2   0   0   False   select ", listing[2]);
+
             Assert.Equal("SELECT\n       [a] , [b] \nFROM\n       [t] \nWHERE\n       [x] = 1 \n\n",
                 new Parser("select a, b from t where x = 1").Output().Text);
         }

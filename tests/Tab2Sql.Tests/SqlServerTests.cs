@@ -89,10 +89,14 @@ namespace Tab2Sql.Tests
                 + " INSERT INTO dbrows VALUES (1, 'one'), (2, 'two')"));
             server.ExecuteSql("CREATE PROCEDURE spDbRow @id int AS SELECT name FROM dbrows WHERE id = @id");
             server.ExecuteSql("CREATE PROCEDURE spDbStatus AS SELECT id AS status FROM dbrows ORDER BY id");
+            server.ExecuteSql("CREATE PROCEDURE spDbIds AS SELECT id FROM dbrows ORDER BY id");
             DataTable all = server.RenderSQL("SELECT id, name FROM dbrows ORDER BY id");
             Assert.Equal(new object[] { 2, "two" }, all.Rows[1].ItemArray);
             Assert.Equal("two", server.RenderSQL("spDbRow", "@id", 2).Rows[0][0]);
             Assert.Equal(new[] { 1, 2 }, server.GetColumn("spDbStatus"));
+            Assert.Equal(new[] { 1, 2 }, server.GetColumn("spDbIds"));
+            Assert.Equal(2, server.RenderSQL("SELECT id FROM dbrows", false).Rows.Count);
+            Assert.Equal(2, server.RenderSQL("spDbStatus", true).Rows.Count);
         }
 
         [Fact]
