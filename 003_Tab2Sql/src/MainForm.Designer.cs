@@ -596,8 +596,8 @@ namespace Tab2Sql
             "DATETIME",
             "VARCHAR(30)",
             "VARCHAR(MAX)",
-            "DECIMAL(2,4)",
-            "DECIMAL(4,9)",
+            "DECIMAL(4,2)",
+            "DECIMAL(9,4)",
             "CHAR(4)"});
             this.lstAddCol1.Location = new System.Drawing.Point(6, 187);
             this.lstAddCol1.Name = "lstAddCol1";

@@ -155,8 +155,9 @@ namespace Tab2Sql
         }
         /// <summary>
         /// Turns commas inside quoted values into spaces while keeping the separators between
-        /// quoted fields. A fixed marker protects the separators, and digit,digit pairs are removed
-        /// in the first two cases. Example: "a,b","c" becomes "a b","c".
+        /// fields. A fixed marker protects the separators, and in the first two cases a comma
+        /// between digits inside quotes is dropped, so "1,234" becomes "1234". Example: "a,b","c"
+        /// becomes "a b","c".
         /// </summary>
         public static string RemoveRogueCommas(string line)
         {
@@ -164,8 +165,8 @@ namespace Tab2Sql
             {
                 string wrflag = line;
                 wrflag = wrflag.Replace("\",\"", "\"87712261XXX787712261XXX\"");
-                wrflag = Regex.Replace(wrflag, @"[0-9],[0-9]", "");
-                wrflag = wrflag.Replace(",", " ");
+                wrflag = Regex.Replace(wrflag, "\"[^\"]*\"", m => Regex.Replace(m.Value, @"(?<=[0-9]),(?=[0-9])", ""));
+                wrflag = Regex.Replace(wrflag, "\"[^\"]*\"", m => m.Value.Replace(",", " "));
                 wrflag = wrflag.Replace("\"87712261XXX787712261XXX\"", "\",\"");
                 return wrflag;
             }
@@ -174,19 +175,19 @@ namespace Tab2Sql
             {
                 string wrflag = line;
                 wrflag = wrflag.Replace("','", "'87712261XXX787712261XXX'");
-                wrflag = Regex.Replace(wrflag, @"[0-9],[0-9]", "");
-                wrflag = wrflag.Replace(",", " ");
+                wrflag = Regex.Replace(wrflag, "'[^']*'", m => Regex.Replace(m.Value, @"(?<=[0-9]),(?=[0-9])", ""));
+                wrflag = Regex.Replace(wrflag, "'[^']*'", m => m.Value.Replace(",", " "));
                 wrflag = wrflag.Replace("'87712261XXX787712261XXX'", "','");
                 return wrflag;
             }
-            // For partly quoted lines only commas touching a quote are kept, so commas between
-            // unquoted fields also become spaces.
+            // For partly quoted lines the commas touching a quote are protected, and only commas
+            // inside quotes become spaces.
             if (line.Contains(",\"") || line.Contains("\","))
             {
                 string wrflag = line;
                 wrflag = wrflag.Replace(",\"", "87712261XXX787712261XXX\"");
                 wrflag = wrflag.Replace("\",", "\"87712261XXX787712261XXX");
-                wrflag = wrflag.Replace(",", " ");
+                wrflag = Regex.Replace(wrflag, "\"[^\"]*\"", m => m.Value.Replace(",", " "));
                 wrflag = wrflag.Replace("87712261XXX787712261XXX\"", ",\"");
                 wrflag = wrflag.Replace("\"87712261XXX787712261XXX", "\",");
                 return wrflag;
@@ -209,8 +210,9 @@ namespace Tab2Sql
 
         private string getDelimiter(string[] line, string delimiter)
         {
-            //check if our delimiter just works
-            if (line[0].Contains(delimiter) || line[0].Contains(delimiter.Replace(@"\\t", @"\t")))
+            //check if our delimiter just works; the fixed-width pattern is matched as a pattern
+            if (line[0].Contains(delimiter) || line[0].Contains(delimiter.Replace(@"\\t", @"\t"))
+                || (delimiter == @"\s{3,}" && Regex.IsMatch(line[0], delimiter)))
             {
                 return delimiter;
             }

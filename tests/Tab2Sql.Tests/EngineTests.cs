@@ -39,6 +39,11 @@ namespace Tab2Sql.Tests
             o.StatementType = SqlStatementType.MultiInsert;
             string multi = Squash(new MainTab2Sql(input, o).FullSql);
             Assert.Contains("BEGIN TRANSACTION \nINSERT INTO people \nSELECT 1 ,'Ann',31 \nUNION ALL \nSELECT 2 ,'Bob',42\nCOMMIT;", multi);
+
+            // A row GUID is quoted and fits its CHAR(32) column.
+            string guids = Squash(new MainTab2Sql(input, NewOptions(RowID.AddRowGUID)).FullSql);
+            Assert.Contains("[RID] CHAR(32),", guids);
+            Assert.Matches(@"\(RID,Name,Age\) VALUES \('[0-9a-f]{32}','Ann',31\);", guids);
         }
 
         [Fact]
@@ -75,6 +80,21 @@ namespace Tab2Sql.Tests
             Assert.Contains("VALUES ('0.05', -12);", sql);
             Assert.Contains("VALUES ('1.00', 3);", sql);
             Assert.Contains("VALUES ('0.045',-1.5);", sql);
+
+            // The scale holds the most decimal places of any value, and the precision leaves room
+            // for the whole digits beside them.
+            sql = Squash(new MainTab2Sql("Val\n123456.5\n1.123456789\n", NewOptions(RowID.None)).FullSql);
+            Assert.Contains("[Val] NUMERIC(21, 9)", sql);
+
+            // Underscores stand for the spaces in a heading when asked for.
+            Options o = NewOptions(RowID.None);
+            o.ColumnNameModel = HandlingOfColumnNames.UseUnderscores;
+            Assert.Contains("(First_Name) VALUES ('Ann');", Squash(new MainTab2Sql("First Name\nAnn\n", o).FullSql));
+
+            // A row that does not fit its column's type in the typed copy is noted.
+            xTab2Sql mixed = new xTab2Sql("d\n01/02/2001\n5\n", NewOptions(RowID.None));
+            mixed.Process();
+            Assert.Contains("01/02/2001", mixed.dodgyDiags.ToString());
         }
 
         [Fact]
@@ -89,6 +109,10 @@ namespace Tab2Sql.Tests
             sql = Squash(new MainTab2Sql("x,y,z\n1,,3\n4,5,6\n", o).FullSql);
             Assert.Contains("[y] INTEGER,", sql);
             Assert.Contains("(x,y,z) VALUES (1, null,3);", sql);
+
+            // Only commas inside quotes are blanked; a thousands separator there goes.
+            Assert.Equal("\"1234\",\"a b\"", PrepareText.RemoveRogueCommas("\"1,234\",\"a,b\""));
+            Assert.Equal("1,2,\"a b\"", PrepareText.RemoveRogueCommas("1,2,\"a,b\""));
         }
 
         [Fact]
@@ -105,6 +129,12 @@ namespace Tab2Sql.Tests
             Options o = NewOptions(RowID.None);
             o.Delimiter = pipes.Delimiter;
             Assert.Contains("(a,b) VALUES (1, 2);", Squash(new MainTab2Sql("a|b\n1|2\n", o).FullSql));
+            Assert.Equal(new[] { "a", "b" }, "a|b".Split(o.DelimiterAsArray2, System.StringSplitOptions.None));
+
+            // "FIX" reads fixed-width text: runs of three or more spaces part the columns.
+            string fixedWidth = "Name   Age\nAnn    31\n";
+            o.Delimiter = new PrepareText(fixedWidth, "FIX", 500).Delimiter;
+            Assert.Contains("(Name,Age) VALUES ('Ann',31);", Squash(new MainTab2Sql(fixedWidth, o).FullSql));
         }
 
         [Fact]

@@ -92,6 +92,12 @@ namespace Tab2Sql.Tests
                 w.Click("btnTab2SQL");
                 Assert.Matches(@"\[b\]\s+VARCHAR\(6\),\s+\[C1\]\s+MONEY\s+\);", w.Out.Text);
                 Assert.Matches(@"SELECT\s+1,\s+'x', null\s+UNION ALL", w.Out.Text);
+                // Each offered DECIMAL has no more decimal places than digits.
+                foreach (string type in w.Get<ComboBox>("lstAddCol1").Items)
+                {
+                    var m = System.Text.RegularExpressions.Regex.Match(type, @"DECIMAL\((\d+),(\d+)\)");
+                    Assert.True(!m.Success || int.Parse(m.Groups[2].Value) <= int.Parse(m.Groups[1].Value), type);
+                }
                 w.Get<CheckBox>("cbAddCol1").Checked = false;
 
                 // Without a header row the first line is data too.

@@ -208,7 +208,7 @@ namespace Tab2Sql.Classes
 
         /// <summary>
         /// Same single-element array as DelimiterAsArray(), suitable for string.Split with a string
-        /// separator.
+        /// separator: the escaped pipe is given back as the pipe itself.
         /// </summary>
         public string[] DelimiterAsArray2
         {
@@ -216,7 +216,7 @@ namespace Tab2Sql.Classes
             get
             {
 
-                return new string[1] { Delimiter };
+                return new string[1] { Delimiter == "\\|" ? "|" : Delimiter };
             }
             
             
@@ -224,7 +224,7 @@ namespace Tab2Sql.Classes
         public string[] DelimiterAsArray()
         {
 
-            return new string[1] { Delimiter };
+            return new string[1] { Delimiter == "\\|" ? "|" : Delimiter };
         }
 
         /// <summary>

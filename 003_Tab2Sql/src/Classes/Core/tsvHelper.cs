@@ -9,7 +9,8 @@ namespace Tab2Sql.Classes.Core
     public class tsvHelper
     {
         /// <summary>
-        /// UseUnderscores and NoChanges both return the name untouched; only Standard cleans it.
+        /// Standard cleans the name, UseUnderscores turns its spaces into underscores and NoChanges
+        /// returns it untouched.
         /// </summary>
         public static string columnNameAdjustment(string columnName, HandlingOfColumnNames columnNameSettings)
         {
@@ -25,6 +26,7 @@ namespace Tab2Sql.Classes.Core
                     break;
 
                 case HandlingOfColumnNames.UseUnderscores:
+                    columnName = columnName.Replace(" ", "_");
                     break;
 
                 case HandlingOfColumnNames.NoChanges:

@@ -271,7 +271,7 @@ GO
                         case DataTypes.numeric:
                             datatype = DataTypes.numeric;
                             createStatement.Append(datatype.ToString().ToUpper());
-                            scaleHolder = getColumnScale(xTs.Highest[i]);
+                            scaleHolder = getColumnScale(xTs.Highest[i], cs);
                             createStatement.Append(scaleHolder);
                             break;
                         case DataTypes.percentage:
@@ -394,9 +394,9 @@ GO
                 StringBuilder insertStr = new StringBuilder();
                 String prefix = InsertIntoBase;
                 String suffix = @");" + Environment.NewLine;
-                // The capacity is a rough guess of 128 characters per cell. Large tables can
-                // overflow the int product and throw.
-                insertStr.Capacity = xTs.RowCount * xTs.ColumnCount * 128;
+                // The capacity is a rough guess of each row's written length: the prefix, every
+                // cell at its longest padded width, and the suffix.
+                insertStr.Capacity = xTs.RowCount * (prefix.Length + xTs.LongestLine.Sum() + xTs.ColumnCount * 5 + suffix.Length);
                 DataTypes[] dtype = new DataTypes[xTs.ColumnCount];
                 insertStr.Append(globalPrefix(batchCount, batches)); // write First Line
                 foreach (DataRow r in xTs.Rows)
@@ -484,7 +484,8 @@ GO
             }
             if (options.IncludeRowNumber == RowID.AddRowGUID)
             {
-                string newID = Guid.NewGuid().ToString();
+                // The 32 hex digits of the GUID, quoted, fill the CHAR(32) RID column.
+                string newID = "'" + Guid.NewGuid().ToString("N") + "'";
                 insertStr.Append(newID.PadRight(xTs.RowCount.ToString().Length + 3) + ",");
             }
             for (int i = 0; i < Math.Min(xTs.ColumnCount, xTs.ColumnTypes.Count()); i++)
@@ -672,10 +673,10 @@ INSERT INTO {0} ", xTs.TableName);
 
         /// <summary>
         /// Builds the precision and scale for NUMERIC. Precision starts at 14 and grows with the
-        /// number of digits p has beyond 1e9; the scale is the number of fractional digits of p, at
-        /// least 2.
+        /// number of digits p has beyond 1e9, and with each fractional digit past 2; the scale is
+        /// the most fractional digits of p or of any value in column, at least 2.
         /// </summary>
-        private string getColumnScale(decimal p)
+        private string getColumnScale(decimal p, DataColumn column)
         {
             int precision = 14;
             int digits = 5;
@@ -696,10 +697,12 @@ INSERT INTO {0} ", xTs.TableName);
             }
             decimal test = Math.Floor(p);
             // Fractional digits come from the decimal's text, e.g. 12.345 gives "0.345" and a
-            // scale of 3. A whole number gives "0" and the minimum of 2. This depends on the
+            // scale of 3. A whole number gives "0" and the minimum of 2. A value of the column
+            // with more fractional digits raises the scale to its count. This depends on the
             // current culture writing '.' as the decimal point.
             digits = Math.Max((p - test).ToString().Replace("0.", string.Empty).Length, 2);
-            string rtn = string.Format("({0}, {1})", precision, digits);
+            digits = Math.Max(digits, xTs.Rows.Cast<DataRow>().Select(r => r[column].ToString()).Max(v => v.Contains(".") ? v.Length - v.IndexOf('.') - 1 : 0));
+            string rtn = string.Format("({0}, {1})", precision + digits - 2, digits);
             return rtn;
         }
         #endregion

@@ -283,6 +283,13 @@ namespace Tab2Sql.Classes.Core
                     seps[0] = "|";
                 }
 
+                // The fixed-width pattern matches no literal text; initStats has put the global
+                // separator in place of each of its runs of whitespace.
+                if (seps[0] == @"\s{3,}")
+                {
+                    seps[0] = GlobalSeparator;
+                }
+
                 return seps;
             }
         }
@@ -604,6 +611,10 @@ namespace Tab2Sql.Classes.Core
             // Split only on line feed, so text with Windows line endings keeps a trailing carriage
             // return on each line; fields are trimmed later and blank-line checks use Trim.
             this.Lines = startText.Split('\n');
+            if (options.Delimiter == @"\s{3,}")
+            {
+                this.Lines = this.Lines.Select(line => System.Text.RegularExpressions.Regex.Replace(line, options.Delimiter, GlobalSeparator)).ToArray();
+            }
             this.dodgyDiags = new Diags();
             this.dodgyDiags.AddNote("Constructor for xTab2Sql has fired.");
         }
@@ -866,14 +877,15 @@ namespace Tab2Sql.Classes.Core
 
             foreach (DataRow dr in Rows)
             {
-                // A row whose value cannot be converted to its column's type is silently left out
-                // of the final table.
+                // A row whose value cannot be converted to its column's type is left out of the
+                // final table, with a note saying why.
                 try
                 {
                     finalTable.ImportRow(dr);
                 }
-                catch
+                catch (Exception ex)
                 {
+                    this.dodgyDiags.AddNote(ex.Message);
                 }
             }
 
