@@ -26,9 +26,18 @@ namespace Tab2Sql
         private static string getRidOf(string pattern, string target, bool useRegularExpression)
         {
             string _def = string.Empty;
-            Regex r = new Regex(pattern);
-            _def = r.Replace(target, string.Empty);
-            r = null;
+            try
+            {
+                Regex r = new Regex(pattern);
+                _def = r.Replace(target, string.Empty);
+                r = null;
+            }
+            catch (ArgumentException _e)
+            {
+                // A pattern that is not a valid regular expression is shown and removes nothing.
+                MessageBox.Show(_e.Message);
+                _def = target;
+            }
 
             return _def;
         }
@@ -97,7 +106,7 @@ namespace Tab2Sql
         public static string DateConvert(string inputText, DateForms From, DateForms To)
         {
             string fromPattern = @"([0-3][0-9])\.([0-1][0-9])\.([0-2][0-9][0-9][0-9])";
-            string toPattern = "01/01/2000";
+            string toPattern = "$0";
 
             bool UK = true;
             bool timeStamped = false;
@@ -153,17 +162,18 @@ namespace Tab2Sql
                     UK = false;
                     break;
 
-                // The two-digit-year month-first forms set no pattern of their own and keep the
-                // default day.month.year pattern set above.
                 case DateForms.MMDDYY_SLASHES:
+                    fromPattern = @"([0-1][0-9])\/([0-3][0-9])\/([0-9][0-9])";
                     UK = false;
                     break;
 
                 case DateForms.MMDDYY_PERIODS:
+                    fromPattern = @"([0-1][0-9])\.([0-3][0-9])\.([0-9][0-9])";
                     UK = false;
                     break;
 
                 case DateForms.MMDDYY_HYPHENS:
+                    fromPattern = @"([0-1][0-9])\-([0-3][0-9])\-([0-9][0-9])";
                     UK = false;
                     break;
 
@@ -174,9 +184,8 @@ namespace Tab2Sql
                 case DateForms.YYYYMMDD_HYPHENS:
                     UK = false;
                     timeStamped = true;
-                    // Group 4 is the optional time part. It is dropped by the "$n" templates
-                    // below, so converting these year-first forms to a day-first or month-first
-                    // form loses the time.
+                    // Group 4 is the optional time part, which the templates below keep after
+                    // the date.
                     fromPattern = @"([0-2][0-9][0-9][0-9])\-([0-1][0-9])\-([0-3][0-9])(\s[0-2][0-9]:[0-6][0-9]:[0-9][0-9]\.[0-9][0-9][0-9])?";
                     break;
 
@@ -189,7 +198,7 @@ namespace Tab2Sql
                 case DateForms.YYYYMMDD_NONE:
                     UK = false;
                     timeStamped = true;
-                    fromPattern = @"([0-2][0-9][0-9][0-9])([0-1][0-9])([0-3][0-9])";
+                    fromPattern = @"([0-2][0-9][0-9][0-9])([0-1][0-9])([0-3][0-9])(\s[0-2][0-9]:[0-6][0-9]:[0-9][0-9]\.[0-9][0-9][0-9])?";
                     break;
 
                 case DateForms.YYYYMMDD_SLASHES:
@@ -204,7 +213,7 @@ namespace Tab2Sql
                     break;
 
                 case DateForms.mmmmDDYYYY_SPACES:
-                    UK = true;
+                    UK = false;
                     fromPattern = @"(Jan|Feb|Mar|Apr|May|Jun|Jul|Aug|Sep|Oct|Nov|Dec) ([0-9][0-9]) ([0-2][0-9][0-9][0-9])";
                     break;
 
@@ -223,7 +232,7 @@ namespace Tab2Sql
                     {
                         // Year-first input has the year in group 1 and the day in group 3, so the
                         // order is reversed here rather than just swapping day and month.
-                        toPattern = "$3/$2/$1";
+                        toPattern = "$3/$2/$1$4";
                     }
                     else
                     {
@@ -240,30 +249,33 @@ namespace Tab2Sql
                         toPattern = "$1.$2.$3";
 
                     }
+                    else if (timeStamped)
+                    { toPattern = "$3.$2.$1$4"; }
                     else
                     { toPattern = "$2.$1.$3"; }
                     break;
 
                 case DateForms.DDMMYYYY_HYPHENS:
-                    if (UK) { toPattern = "$1-$2-$3"; break; } else { toPattern = "$2-$1-$3"; }
+                    if (UK) { toPattern = "$1-$2-$3"; break; } else if (timeStamped) { toPattern = "$3-$2-$1$4"; } else { toPattern = "$2-$1-$3"; }
 
                     break;
 
 
                 case DateForms.MMDDYYYY_SLASHES:
-                    // Day-first input swaps day and month; month-first input keeps its order.
-                    toPattern = UK ? "$2/$1/$3" : "$1/$2/$3";
+                    // Day-first input swaps day and month, year-first input moves the year to the
+                    // end; month-first input keeps its order.
+                    toPattern = UK ? "$2/$1/$3" : timeStamped ? "$2/$3/$1$4" : "$1/$2/$3";
 
 
 
                     break;
 
                 case DateForms.MMDDYYYY_PERIODS:
-                    toPattern = "$2.$1.$3";
+                    toPattern = UK ? "$2.$1.$3" : timeStamped ? "$2.$3.$1$4" : "$1.$2.$3";
                     break;
 
                 case DateForms.MMDDYYYY_HYPHENS:
-                    toPattern = "$2-$1-$3";
+                    toPattern = UK ? "$2-$1-$3" : timeStamped ? "$2-$3-$1$4" : "$1-$2-$3";
                     break;
 
 
@@ -271,7 +283,7 @@ namespace Tab2Sql
                     // Epoch output skips the group rewrite and passes each whole match to
                     // TryParse. The From formats that set no pattern of their own keep the default
                     // day.month.year pattern.
-                    return specialMatches(inputText, fromPattern);
+                    return specialMatches(inputText, fromPattern, UK || timeStamped);
 
  
                 case DateForms.YYYYMMDD_HYPHENS:
@@ -281,7 +293,7 @@ namespace Tab2Sql
                     }
 
                     else if (timeStamped)
-                    { toPattern = "$1-$2-$3";
+                    { toPattern = "$1-$2-$3$4";
 
                     }
                      else
@@ -293,20 +305,21 @@ namespace Tab2Sql
                 default:
                     break;
             }
-            // If To has no case of its own, toPattern stays a fixed date string and every match of
-            // fromPattern is replaced by that literal text. A month name left in the result
+            // If To has no case of its own, toPattern stays "$0" and every match keeps its own
+            // order and separators. A month name left in the result
             // becomes its number, so "25 Dec 2010" gives "25/12/2010".
             return Regex.Replace(inputText, fromPattern, m => Regex.Replace(m.Result(toPattern), "Jan|Feb|Mar|Apr|May|Jun|Jul|Aug|Sep|Oct|Nov|Dec",
                 n => DateTime.ParseExact(n.Value, "MMM", System.Globalization.CultureInfo.InvariantCulture).Month.ToString("00")));
         }
 
-        private static long ToUnixEpoch(string dateTime)
+        private static long ToUnixEpoch(string dateTime, bool dayFirst)
         {
             DateTime sourceDate;
             sourceDate = new DateTime();
-            // Dates are read day first, as the menu's DD/MM/YYYY says, whatever the machine's
-            // culture. Text that cannot be read yields -1, written in place of the match.
-            if (DateTime.TryParse(dateTime, System.Globalization.CultureInfo.GetCultureInfo("en-GB"), System.Globalization.DateTimeStyles.None, out sourceDate)) { return ToUnixEpoch(sourceDate); }
+            // Dates are read day first, as the menu's DD/MM/YYYY says, or month first for the
+            // month-first forms, whatever the machine's culture. Text that cannot be read yields
+            // -1, written in place of the match.
+            if (DateTime.TryParse(dateTime, System.Globalization.CultureInfo.GetCultureInfo(dayFirst ? "en-GB" : "en-US"), System.Globalization.DateTimeStyles.None, out sourceDate)) { return ToUnixEpoch(sourceDate); }
             else { return -1; }
         }
 
@@ -318,7 +331,7 @@ namespace Tab2Sql
             return ((dt.ToUniversalTime().Ticks - 621355968000000000) / 10000000);
         }
 
-        private static string specialMatches(string inputText, string fromPattern)
+        private static string specialMatches(string inputText, string fromPattern, bool dayFirst)
         {
 
             string _def = inputText;
@@ -327,7 +340,7 @@ namespace Tab2Sql
             foreach (Match m in r.Matches(inputText))
             {
                 string original = m.ToString();
-                string revised = ToUnixEpoch(original).ToString();
+                string revised = ToUnixEpoch(original, dayFirst).ToString();
                 // This replaces every occurrence of the matched text across the whole string, not
                 // just this match, so a repeated date is rewritten on its first pass and the later
                 // identical matches find nothing left to replace.

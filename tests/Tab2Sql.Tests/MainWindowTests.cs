@@ -308,6 +308,11 @@ namespace Tab2Sql.Tests
                 w.Click("customToolStripMenuItem");
                 Assert.Equal("ab", w.In.Text);
                 Assert.True(w.Form.Enabled);
+
+                w.Answers.Enqueue("(");
+                w.In.Text = "a(b";
+                w.Click("customToolStripMenuItem");
+                Assert.Equal("a(b", w.In.Text);
             }
         }
 
@@ -321,6 +326,7 @@ namespace Tab2Sql.Tests
                     { "dDMMYYYYToDDMMYYYYToolStripMenuItem1", "25-12-2010", "25/12/2010" },
                     { "mMDDYYYYToDDMMYYYYToolStripMenuItem", "12/25/2010", "25/12/2010" },
                     { "yYYYMMDDToDDMMYYYYToolStripMenuItem", "2010-12-25", "25/12/2010" },
+                    { "yYYYMMDDToDDMMYYYYToolStripMenuItem", "2010-12-25 10:30:00.000", "25/12/2010 10:30:00.000" },
                     { "dDMMMMYYYYToolStripMenuItem", "25 Dec 2010", "25/12/2010" },
                     { "dDMMYYYYToDDMMYYYYToolStripMenuItem2", "25122010", "25/12/2010" },
                     { "dDMMYYYYToYYYYMMDDToolStripMenuItem", "25/12/2010", "2010-12-25" },
@@ -329,6 +335,7 @@ namespace Tab2Sql.Tests
                     { "mMDDYYYYToMMDDYYYYToolStripMenuItem1", "12-25-2009", "12/25/2009" },
                     { "mMDDYYYYToMMDDToolStripMenuItem", "12252009", "12/25/2009" },
                     { "yYYYMMDDToYYYYMMDDToolStripMenuItem", "2010.12.25", "2010-12-25" },
+                    { "yYYYMMDDToYYYYMMDDToolStripMenuItem", "2010.12.25 10:30:00.000", "2010-12-25 10:30:00.000" },
                     { "yYYYMMDDToYYYYMMDDToolStripMenuItem1", "2010/12/25", "2010-12-25" },
                     { "yYYYMMDDToYYYYMMDDToolStripMenuItem2", "20101225", "2010-12-25" },
                 };
