@@ -71,15 +71,14 @@ namespace Tab2Sql
                 line1 += "[" + c.Name + "]";
                 line2 += "[" + c.Name + "]";
                 if (c.DataType.SqlDataType == SqlDataType.Char ||
-                   c.DataType.SqlDataType == SqlDataType.VarChar ||
-                   c.DataType.SqlDataType == SqlDataType.VarCharMax)
+                   c.DataType.SqlDataType == SqlDataType.VarChar)
                 {
                     // Text is cut to the column's maximum length so that longer values do not make
                     // the insert fail.
                     rowNb += "         LEFT([" + c.Name + "]," + c.DataType.MaximumLength + ") AS [" + c.Name + "]";
                     comment +=  c.DataType.MaximumLength;
                 }
-                if (c.DataType.SqlDataType == SqlDataType.Int ||
+                else if (c.DataType.SqlDataType == SqlDataType.Int ||
                    c.DataType.SqlDataType == SqlDataType.Money ||
                    c.DataType.SqlDataType == SqlDataType.Numeric)
                 {
@@ -87,9 +86,14 @@ namespace Tab2Sql
                     // Bad dates likewise become GETDATE()-100, which is 100 days before now.
                     rowNb += "         CASE WHEN ISNUMERIC([" + c.Name + "])=1 THEN [" + c.Name + "] ELSE -1000 END AS [" + c.Name + "]";
                 }
-                if (c.DataType.SqlDataType == SqlDataType.DateTime )
+                else if (c.DataType.SqlDataType == SqlDataType.DateTime )
                 {
                     rowNb += "         CASE WHEN ISDATE([" + c.Name + "])=1 THEN [" + c.Name + "] ELSE GETDATE()-100 END AS [" + c.Name + "]";
+                }
+                else
+                {
+                    // Other types, varchar(max) among them, are taken as they are.
+                    rowNb += "         [" + c.Name + "]";
                 }
                 // Only NOT NULL columns are checked for primary key membership, so only they can
                 // enter the key list.
@@ -107,9 +111,9 @@ namespace Tab2Sql
                    comment+=("     ");
                 }
                 comment += (DText.Replicate(" ", Math.Max(line1.Length - comment.Length, 1)));
-                // Finds the last column by comparing its ID with the column count. This relies on
-                // IDs running from 1 to the count.
-                if (c.ID != TColCount)
+                // Finds the last column by comparing it with the collection's last column, as IDs
+                // have gaps where columns were dropped.
+                if (c != target.Columns.Cast<Column>().Last())
                 {
                     line2 = line2 + ", ";
                     line1 = line1 + ", ";
@@ -131,8 +135,8 @@ namespace Tab2Sql
                     line1 = line1 + ")" + Environment.NewLine;
                     rowNb = rowNb + "," + Environment.NewLine;
                     // Numbers the rows within each key value, so the filter RN001=1 keeps exactly
-                    // one source row per key.
-                    rowNb += "        ROW_NUMBER() OVER (PARTITION BY " + pkColumn + "  ORDER BY " +  pkColumn + ") AS RN001";
+                    // one source row per key; with no key every row is kept.
+                    rowNb += primaryKey.Count == 0 ? "        1 AS RN001" : "        ROW_NUMBER() OVER (PARTITION BY " + pkColumn + "  ORDER BY " +  pkColumn + ") AS RN001";
                     rowNb += Environment.NewLine+" FROM TableSource";
 
 

@@ -125,10 +125,6 @@ namespace Tab2Sql
                 try
                 {
                     RowCount = cmdX.ExecuteNonQuery();
-                    // After a successful call the stored connection string is replaced by the one
-                    // the connection reports, which can differ from the one given, so later calls
-                    // use it.
-                    ConnectionString = cmdX.Connection.ConnectionString.ToString();
                     DatabaseCatalog = dbConnection.Database.ToString();
                     ServerID = dbConnection.ServerVersion.ToString();
                 }
@@ -199,7 +195,6 @@ namespace Tab2Sql
                         IDataReader dr = command.ExecuteReader();
                         dataSet.Load(dr);
                         RowCount = dataSet.Rows.Count;
-                        ConnectionString = conn.ConnectionString.ToString();
                         DatabaseCatalog = conn.Database.ToString();
 
                         DorbeRen.DFile.WriteToLog(RowCount.ToString() + " row(s)");
@@ -367,7 +362,8 @@ namespace Tab2Sql
                     // writes the full buffer length.
                     fs1.Read(buff, 0, Convert.ToInt32(Tab2Sql.Properties.Settings.Default.MaximumFileSizeGlobal));
                     fs2.Write(buff, 0, Convert.ToInt32(Tab2Sql.Properties.Settings.Default.MaximumFileSizeGlobal));
-                    LoadFile(tempFile);
+                    fs2.Close();
+                    LoadFile(tempFile, RichTextBoxStreamType.PlainText);
                     // The recorded name shows the source and the temp file, joined by "--->".
                     tpath = tpath + "--->" + tempFile;
                 }

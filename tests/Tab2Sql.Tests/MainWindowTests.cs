@@ -214,6 +214,21 @@ namespace Tab2Sql.Tests
                 {
                     Properties.Settings.Default.LargeFileMode = large;
                 }
+
+                // A file over the maximum size loads its first bytes as plain text.
+                long max = Properties.Settings.Default.MaximumFileSizeGlobal;
+                Properties.Settings.Default.MaximumFileSizeGlobal = 8;
+                try
+                {
+                    w.In.Clear();
+                    w.Answers.Enqueue(file);
+                    w.Click("loadButton");
+                    Assert.Equal("Name\tAge", w.In.Text);
+                }
+                finally
+                {
+                    Properties.Settings.Default.MaximumFileSizeGlobal = max;
+                }
             }
         }
 

@@ -48,18 +48,26 @@ namespace Tab2Sql.Tests
         [Fact]
         public void TargetExistingTableBuildsTheInsertFromTheTableDefinition()
         {
+            // SQLite, under the stand-in, takes varchar(max) only quoted.
             Server().ExecuteSql("DROP TABLE IF EXISTS attcodes;"
-                + " CREATE TABLE attcodes (code varchar(10) NOT NULL PRIMARY KEY, label varchar(40), qty int)");
+                + " CREATE TABLE attcodes (code varchar(10) NOT NULL PRIMARY KEY, label varchar(40), qty int, note nvarchar(20), memo [varchar(max)])");
             using (MainWindow w = new MainWindow())
             {
                 w.In.Text = "code\tlabel\tqty\nA1\tFirst\t3\n";
                 w.Click("targetExistingTableToolStripMenuItem");
                 string sql = w.Out.Text;
-                Assert.StartsWith("INSERT INTO [DBTools].[dbo].[attcodes] ([code], [label], [qty])" + NL, sql);
+                Assert.StartsWith("INSERT INTO [DBTools].[dbo].[attcodes] ([code], [label], [qty], [note], [memo])" + NL, sql);
                 Assert.Contains("LEFT([code],10) AS [code]," + NL + "         LEFT([label],40) AS [label]," + NL, sql);
-                Assert.Contains("CASE WHEN ISNUMERIC([qty])=1 THEN [qty] ELSE -1000 END AS [qty]," + NL, sql);
+                Assert.Contains("CASE WHEN ISNUMERIC([qty])=1 THEN [qty] ELSE -1000 END AS [qty]," + NL
+                    + "         [note]," + NL + "         [memo]," + NL, sql);
                 Assert.Contains("ROW_NUMBER() OVER (PARTITION BY code  ORDER BY code) AS RN001" + NL + " FROM TableSource) T1", sql);
                 Assert.EndsWith(" WHERE T1.RN001=1 AND T1.code NOT IN (SELECT code FROM [DBTools].[dbo].[attcodes]);" + NL, sql);
+
+                // A table with no primary key keeps every row.
+                Server().ExecuteSql("DROP TABLE attcodes; CREATE TABLE attcodes (code varchar(10), qty int)");
+                w.Out.Clear();
+                w.Click("targetExistingTableToolStripMenuItem");
+                Assert.EndsWith("AS [qty]," + NL + "        1 AS RN001" + NL + " FROM TableSource) T1" + NL + " WHERE T1.RN001=1" + NL, w.Out.Text);
             }
         }
 
@@ -93,6 +101,20 @@ namespace Tab2Sql.Tests
             Assert.Equal(new object[] { 2, "two" }, all.Rows[1].ItemArray);
             Assert.Equal("two", server.RenderSQL("spDbRow", "@id", 2).Rows[0][0]);
             Assert.Equal(new[] { 1, 2 }, server.GetColumn("spDbStatus"));
+        }
+
+        [Fact]
+        public void Tab2SqlDbKeepsItsSqlLoginAfterACall()
+        {
+            const string login = "Data Source=127.0.0.1;Initial Catalog=DBTools;User ID=sa;Password=Tab2Sql-local";
+            db server = new db(login);
+            server.ExecuteSql("DROP TABLE IF EXISTS keeprows; CREATE TABLE keeprows (id int); INSERT INTO keeprows VALUES (1)");
+            server.ExecuteSql("CREATE PROCEDURE spKeepRows AS SELECT id FROM keeprows");
+            Assert.Equal(1, server.ExecuteSql("UPDATE keeprows SET id = 2"));
+            // Each object's second call logs in with the string its first call left.
+            db procedures = new db(login);
+            procedures.RenderSQL("spKeepRows");
+            Assert.Equal(2, procedures.RenderSQL("spKeepRows").Rows[0][0]);
         }
 
         [Fact]

@@ -119,9 +119,10 @@ namespace Tab2Sql.Tests
                     + " (1, '100012345678', '12 High Street', 'Upper Town', 'Westshire', 'Townsville', '12', 'a', 'AB1 2CD', 'AB1', '12 High Street, Townsville, AB1 2CD', 'SEC'),"
                     + " (2, '100012345679', '14 High Street', '', '', 'Townsville', '14', '', 'AB1 2CD', 'AB1', '14 High Street, Townsville, AB1 2CD', 'SEC'),"
                     + " (3, '100012345680', '3 Low Road', '', '', 'Townsville', '3', '', 'AB2 3EF', 'AB2', '3 Low Road, Townsville, AB2 3EF', 'SEC'),"
-                    + " (4, '100012345681', '3 Low Row', '', '', 'Townsville', '3', '', 'AB2 3EF', 'AB2', '3 Low Row, Townsville, AB2 3EF', 'DIS');";
+                    + " (4, '100012345681', '3 Low Row', '', '', 'Townsville', '3', '', 'AB2 3EF', 'AB2', '3 Low Row, Townsville, AB2 3EF', 'DIS'),"
+                    + " (5, '100012345682', '12 High Street', '', '', 'Otherton', '12', '', 'AB9 9ZZ', 'AB9', '12 High Street, Otherton, AB9 9ZZ', 'SEC');";
                 w.Click("outputStatementToSqliteToolStripMenuItem");
-                Assert.EndsWith("7 rows affected", w.Status.Text.Trim());
+                Assert.EndsWith("8 rows affected", w.Status.Text.Trim());
 
                 w.In.Text = "100012345679\n\n999999";
                 w.Click("matchUPRNToolStripMenuItem");
@@ -131,11 +132,11 @@ namespace Tab2Sql.Tests
                 w.Click("matchAddressToolStripMenuItem");
                 Assert.Equal("1 \t 3 Low Road \t   100012345680\n2 \t Nowhere \t   \n", w.Out.Text);
 
-                // Fuzzy: the first six letters of the first line and the first word pick the line, then
-                // every address sharing that word is a candidate; the 'DIS' row never is.
+                // Fuzzy: the candidates share the first six letters of the first line and the first
+                // word; the 'DIS' row never is one.
                 w.In.Text = "12 High St, Townsville\n3 Low Ro, Townsville AB2 3EF\n9 Nowhere Lane";
                 w.Click("matchAddressFuzzyToolStripMenuItem");
-                Assert.Equal("\n--------------------->\t12 High St, Townsville\t|12 High Street, Townsville, AB1 2CD\t|14 High Street, Townsville, AB1 2CD\t|2\t|\t"
+                Assert.Equal("\n--------------------->\t12 High St, Townsville\t|12 High Street, Townsville, AB1 2CD\t|12 High Street, Otherton, AB9 9ZZ\t|2\t|\t"
                     + "\n->\t3 Low Ro, Townsville AB2 3EF\t|3 Low Road, Townsville, AB2 3EF\t|3 Low Road, Townsville, AB2 3EF\t|1\t|\t",
                     w.Out.Text);
             }

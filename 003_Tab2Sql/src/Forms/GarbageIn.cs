@@ -118,12 +118,11 @@ namespace Tab2Sql.Forms
                                     a.p1.Stub,
                                 });
 
-            // Second pass joins again on Stub alone, so every result is re-expanded to all
-            // database rows sharing that stub. The first pass therefore acts only as a filter on
-            // which pasted lines go through.
+            // Second pass joins again on the same key, so each result keeps the database rows the
+            // first pass found for its line.
             match = match.Join(addListX,
-                                p1 => p1.Stub,
-                                o1 => o1.Stub,
+                                p1 => new { p1.Add_1_Six, p1.Stub },
+                                o1 => new { o1.Add_1_Six, o1.Stub },
                                 (p1, o1) => new { p1, o1 })
                          .OrderBy(a => a.p1.ID)
                          .Select(a => new
@@ -147,7 +146,7 @@ namespace Tab2Sql.Forms
             var dedup = match.Distinct()
             .Where(n1 => n1.UPRN != null)
             .GroupBy(n1 => n1.Full_Address2)
-            .Select(g => new { Term = g.Key, Count = g.Count(), First = g.First(), Last = g.Last()});
+            .Select(g => new { Term = g.Key, Count = g.Count(), First = g.First(), Last = g.Last(), Distinct = g.Select(n1 => n1.Full_Address).Distinct().Count()});
 
             foreach (var d in dedup)
             {
@@ -156,10 +155,8 @@ namespace Tab2Sql.Forms
                 string resultFirst = d.First.Full_Address;
                 string resultLast = d.Last.Full_Address;
                 
-                // A group of several rows whose first and last Full_Address are equal is printed
-                // as a single match. Differing addresses sitting between the first and last are
-                // not compared.
-                if (resultCount > 1 && resultFirst != resultLast)
+                // A group of several rows is flagged when its Full_Address values differ.
+                if (resultCount > 1 && d.Distinct > 1)
                 {
                     // More than one distinct possible match, so highlight the line
                     output.AppendFormat("\n--------------------->\t{0}\t|{1}\t|{2}\t|{3}\t|\t", term, resultFirst, resultLast, resultCount);

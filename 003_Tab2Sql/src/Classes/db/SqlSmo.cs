@@ -71,14 +71,14 @@ namespace Tab2Sql.Classes.db
             // This is the first read from svr, so this is where the server is first contacted. A
             // failed login shows up here as an exception, not through ConnectionWorking.
             Database db = svr.Databases["DBTools"];
-            if (db.Tables.Contains(targetTableName))
+            if (db != null && db.Tables.Contains(targetTableName))
             {
                 EndResult.AppendLine();//just for clean looks
 
                 Table t = db.Tables[targetTableName];
 
-                // If the table does not exist, targetTable keeps its previous value, which is null
-                // on a new instance.
+                // If the database or the table does not exist, targetTable keeps its previous
+                // value, which is null on a new instance.
                 targetTable = t;
             }
         }

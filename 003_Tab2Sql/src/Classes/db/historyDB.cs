@@ -326,10 +326,9 @@ namespace Tab2Sql.Classes.db
         /// <returns></returns>
         private string deleteDuplicates()
         {
-            // For each statement logged more than once, only the row with the highest id is
-            // deleted per run, so a statement stored three times needs two runs to come down to
-            // one.
-            string sq1 = @"delete from commandlog where id in ( select last_occurs from 
+            // For each statement logged more than once, every row but the one with the lowest id
+            // is deleted.
+            string sq1 = @"delete from commandlog where id in ( select v.id from 
                                                 (
                                                 select 
                                                         statement,
@@ -338,8 +337,8 @@ namespace Tab2Sql.Classes.db
                                                     from vHistory
                                                 group by statement
                                                 having count(*) >1
-                                                    ) d1
-                                                    where d1.first_occurs<>d1.last_occurs
+                                                    ) d1 join vHistory v on v.statement = d1.statement
+                                                    where v.id<>d1.first_occurs
                                                 )";
             int nRows = sdb.ExecuteSql(sq1);
 
