@@ -69,10 +69,12 @@ namespace Tab2Sql
                 // Each call appends a further serialized document to the same file in the working
                 // directory. The file therefore holds several XML declarations and root elements,
                 // and cannot be read back as one document.
-                TextWriter _t = new StreamWriter("History.xml", true);
-                XmlSerializer _x = new XmlSerializer(typeof(Archiver));
-                _x.Serialize(_t, this);
-                _t.Close();
+                using (TextWriter _t = new StreamWriter("History.xml", true))
+                {
+                    XmlSerializer _x = new XmlSerializer(typeof(Archiver));
+                    _x.Serialize(_t, this);
+                    _t.Close();
+                }
             }
             catch (Exception _e)
             {

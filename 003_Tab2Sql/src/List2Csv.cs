@@ -149,7 +149,7 @@ namespace Tab2Sql
                 {
                     if (!isNumeric)
                     {
-                        thisLine = "'" + thisLine + "'";
+                        thisLine = "'" + thisLine.Replace("'", "''") + "'";
                     }
 
                     sb.Append("\t\t");

@@ -91,7 +91,10 @@ namespace Tab2Sql
 						// Turns backtick-quoted names into bracketed names, for example `id` into
 						// [id].
 						string tmpTable = Regex.Replace(sRowTrim, "`([^`]*)`", "[$1]");
-						tmpTable = tmpTable.Replace(defaultDbName, defaultSchemaName);
+						// A source database name before the table name, as in `shop`.`orders`, gives
+						// way to the schema that the DROP and ALTER statements name.
+						defaultDbName = Regex.Match(sRowTrim, "`([^`]*)`\\.`").Groups[1].Value;
+						tmpTable = tmpTable.Replace("[" + defaultDbName + "].", "[" + defaultSchemaName + "].");
 						
 						sMSSQL += tmpTable + "\r\n";
 
@@ -157,12 +160,17 @@ namespace Tab2Sql
                         TableName = String.Empty;
 
                     }//2
-                    else if (TableName.Length > 0)
+                    else if (sRowTrim.StartsWith("KEY ") || sRowTrim.StartsWith("UNIQUE KEY ") || sRowTrim.StartsWith("CONSTRAINT "))
+                    {//2
+                        // Secondary and foreign keys are not columns, and are left out.
+                    }//2
+                    else if (TableName.Length > 0 && sRowTrim.IndexOf(' ') > 0)
                     {//2
 
                         // Only lines inside a CREATE TABLE are columns. The line's closing comma is
                         // removed before splitting on single spaces, so "int(11)," becomes "int(11)"
-                        // and "decimal(10,2)" keeps its scale. Column lines need at least two tokens.
+                        // and "decimal(10,2)" keeps its scale. A line of one token, such as "--", is
+                        // not a column.
                         aRowSplit = sRowTrim.TrimEnd(',').Split(Strings.Chr(32));
                         sColumnText = aRowSplit[0];
                         sColumnText = sColumnText.Replace("`", "");
@@ -206,12 +214,12 @@ namespace Tab2Sql
                                 sAllowNull = "NULL";
                                 iRowUpper += 1;
                             }//5
-                            else if (aRowSplit[iRowUpper] == "auto_increment")
+                            else if (Strings.LCase(aRowSplit[iRowUpper]) == "auto_increment")
                             {//5
                                 bAutoNumber = true;
                                 iRowUpper += 1;
                             }//5
-                            else if (aRowSplit[iRowUpper] == "default")
+                            else if (Strings.LCase(aRowSplit[iRowUpper]) == "default")
                             {//5
                                 iRowUpper += 1;
                                 // A default takes every remaining token on the line, so any
@@ -242,9 +250,12 @@ namespace Tab2Sql
                         {//4
                             case "bigint":
                             case "datetime":
-                            case "timestamp":
                             case "real":
                                 sDataTypeText = sDataType;
+                                break;
+                            case "timestamp":
+                                // SQL Server's timestamp is a row version and holds no dates.
+                                sDataTypeText = "datetime";
                                 break;
                             case "tinyint":
                                 sDataTypeText = "tinyint";
@@ -283,11 +294,11 @@ namespace Tab2Sql
                                 sDataTypeText = "image";
                                 break;
                             case "float":
-                                // MySQL float precisions up to 24 become float(0), and larger ones
+                                // MySQL float precisions up to 24 become float(24), and larger ones
                                 // become float(25).
                                 if (iValue<=24)
                                 {
-                                    sDataTypeText="float(0)";
+                                    sDataTypeText="float(24)";
                                 }else
                                 {
                                     sDataTypeText="float(25)";

@@ -103,7 +103,7 @@ namespace Tab2Sql
             }
             // Appends rather than replaces, so calling Translate twice leaves two copies of the
             // script in EndResult.
-            EndResult.Append(tmp);
+            endResult.Append(tmp);
         }
         #region "Syntax tables"
         /// <summary>
@@ -136,7 +136,7 @@ namespace Tab2Sql
             syntax.Add(@"\[", "");
             // Must run while the ']' characters are still present; the rule for ']' comes after
             // it.
-            syntax.Add(@"'\nUNION ALL", "' FROM sysmaster:dual d1\nUNION ALL'");
+            syntax.Add(@"'\nUNION ALL", "' FROM sysmaster:dual d1\nUNION ALL");
             syntax.Add(@"\]", "");  //Must come after all occurences of [ ] have been checked.
             syntax.Add(@"GO\n", "\n");
             // Has to come after the GO\n rule, otherwise the restored GO would be stripped again.
@@ -157,7 +157,7 @@ namespace Tab2Sql
             syntax.Add(@"current timestamp", "current_timestamp");
             syntax.Add(@"long(\s)+varchar", "varchar(max)");
             syntax.Add(@" double ", " real ");
-            syntax.Add(@"long(\s)+ varbinary", "varbinary(max)");
+            syntax.Add(@"long(\s)+varbinary", "varbinary(max)");
             // $ without Multiline anchors at the end of the input or before a final newline, so
             // this only rewrites a trailing if-then.
             syntax.Add(@"if(.*)then[\s]+$", "if $1 ");
@@ -206,7 +206,7 @@ namespace Tab2Sql
             syntax.Add(@"current timestamp", "current_timestamp");
             syntax.Add(@"long(\s)+varchar", "varchar(max)");
             syntax.Add(@" double ", " real ");
-            syntax.Add(@"long(\s)+ varbinary", "varbinary(max)");
+            syntax.Add(@"long(\s)+varbinary", "varbinary(max)");
             // Uses \1-style references where the other tables use $1; no branch in the constructor
             // selects this table.
             syntax.Add(@"if(.*)then(.*)else(.*)endif", @"case when \1 then \2 else \3 end");

@@ -485,6 +485,9 @@ namespace Tab2Sql.Tests
                 w.Out.Text = tsql;
                 w.Click("tSqlToInformixToolStripMenuItem");
                 Assert.Contains("CREATE TEMP TABLE foo", w.Out.Text);
+                w.Out.Text = "SELECT 'a'\nUNION ALL\nSELECT 'b'";
+                w.Click("tSqlToInformixToolStripMenuItem");
+                Assert.Equal("SELECT 'a' FROM sysmaster:dual d1\nUNION ALL\nSELECT 'b'", w.Out.Text);
                 w.Out.Text = "SELECT TOP 10 PERCENT current_timestamp FROM t";
                 w.Click("tSqlToSqlAnywhereToolStripMenuItem");
                 Assert.Equal("SELECT  current timestamp FROM t", w.Out.Text);
@@ -496,9 +499,9 @@ namespace Tab2Sql.Tests
                 w.Click("tSqlToMSAccessToolStripMenuItem");
                 Assert.Equal("CREATE TABLE [t] ([a] TEXT, [b] NUMBER) \nSELECT 1", w.In.Text);
 
-                w.In.Text = "SELECT a || b FROM t";
+                w.In.Text = "SELECT a || b, CAST(c AS long varbinary) FROM t";
                 w.Click("sqlAnywhereToTSqlToolStripMenuItem");
-                Assert.Equal("SELECT a + b FROM t", w.Out.Text);
+                Assert.Equal("SELECT a + b, CAST(c AS varbinary(max)) FROM t", w.Out.Text);
             }
         }
 

@@ -19,6 +19,7 @@ namespace Tab2Sql.Tests
                 + "-- Elements : 4 / Unique : 2 / Longest Element : 2 / Which is : 10 \n", numbers);
             Assert.Contains("'fig'  ,\t\t'pear' ,\t\t'apple'", List2Csv.List2InStatement("Fruit\nfig\napple\npear", false, List2CSVSortBy.Length));
             Assert.Contains("'007',\t\t'42'", List2Csv.List2InStatement("007\n42", false, List2CSVSortBy.Name));
+            Assert.Contains("'O''Brien'", List2Csv.List2InStatement("Name\nO'Brien\nAnn", false, List2CSVSortBy.Name));
 
             Assert.Equal("string[] something=\n  \n\t\t{\n\n\t\t\t\"a\",\t\t\t\"b\"\n\t\t};", List2Csv.List2Array("a\nb"));
             Assert.Equal("// 3 elements.\nfloat[] myFloat = new float[] \n\t{\n\t\t1.5,2,3\t};\n", List2Csv.List2Array("1.5\n2\n3", DataTypes.numeric));
@@ -55,6 +56,15 @@ namespace Tab2Sql.Tests
             Assert.Contains("\t[id] int NOT NULL IDENTITY (1, 1),\r\n\t[name] varchar(50)  NULL ,\r\n\t[price] decimal(10,2) NOT NULL\r\n)\r\n", tSql);
             Assert.Contains(" DF_orders_name DEFAULT NULL  FOR [name] \r\n", tSql);
             Assert.Contains(" [PK_orders] PRIMARY KEY CLUSTERED \r\n ( \r\n [id] \r\n )", tSql);
+            Assert.Contains("\r\nCREATE TABLE [dbo].[orders] (\r\n", tSql);
+
+            // A current dump: upper-case keywords, a comment line, secondary and foreign keys.
+            string dump = "";
+            Assert.Equal("Conversion Complete", MySql2SqlServer.ConvertTable("CREATE TABLE `items` (\n  `id` int(11) NOT NULL AUTO_INCREMENT,\n"
+                + "  `qty` int(11) NOT NULL DEFAULT '0',\n  `weight` float DEFAULT NULL,\n  `added` timestamp NULL,\n--\n  PRIMARY KEY (`id`),\n"
+                + "  UNIQUE KEY `qty` (`qty`),\n  KEY `weight` (`weight`),\n  CONSTRAINT `fk` FOREIGN KEY (`qty`) REFERENCES `stock` (`id`)\n) ENGINE=InnoDB;\n", ref dump));
+            Assert.Contains("\t[id] int NOT NULL IDENTITY (1, 1),\r\n\t[qty] int NOT NULL,\r\n\t[weight] float(24)  NULL ,\r\n\t[added] datetime NULL\r\n)\r\n", dump);
+            Assert.Contains(" DF_items_qty DEFAULT '0'  FOR [qty] ", dump);
 
             Assert.Equal("INSERT INTO t VALUES (1,'O''Brien','say \"hi\"','Bournemouthline two');",
                 MySql2SqlServer.ConvertInsert("INSERT INTO t VALUES (1,'O\\'Brien','say \\\"hi\\\"','Bournemouth\\r\\nline two');"));
