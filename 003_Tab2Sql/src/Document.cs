@@ -58,9 +58,7 @@ namespace Tab2Sql
                 String initialText = SB.ToString();
                 TextArray = initialText.ToCharArray();
 
-                // Uses the one-argument WordCollection constructor, so useSpecialBoundaryRules is
-                // never passed to word splitting here.
-                Words = new Document.WordCollection(this);
+                Words = new Document.WordCollection(this, useSpecialBoundaryRules);
                 Characters = new Document.CharacterCollection(this);
             }
         }

@@ -225,6 +225,8 @@ namespace Tab2Sql {
 		#region Main-Menu Driven
 		void justHeaderToolStripMenuItem_Click(object sender, EventArgs e)
 		{
+			// A click while a conversion runs is let go.
+			if (bgw.IsBusy) return;
 			MyOptions.OutputType = OutputTypes.JustCreateStatement;
 			if (!s.IsRunning) s.Start();
 			outStr.Clear();
@@ -235,7 +237,6 @@ namespace Tab2Sql {
 				MyOptions.Delimiter = this.autoDelimiter;
 			}
 
-			// This throws if the worker is already busy.
 			bgw.RunWorkerAsync(new InputObject(inStr.Text, MyOptions));
 		}
 
@@ -315,8 +316,9 @@ namespace Tab2Sql {
 
 			int skipCount = 0;
 
-			// A tag that is not a number starts no conversion and leaves MaximumColumns unchanged.
-			if (int.TryParse(myString, out skipCount)) {
+			// A tag that is not a number, or a click while a conversion runs, starts no conversion
+			// and leaves MaximumColumns unchanged.
+			if (int.TryParse(myString, out skipCount) && !bgw.IsBusy) {
 				MyOptions.MaximumColumns = skipCount;
 				if (!s.IsRunning) s.Start();
 				outStr.Clear();

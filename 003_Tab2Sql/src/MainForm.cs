@@ -147,9 +147,7 @@ namespace Tab2Sql
 
 		void btnFromClipboard_Click(object sender, EventArgs e)
 		{
-			// GetData returns null when the clipboard holds no text, and ToString on it then
-			// throws.
-			inStr.Text = Clipboard.GetData("Text").ToString();
+			inStr.Text = Clipboard.GetText();
 			var i = this.LaunchConversion();
 			// The output is copied back to the clipboard only when LaunchConversion returns 0.
 			if (i == 0) {
@@ -1157,6 +1155,10 @@ namespace Tab2Sql
 		{
 			// (result on bgw_DoWork) "Just Header" is a one-off.
 			if (MyOptions.OutputType == OutputTypes.JustCreateStatement) MyOptions.OutputType = OutputTypes.Default;
+			if (e.Error != null) {
+				boxStatus.AppendText(Environment.NewLine + e.Error.Message);
+				return;
+			}
 			string outStuff = e.Result.ToString();
 			outStr.Text = outStuff;			
 		}

@@ -36,9 +36,7 @@ namespace Tab2Sql
             MemoryStream Stream = new MemoryStream();
             var Serializer = new System.Xml.Serialization.XmlSerializer(ObjectToSerialize.GetType());
             Serializer.Serialize(Stream, ObjectToSerialize);
-            // Decodes as ASCII, so any non-ASCII character in the serialized XML comes back as
-            // '?'.
-            ASCIIEncoding encoding = new ASCIIEncoding();
+            UTF8Encoding encoding = new UTF8Encoding();
             return encoding.GetString(Stream.ToArray());
         }
 

@@ -52,9 +52,8 @@ namespace Tab2Sql
             combinedFile = new StringBuilder(block.Length * 1048);
             fCount = 0;
             fList = new ArrayList();
-            // Splits on "\n" only, so Windows line endings leave '\r' on each path and File.Exists
-            // rejects it; nonexistent paths are skipped silently.
-            string[] joinfiles = block.Split(new string[] { "\n" }, StringSplitOptions.RemoveEmptyEntries);
+            // Nonexistent paths are skipped silently.
+            string[] joinfiles = block.Split(new string[] { "\r\n", "\n" }, StringSplitOptions.RemoveEmptyEntries);
             foreach (String joinFile in joinfiles)
             {
                 if (File.Exists(joinFile))
@@ -80,8 +79,8 @@ namespace Tab2Sql
                     // dropped.
                     if ((z != 0) || (counter == 0))
                     {
-                        // Lines shorter than two characters after trimming are skipped.
-                        if (r[z].Trim().Length >= 2)
+                        // Blank lines are skipped.
+                        if (r[z].Trim().Length >= 1)
                         {
                             combinedLength++;
                             combinedFile.AppendLine(r[z]);

@@ -94,8 +94,8 @@ namespace Tab2Sql
         {
 
             System.Collections.ArrayList arrayList = new System.Collections.ArrayList();
-            arrayList.AddRange(ht);
-            arrayList.Sort(1, ht.Count, null);
+            arrayList.AddRange(ht.Keys);
+            arrayList.Sort(0, ht.Count, null);
 
             return arrayList;
         }

@@ -1,5 +1,6 @@
 using System;
 using System.Text;
+using System.Text.RegularExpressions;
 
 namespace Tab2Sql
 {
@@ -7,7 +8,7 @@ namespace Tab2Sql
     {
         /// <summary>
         /// Turns a space-separated log export into tab-separated rows. Comment lines are dropped,
-        /// and the "#fields" line becomes the first row. The match is case-sensitive, the last
+        /// and the "#fields" line becomes the first row. The match ignores case, the last
         /// "#fields" line wins, and without one the first line is empty.
         /// </summary>
         public static string AdjustMSLogs(string input)
@@ -22,11 +23,11 @@ namespace Tab2Sql
             {
                 if (line.StartsWith("#"))
                 {
-                    if (line.StartsWith("#fields"))
+                    if (line.StartsWith("#fields", StringComparison.OrdinalIgnoreCase))
                     {
                         // Spaces are already tabs at this point, so the prefix removed is
                         // "#fields:" followed by a tab.
-                        tokens = line.Replace("#fields:\t", String.Empty);
+                        tokens = Regex.Replace(line, "#fields:\t", String.Empty, RegexOptions.IgnoreCase);
                     }
                     continue;
                 }

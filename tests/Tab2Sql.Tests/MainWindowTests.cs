@@ -121,6 +121,10 @@ namespace Tab2Sql.Tests
                 w.Click("clearButton");
                 w.Click("btnTab2SQL");
                 Assert.Equal(new[] { "ATTENTION : No data." }, w.Dialogs.ToArray());
+                // So is a clipboard that holds no text, when converting from the clipboard.
+                Clipboard.Clear();
+                w.Call("btnFromClipboard_Click", w.Form, EventArgs.Empty);
+                Assert.Equal(2, w.Dialogs.Count);
             }
         }
 
@@ -144,6 +148,22 @@ namespace Tab2Sql.Tests
 
                 w.Click("unlimitedColumnsToolStripMenuItem");
                 Assert.Contains("[Born]", w.Out.Text);
+
+                // A second click while a conversion runs is let go, and the first one finishes.
+                w.Get<ToolStripMenuItem>("justHeaderToolStripMenuItem").PerformClick();
+                w.Click("justHeaderToolStripMenuItem");
+                w.WaitForConversion();
+                Assert.StartsWith("CREATE TABLE #foo", w.Out.Text.Trim());
+                w.Get<ToolStripMenuItem>("justHeaderToolStripMenuItem").PerformClick();
+                w.Click("columnsToolStripMenuItem");
+                w.WaitForConversion();
+                Assert.DoesNotContain("INSERT", w.Out.Text);
+
+                // A conversion that fails in the background says why in the status box.
+                w.In.Text = "Ref\n123456789012345678901234567890123";
+                w.Click("justHeaderToolStripMenuItem");
+                w.WaitFor(() => !w.Get<System.ComponentModel.BackgroundWorker>("bgw").IsBusy);
+                Assert.Contains("too large", w.Status.Text);
             }
         }
 
@@ -263,6 +283,13 @@ namespace Tab2Sql.Tests
                 w.Click("batchFilesIntoSingleTableToolStripMenuItem");
                 Assert.Contains("1\t2", w.In.Text);
                 Assert.Contains("3\t4", w.In.Text);
+                // So does a pasted list with Windows line endings, and a one-letter row is kept.
+                File.WriteAllText(Path.Combine(folder, "two.txt"), "A\nY\n");
+                w.In.Text = Path.Combine(folder, "one.txt") + "\r\n" + Path.Combine(folder, "two.txt") + "\r\n";
+                w.In.SelectAll();
+                w.Click("batchFilesIntoSingleTableToolStripMenuItem");
+                Assert.Equal(new[] { "A\tB", "1\t2", "Y", "" }, w.In.Lines);
+                File.WriteAllText(Path.Combine(folder, "two.txt"), "A\tB\n3\t4\n");
 
                 w.Click("processAllFilesInFolderToolStripMenuItem");
                 string script = w.Out.Lines.Last();

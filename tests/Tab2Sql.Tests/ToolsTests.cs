@@ -42,6 +42,8 @@ namespace Tab2Sql.Tests
             string stats = List2Csv.List2InStatement("Name\npear\napple\npear\n", true, List2CSVSortBy.Name);
             Assert.Contains("/*\n5 chars\n4 words\npear", stats);
             Assert.Contains("apple                                             1\n", stats);
+            // Column names keep their dots, brackets and underscores.
+            Assert.Contains("\nfirst_name                                        1\n", List2Csv.List2InStatement("Name\nfirst_name\n", true, List2CSVSortBy.Name));
         }
 
         [Fact]
