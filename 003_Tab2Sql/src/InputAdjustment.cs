@@ -283,7 +283,7 @@ namespace Tab2Sql
                     // Epoch output skips the group rewrite and passes each whole match to
                     // TryParse. The From formats that set no pattern of their own keep the default
                     // day.month.year pattern.
-                    return specialMatches(inputText, fromPattern, UK || timeStamped);
+                    return specialMatches(inputText, fromPattern);
 
  
                 case DateForms.YYYYMMDD_HYPHENS:
@@ -312,14 +312,13 @@ namespace Tab2Sql
                 n => DateTime.ParseExact(n.Value, "MMM", System.Globalization.CultureInfo.InvariantCulture).Month.ToString("00")));
         }
 
-        private static long ToUnixEpoch(string dateTime, bool dayFirst)
+        private static long ToUnixEpoch(string dateTime)
         {
             DateTime sourceDate;
             sourceDate = new DateTime();
-            // Dates are read day first, as the menu's DD/MM/YYYY says, or month first for the
-            // month-first forms, whatever the machine's culture. Text that cannot be read yields
-            // -1, written in place of the match.
-            if (DateTime.TryParse(dateTime, System.Globalization.CultureInfo.GetCultureInfo(dayFirst ? "en-GB" : "en-US"), System.Globalization.DateTimeStyles.None, out sourceDate)) { return ToUnixEpoch(sourceDate); }
+            // Dates are read day first, as the menu's DD/MM/YYYY says, whatever the machine's
+            // culture. Text that cannot be read yields -1, written in place of the match.
+            if (DateTime.TryParse(dateTime, System.Globalization.CultureInfo.GetCultureInfo("en-GB"), System.Globalization.DateTimeStyles.None, out sourceDate)) { return ToUnixEpoch(sourceDate); }
             else { return -1; }
         }
 
@@ -331,7 +330,7 @@ namespace Tab2Sql
             return ((dt.ToUniversalTime().Ticks - 621355968000000000) / 10000000);
         }
 
-        private static string specialMatches(string inputText, string fromPattern, bool dayFirst)
+        private static string specialMatches(string inputText, string fromPattern)
         {
 
             string _def = inputText;
@@ -340,7 +339,7 @@ namespace Tab2Sql
             foreach (Match m in r.Matches(inputText))
             {
                 string original = m.ToString();
-                string revised = ToUnixEpoch(original, dayFirst).ToString();
+                string revised = ToUnixEpoch(original).ToString();
                 // This replaces every occurrence of the matched text across the whole string, not
                 // just this match, so a repeated date is rewritten on its first pass and the later
                 // identical matches find nothing left to replace.
