@@ -22,6 +22,10 @@ namespace Tab2Sql
         /// appear in pasted text; every original delimiter is rewritten to it.
         /// </summary>
         public static readonly string GlobalDelimiter = Guid.NewGuid().ToString();
+        /// <summary>
+        /// The pattern that "FIX" (fixed width) stands for.
+        /// </summary>
+        public const string FixedWidthDelimiter = @"\s{3,}";
         private StringBuilder preparedText;
 
         private int numberOfRowsToCheck;
@@ -94,7 +98,7 @@ namespace Tab2Sql
             // "FIX" selects fixed width: three or more whitespace characters count as one
             // delimiter, matched as a regex.
             if (userdelimiter == "FIX")
-                userdelimiter = "\\s{3,}";
+                userdelimiter = FixedWidthDelimiter;
 
             Delimiter = userdelimiter;
 
@@ -212,7 +216,7 @@ namespace Tab2Sql
         {
             //check if our delimiter just works; the fixed-width pattern is matched as a pattern
             if (line[0].Contains(delimiter) || line[0].Contains(delimiter.Replace(@"\\t", @"\t"))
-                || (delimiter == @"\s{3,}" && Regex.IsMatch(line[0], delimiter)))
+                || (delimiter == FixedWidthDelimiter && Regex.IsMatch(line[0], delimiter)))
             {
                 return delimiter;
             }

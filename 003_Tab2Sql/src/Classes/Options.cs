@@ -224,7 +224,7 @@ namespace Tab2Sql.Classes
         public string[] DelimiterAsArray()
         {
 
-            return new string[1] { Delimiter == "\\|" ? "|" : Delimiter };
+            return DelimiterAsArray2;
         }
 
         /// <summary>

@@ -285,7 +285,7 @@ namespace Tab2Sql.Classes.Core
 
                 // The fixed-width pattern matches no literal text; initStats has put the global
                 // separator in place of each of its runs of whitespace.
-                if (seps[0] == @"\s{3,}")
+                if (seps[0] == PrepareText.FixedWidthDelimiter)
                 {
                     seps[0] = GlobalSeparator;
                 }
@@ -611,7 +611,7 @@ namespace Tab2Sql.Classes.Core
             // Split only on line feed, so text with Windows line endings keeps a trailing carriage
             // return on each line; fields are trimmed later and blank-line checks use Trim.
             this.Lines = startText.Split('\n');
-            if (options.Delimiter == @"\s{3,}")
+            if (options.Delimiter == PrepareText.FixedWidthDelimiter)
             {
                 this.Lines = this.Lines.Select(line => System.Text.RegularExpressions.Regex.Replace(line, options.Delimiter, GlobalSeparator)).ToArray();
             }
