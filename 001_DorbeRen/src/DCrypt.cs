@@ -41,7 +41,7 @@ namespace DorbeRen
                 MD5 md5 = MD5.Create();
                 byte[] hashValue = md5.ComputeHash(fileStream);
 
-                result =  Encoding.GetEncoding(28591).GetString(hashValue).ToString(); 
+                result =  Encoding.GetEncoding(28591).GetString(hashValue); 
             }
            
             return result;
@@ -54,10 +54,10 @@ namespace DorbeRen
         /// </summary>
         public static string ComputeHashAsString(string input)
         {
-            byte[] inputAsByteArray = ASCIIEncoding.UTF8.GetBytes(input);
+            byte[] inputAsByteArray = Encoding.UTF8.GetBytes(input);
             byte[] hashValueAsByteArray = MD5.Create().ComputeHash(inputAsByteArray);
 
-            return Encoding.GetEncoding(28591).GetString(hashValueAsByteArray).ToString();
+            return Encoding.GetEncoding(28591).GetString(hashValueAsByteArray);
         }
 
 
@@ -94,7 +94,7 @@ namespace DorbeRen
                 for (int i = 0; i < bytes.Length; ++i)
                 {
                     byte index = (byte)(((crc) & 0xff) ^ bytes[i]);
-                    crc = (uint)((crc >> 8) ^ table[index]);
+                    crc = (crc >> 8) ^ table[index];
                 }
                 return ~crc;
             }
@@ -119,7 +119,7 @@ namespace DorbeRen
                     {
                         if ((temp & 1) == 1)
                         {
-                            temp = (uint)((temp >> 1) ^ poly);
+                            temp = (temp >> 1) ^ poly;
                         }
                         else
                         {
