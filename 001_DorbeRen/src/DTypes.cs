@@ -14,7 +14,7 @@ namespace DorbeRen
             double result;
             // Any number style under the current culture, so currency symbols, thousands
             // separators and brackets all pass. Whitespace is trimmed first.
-            return double.TryParse(ObjectToTest.ToString().Trim(), System.Globalization.NumberStyles.Any, (System.IFormatProvider)System.Globalization.CultureInfo.CurrentCulture, out result);
+            return double.TryParse(ObjectToTest.ToString().Trim(), System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out result);
   
         }
 
@@ -112,14 +112,14 @@ namespace DorbeRen
             return retVal;
         }
 
-        static bool isMatch(string input, string p5)
+        static bool isMatch(string input, string pattern)
         {
-             Match m0 = Regex.Match(input, p5);
-            if (m0.Success)
+             Match match = Regex.Match(input, pattern);
+            if (match.Success)
             {
 
                 // Writes each match to the console as a side effect.
-                Console.WriteLine(m0);
+                Console.WriteLine(match);
                 return true;
             }
             return false;
@@ -223,7 +223,7 @@ namespace DorbeRen
         public static DataTypes chooseDataType(DataTypes old1, DataTypes new1)
         {
             DataTypes outType = DataTypes.unknown;
-            if ((int)old1 > (int)new1)
+            if (old1 > new1)
             {
                 outType = old1;
             }
