@@ -52,8 +52,7 @@ namespace DorbeRen
         {
             if (!useIntegratedSecurity)
             {
-                InvalidOperationException ioe = new InvalidOperationException("Invalid use of integrated security - must be set to TRUE");
-                throw (ioe);
+                throw new InvalidOperationException("Invalid use of integrated security - must be set to TRUE");
             }
             integratedSecurity = true;
             initDB(server, dbName);
@@ -209,9 +208,7 @@ namespace DorbeRen
             {
                 foreach (object obj in row.ItemArray)
                 {
-                    string appendMe = obj.ToString();
-
-                    result.Append(appendMe);
+                    result.Append(obj.ToString());
                     result.Append("\t");
                 }
                 result.AppendLine();
@@ -230,12 +227,10 @@ namespace DorbeRen
           DataTable table = new DataTable();
             table.Columns.Add("ID", typeof(Int32));
 
-            string proc = procName;
-
             using (SqlConnection conn = new SqlConnection(ConnectionString()))
             {
 
-                using (SqlCommand cmd = new SqlCommand(proc, conn))
+                using (SqlCommand cmd = new SqlCommand(procName, conn))
                 {
 
                     cmd.CommandType = CommandType.StoredProcedure;
@@ -257,9 +252,7 @@ namespace DorbeRen
                 {
                     // The table starts with an extra ID column, so Load puts the first result
                     // column at index 1, or into column 0 when that result column is named ID.
-                    object t = table.Rows[c][table.Columns.Count > 1 ? 1 : 0];
-                    int colStatus = Convert.ToInt32(t);
-                    returnVals[c] = colStatus;
+                    returnVals[c] = Convert.ToInt32(table.Rows[c][table.Columns.Count > 1 ? 1 : 0]);
                 }
                 catch
                 {
@@ -332,11 +325,11 @@ namespace DorbeRen
                 }
                 catch (Exception ex)
                 {
-                    errorLog.AppendLine(ex.Message.ToString());
+                    errorLog.AppendLine(ex.Message);
                     rowCount = -1;
                 }
 
-                return System.Convert.ToInt32(rowCount);
+                return rowCount;
             }
 
 
@@ -351,7 +344,7 @@ namespace DorbeRen
             SqlCommandSupplied.CommandText = SqlString;
 
 
-            rowCount = System.Convert.ToInt32(this.ExecuteSql(SqlCommandSupplied));
+            rowCount = this.ExecuteSql(SqlCommandSupplied);
             return rowCount;
 
         }
