@@ -22,8 +22,7 @@ namespace DorbeRen
                 {
                     using (StreamReader reader = new StreamReader(fs, System.Text.Encoding.GetEncoding(1252)))
                     {
-                        string returnString = reader.ReadToEnd();
-                        return returnString;
+                        return reader.ReadToEnd();
                     }
                 }
             }
@@ -47,13 +46,12 @@ namespace DorbeRen
         public static void WriteToFile(string fileName, string input)
         {
             System.IO.StreamWriter sw = null;
-            string outString = input;
             try
             {
                 // this will OVERWRITE existing files....
                 System.IO.FileStream fs = new System.IO.FileStream(fileName, System.IO.FileMode.Create, System.IO.FileAccess.Write);
                 sw = new StreamWriter(fs);
-                sw.Write(outString);
+                sw.Write(input);
             }
             catch (Exception x)
             {
@@ -75,12 +73,11 @@ namespace DorbeRen
         public static void WriteToFile(string fileName, string input, bool AppendText)
         {
             System.IO.StreamWriter sw = null;
-            string outString = input;
             try
             {
                 System.IO.FileStream fs = new System.IO.FileStream(fileName, System.IO.FileMode.Append, System.IO.FileAccess.Write);
                 sw = new StreamWriter(fs);
-                sw.Write(outString);
+                sw.Write(input);
             }
             catch (Exception x)
             {
@@ -144,12 +141,12 @@ namespace DorbeRen
         /// Appends to a file in the current working directory, so where the log lands depends on
         /// that directory. Only the date is recorded, without the time.
         /// </summary>
-        public static void WriteToLog(string VarX)
+        public static void WriteToLog(string entry)
         {
 
-            string rtf = DateTime.Today.ToShortDateString() + "\t" + VarX + Environment.NewLine;
+            string logLine = DateTime.Today.ToShortDateString() + "\t" + entry + Environment.NewLine;
 
-            System.IO.File.AppendAllText("CurrentLog.txt", rtf);
+            System.IO.File.AppendAllText("CurrentLog.txt", logLine);
 
 
         }
@@ -157,12 +154,12 @@ namespace DorbeRen
         /// <summary>
         /// The flag is not read; this overload simply leaves out the newline.
         /// </summary>
-        public static void WriteToLog(string VarX, bool suppressnewline)
+        public static void WriteToLog(string entry, bool suppressnewline)
         {
 
-            string rtf = DateTime.Today.ToShortDateString() + "\t" + VarX;
+            string logLine = DateTime.Today.ToShortDateString() + "\t" + entry;
 
-            System.IO.File.AppendAllText("CurrentLog.txt", rtf);
+            System.IO.File.AppendAllText("CurrentLog.txt", logLine);
 
         }
 
@@ -174,8 +171,7 @@ namespace DorbeRen
         public static string GetLineAt(string fName, int lineNumber)
         {
             string[] lines = System.IO.File.ReadAllLines(fName);
-            string singleLine = lines[lineNumber];
-            return singleLine;
+            return lines[lineNumber];
         }
 
         #endregion
@@ -186,13 +182,9 @@ namespace DorbeRen
         /// </summary>
         public static void PutLineAt(string fName, int lineNumber, string lineX)
         {
-            string fileName2 = @fName;
-            int pos = lineNumber;
-            string x = lineX;
-
             //get the file as an ArrayList  
             System.Collections.ArrayList arLines = new System.Collections.ArrayList();
-            using (StreamReader sr = new StreamReader(fileName2))
+            using (StreamReader sr = new StreamReader(fName))
             {
                 string line;
                 while ((line = sr.ReadLine()) != null)
@@ -203,17 +195,17 @@ namespace DorbeRen
             }
 
             //insert or append the line at the correct position 
-            if (arLines.Count > pos)
+            if (arLines.Count > lineNumber)
             {
-                arLines.Insert(pos, x);
+                arLines.Insert(lineNumber, lineX);
             }
             else
             {
-                arLines.Add(x);
+                arLines.Add(lineX);
             }
 
             //write the file from the (new) array list 
-            using (StreamWriter sw = new StreamWriter(fileName2))
+            using (StreamWriter sw = new StreamWriter(fName))
             {
                 foreach (string line in arLines)
                     sw.WriteLine(line);
@@ -264,17 +256,16 @@ namespace DorbeRen
 
             fNameToSuffix = DText.Left(fNameToSuffix, 8);
 
-            DateTime t3 = DateTime.Now;
             // Backslashes escape the separators; seconds resolution only, e.g.
             // 2020-01-02_03_04_05_.
-            string t4 = t3.ToString(@"yyyy\-MM\-dd\_HH\_mm\_ss\_");
+            string timeStamp = DateTime.Now.ToString(@"yyyy\-MM\-dd\_HH\_mm\_ss\_");
 
             string filename = Environment.CurrentDirectory;
  
 
-            string filename2 = t4 + fNameToSuffix + @extension;
+            string timeStampedName = timeStamp + fNameToSuffix + @extension;
 
-            filename = Path.Combine(filename, filename2);
+            filename = Path.Combine(filename, timeStampedName);
 
             return filename;
         }
