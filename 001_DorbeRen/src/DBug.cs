@@ -69,14 +69,14 @@ namespace DorbeRen
             // larger than the managed figure below it.
             long mem = currProc.WorkingSet64;
             
-            DateTime e1 = DateTime.Now;
+            DateTime now = DateTime.Now;
 
 
             string rpt = string.Empty;
             rpt += Environment.NewLine;
             rpt += String.Format("{0:N}", mem) + " Bytes" + Environment.NewLine;
             rpt += String.Format("{0:N}", totalMemoryBefore) + " Bytes" + Environment.NewLine;
-            rpt += e1.ToLongTimeString();
+            rpt += now.ToLongTimeString();
 
             return rpt;
 

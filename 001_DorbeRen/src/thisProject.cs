@@ -9,8 +9,7 @@ namespace DorbeRen
        /// </summary>
        public static Guid UniqueIdentifier()
         {
-            Guid g = new Guid("{EB4E7279-863B-4752-877B-843C3AD9A108}");
-            return g;
+            return new Guid("{EB4E7279-863B-4752-877B-843C3AD9A108}");
         }
 
        public static string Description()
@@ -22,14 +21,12 @@ namespace DorbeRen
        {
            // DateTime.Parse uses the current culture, but the ISO-like form reads the same
            // everywhere.
-           System.DateTime sTime = System.DateTime.Parse(@"2009-05-16 09:19:43.087");       
-           return sTime;
+           return System.DateTime.Parse(@"2009-05-16 09:19:43.087");
        }
 
        public static System.DateTime LastUpdated()
        {
-           System.DateTime sTime = System.DateTime.Parse(@"2009-05-16 09:19:43.087");
-           return sTime;
+           return System.DateTime.Parse(@"2009-05-16 09:19:43.087");
        }
     }
 }

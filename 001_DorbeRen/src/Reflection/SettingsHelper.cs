@@ -63,11 +63,10 @@ namespace DorbeRen.Reflection
         /// </summary>
         public static string GetDefaultExeConfigPath()
         {
-            ConfigurationUserLevel u = ConfigurationUserLevel.PerUserRoamingAndLocal;
             try
             {
                 System.Configuration.Configuration config =
-                ConfigurationManager.OpenExeConfiguration(u);
+                ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.PerUserRoamingAndLocal);
                 if (!File.Exists(config.FilePath))
                 {
                     return ShowAppSettings();
@@ -78,7 +77,7 @@ namespace DorbeRen.Reflection
             {
                 // If the configuration cannot be read, the name of the file that failed is
                 // returned, which may be null.
-                return ((string)configException.Filename);
+                return configException.Filename;
             }
         }
 
@@ -97,7 +96,7 @@ namespace DorbeRen.Reflection
             }
             catch (ConfigurationException configException)
             {
-                return ((string)configException.Filename);
+                return configException.Filename;
             }
         }
     }

@@ -12,10 +12,10 @@ namespace DorbeRen.Text
         public static double Simple(string x, string y)
         {
 
-            double result = 100000;//this gives a nicer number
+            double totalScore = 100000;//this gives a nicer number
             x = x.ToUpper();
             y = y.ToUpper();
-            double lettervalue = result / (x.Length + y.Length);
+            double lettervalue = totalScore / (x.Length + y.Length);
             double compareResult = 0;
             for (int i = 0; i < Math.Min(x.Length, y.Length); i++)
             {
