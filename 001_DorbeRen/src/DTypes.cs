@@ -91,23 +91,23 @@ namespace DorbeRen
             input = input.Replace('/', '-');
             input = input.Replace('.', '-');
             // This pattern is unanchored, so it matches anywhere in the text.
-            string p = "(\\d+)-(\\d+)-(\\d+) (\\d+):(\\d+):(\\d+)-(\\d+)";
+            string dateTimePattern = "(\\d+)-(\\d+)-(\\d+) (\\d+):(\\d+):(\\d+)-(\\d+)";
 
             // Day-month-year with a four-digit year from 1000 to 2999; the day is not checked
             // against the month.
-            string p2 = @"^([3][0-1]|[2][0-9]|[1][0-9]|[0][1-9])-([1][0-2]|[0][1-9]|[1-9])-([1][0-9]{3}|[2][0-9]{3})$";//"dd-MM-yyyy"
-            string p3 = @"^([1][0-2]|[0][1-9]|[1-9])-([3][0-1]|[2][0-9]|[1][0-9]|[0][1-9])-([1][0-9]{3}|[2][0-9]{3})$";            
-            string p4 = @"^([1][0-9]{3}|[2][0-9]{3})-([1][0-2]|[0][1-9]|[1-9])-([3][0-1]|[2][0-9]|[1][0-9]|[0][1-9])$";            
-            string p5 = @"^([1][0-9]{3}|[2][0-9]{3})-([3][0-1]|[2][0-9]|[1][0-9]|[0][1-9])-([1][0-2]|[0][1-9]|[1-9])$";
+            string dayMonthYear = @"^([3][0-1]|[2][0-9]|[1][0-9]|[0][1-9])-([1][0-2]|[0][1-9]|[1-9])-([1][0-9]{3}|[2][0-9]{3})$";//"dd-MM-yyyy"
+            string monthDayYear = @"^([1][0-2]|[0][1-9]|[1-9])-([3][0-1]|[2][0-9]|[1][0-9]|[0][1-9])-([1][0-9]{3}|[2][0-9]{3})$";            
+            string yearMonthDay = @"^([1][0-9]{3}|[2][0-9]{3})-([1][0-2]|[0][1-9]|[1-9])-([3][0-1]|[2][0-9]|[1][0-9]|[0][1-9])$";            
+            string yearDayMonth = @"^([1][0-9]{3}|[2][0-9]{3})-([3][0-1]|[2][0-9]|[1][0-9]|[0][1-9])-([1][0-2]|[0][1-9]|[1-9])$";
             
                     
             // Slashes and dots were turned into dashes above, so one set of patterns covers all
             // three separators.
-            retVal=isMatch(input,p);
-           if(retVal==false){retVal=isMatch(input,p2);}
-           if(retVal==false){retVal=isMatch(input,p3);}
-           if(retVal==false){retVal=isMatch(input,p4);}
-           if(retVal==false){retVal=isMatch(input,p5);}              
+            retVal=isMatch(input,dateTimePattern);
+           if(retVal==false){retVal=isMatch(input,dayMonthYear);}
+           if(retVal==false){retVal=isMatch(input,monthDayYear);}
+           if(retVal==false){retVal=isMatch(input,yearMonthDay);}
+           if(retVal==false){retVal=isMatch(input,yearDayMonth);}              
           
             return retVal;
         }
