@@ -6,8 +6,7 @@ namespace SqlParser
     {
         public static string RemoveSpacesAfterBrackets(string inString)
         {
-            string returnString = inString;
-              return returnString;
+              return inString;
          }
 
         public static string RemoveSpacesInAggregates(string inString)
@@ -17,9 +16,7 @@ namespace SqlParser
             // \cf2 ( \cf1 x" becomes "SUM(\cf2x".
             string pattern = @"(SUM|MAX|MIN|AVG|COUNT)\s*(\\cf1|\\cf2||\\cf3)\s*\(\s*(\\cf1|\\cf2||\\cf3)\s*";
             string replacement = @"$1($2";
-            string returnString = System.Text.RegularExpressions.Regex.Replace(inString, pattern, replacement,System.Text.RegularExpressions.RegexOptions.IgnoreCase);
-
-            return returnString;
+            return System.Text.RegularExpressions.Regex.Replace(inString, pattern, replacement,System.Text.RegularExpressions.RegexOptions.IgnoreCase);
         }
 
 

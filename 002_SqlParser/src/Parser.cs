@@ -211,17 +211,17 @@ namespace SqlParser
         {
             // This counts the characters read. It is passed on as statementLength but is not used
             // in the debug text.
-            int loopLimit = 0;
+            int charactersRead = 0;
             /* Parse code. */
             while (ReadNext())
             {
-                loopLimit++;
+                charactersRead++;
             }
             // Phases and line-break rules are assigned only after the whole statement has been
             // split, because AssignPhase needs the full word list.
             mySentence = SentenceParsing.AssignPhase(mySentence);
             // Assign state to each word.
-            return writeDebugMessages(loopLimit);
+            return writeDebugMessages(charactersRead);
         }
 
         public RichTextBox Output()
