@@ -44,9 +44,9 @@ namespace Tab2Sql
         /// </summary>
         private int estCols(ref StringBuilder preparedText)
         {
-            string[] A = preparedText.ToString().Split('\n');
+            string[] lines = preparedText.ToString().Split('\n');
 
-            int[] occuranceList = getOccurances(GlobalDelimiter, A);//convert temp guid to qualifier
+            int[] occuranceList = getOccurances(GlobalDelimiter, lines);//convert temp guid to qualifier
             int max = occuranceList.Max();
             int min = occuranceList.Min();
             double avg = occuranceList.Average();
@@ -59,15 +59,15 @@ namespace Tab2Sql
         /// Counts needle in each line; slots past numberOfRowsToCheck stay 0. Also overwrites
         /// rowCount with the number of lines.
         /// </summary>
-        private int[] getOccurances(string needle, string[] Lines)
+        private int[] getOccurances(string needle, string[] lines)
 
         {
-            rowCount = Lines.Count();
+            rowCount = lines.Count();
             int[] occurances = new int[rowCount];
             string line = "";
             for (int c = 0; c < Math.Min(rowCount, numberOfRowsToCheck); c++)
             {
-                line = Lines[c];
+                line = lines[c];
                 int noOccurances = DText.CountOccurences(needle, line);
 
                 occurances[c] = noOccurances;
@@ -212,11 +212,11 @@ namespace Tab2Sql
         /// </summary>
         public string Delimiter { get; set; }
 
-        private string getDelimiter(string[] line, string delimiter)
+        private string getDelimiter(string[] lines, string delimiter)
         {
             //check if our delimiter just works; the fixed-width pattern is matched as a pattern
-            if (line[0].Contains(delimiter) || line[0].Contains(delimiter.Replace(@"\\t", @"\t"))
-                || (delimiter == FixedWidthDelimiter && Regex.IsMatch(line[0], delimiter)))
+            if (lines[0].Contains(delimiter) || lines[0].Contains(delimiter.Replace(@"\\t", @"\t"))
+                || (delimiter == FixedWidthDelimiter && Regex.IsMatch(lines[0], delimiter)))
             {
                 return delimiter;
             }
@@ -234,7 +234,7 @@ namespace Tab2Sql
                 if (d == @"\|")
                     aDelim = "|";
 
-                int[] occurances = getOccurances(aDelim, line);
+                int[] occurances = getOccurances(aDelim, lines);
                 delims.Add(loop, d);
                 counts.Add(loop, occurances.Sum());
                 // The highest per-line count is the most columns this delimiter could produce,
