@@ -114,7 +114,7 @@ namespace Tab2Sql
             {
                 if (line.Trim().Length > 0)
                 {
-                    string linn = line; string matchLn = line;
+                    string preparedLine = line; string matchLn = line;
                     int previousMatch = 0;
                     int match = 0;
                     int iterations = 0;
@@ -123,7 +123,7 @@ namespace Tab2Sql
                     while (matchLn.Contains(Delimiter))  // while there is a delimiter in the line...
                     {
                         previousMatch = iterations;
-                        match = linn.IndexOf(Delimiter, previousMatch);
+                        match = preparedLine.IndexOf(Delimiter, previousMatch);
                         if (!columnList.ContainsKey(r))
                         {
                             columnList.Add(r, match);
@@ -144,14 +144,14 @@ namespace Tab2Sql
                     // still commas.
                     if (Delimiter == ",")
                     {
-                        linn = RemoveRogueCommas(linn);
+                        preparedLine = RemoveRogueCommas(preparedLine);
                     }
 
                     // Delimiter is used as a regex pattern, so literal delimiters with regex
                     // meaning must arrive escaped, as "\|" and "\/" do from theDelimiters.
-                    linn = Regex.Replace(linn, Delimiter, GlobalDelimiter);
+                    preparedLine = Regex.Replace(preparedLine, Delimiter, GlobalDelimiter);
 
-                    PreparedText.AppendLine(linn);
+                    PreparedText.AppendLine(preparedLine);
 
                     r++;
                 }
@@ -167,34 +167,34 @@ namespace Tab2Sql
         {
             if (line.Contains("\",\""))
             {
-                string wrflag = line;
-                wrflag = wrflag.Replace("\",\"", "\"87712261XXX787712261XXX\"");
-                wrflag = Regex.Replace(wrflag, "\"[^\"]*\"", m => Regex.Replace(m.Value, @"(?<=[0-9]),(?=[0-9])", ""));
-                wrflag = Regex.Replace(wrflag, "\"[^\"]*\"", m => m.Value.Replace(",", " "));
-                wrflag = wrflag.Replace("\"87712261XXX787712261XXX\"", "\",\"");
-                return wrflag;
+                string cleanedLine = line;
+                cleanedLine = cleanedLine.Replace("\",\"", "\"87712261XXX787712261XXX\"");
+                cleanedLine = Regex.Replace(cleanedLine, "\"[^\"]*\"", m => Regex.Replace(m.Value, @"(?<=[0-9]),(?=[0-9])", ""));
+                cleanedLine = Regex.Replace(cleanedLine, "\"[^\"]*\"", m => m.Value.Replace(",", " "));
+                cleanedLine = cleanedLine.Replace("\"87712261XXX787712261XXX\"", "\",\"");
+                return cleanedLine;
             }
 
             if (line.Contains("','"))
             {
-                string wrflag = line;
-                wrflag = wrflag.Replace("','", "'87712261XXX787712261XXX'");
-                wrflag = Regex.Replace(wrflag, "'[^']*'", m => Regex.Replace(m.Value, @"(?<=[0-9]),(?=[0-9])", ""));
-                wrflag = Regex.Replace(wrflag, "'[^']*'", m => m.Value.Replace(",", " "));
-                wrflag = wrflag.Replace("'87712261XXX787712261XXX'", "','");
-                return wrflag;
+                string cleanedLine = line;
+                cleanedLine = cleanedLine.Replace("','", "'87712261XXX787712261XXX'");
+                cleanedLine = Regex.Replace(cleanedLine, "'[^']*'", m => Regex.Replace(m.Value, @"(?<=[0-9]),(?=[0-9])", ""));
+                cleanedLine = Regex.Replace(cleanedLine, "'[^']*'", m => m.Value.Replace(",", " "));
+                cleanedLine = cleanedLine.Replace("'87712261XXX787712261XXX'", "','");
+                return cleanedLine;
             }
             // For partly quoted lines the commas touching a quote are protected, and only commas
             // inside quotes become spaces.
             if (line.Contains(",\"") || line.Contains("\","))
             {
-                string wrflag = line;
-                wrflag = wrflag.Replace(",\"", "87712261XXX787712261XXX\"");
-                wrflag = wrflag.Replace("\",", "\"87712261XXX787712261XXX");
-                wrflag = Regex.Replace(wrflag, "\"[^\"]*\"", m => m.Value.Replace(",", " "));
-                wrflag = wrflag.Replace("87712261XXX787712261XXX\"", ",\"");
-                wrflag = wrflag.Replace("\"87712261XXX787712261XXX", "\",");
-                return wrflag;
+                string cleanedLine = line;
+                cleanedLine = cleanedLine.Replace(",\"", "87712261XXX787712261XXX\"");
+                cleanedLine = cleanedLine.Replace("\",", "\"87712261XXX787712261XXX");
+                cleanedLine = Regex.Replace(cleanedLine, "\"[^\"]*\"", m => m.Value.Replace(",", " "));
+                cleanedLine = cleanedLine.Replace("87712261XXX787712261XXX\"", ",\"");
+                cleanedLine = cleanedLine.Replace("\"87712261XXX787712261XXX", "\",");
+                return cleanedLine;
             }
 
             return line;
