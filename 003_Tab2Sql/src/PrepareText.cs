@@ -68,9 +68,7 @@ namespace Tab2Sql
             for (int c = 0; c < Math.Min(rowCount, numberOfRowsToCheck); c++)
             {
                 line = lines[c];
-                int noOccurances = DText.CountOccurences(needle, line);
-
-                occurances[c] = noOccurances;
+                occurances[c] = DText.CountOccurences(needle, line);
             }
 
             return occurances;
