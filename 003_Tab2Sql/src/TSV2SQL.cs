@@ -23,10 +23,10 @@ namespace Tab2Sql
 
             Options options = new Options();
             options.SqlVariant = DesiredVariant;
-            MainTab2Sql am = new MainTab2Sql(inputText, options);
+            MainTab2Sql converter = new MainTab2Sql(inputText, options);
 
-            tableName = am.OurDataTable.TableName;
-            theStatements.Append(am.FullSql);
+            tableName = converter.OurDataTable.TableName;
+            theStatements.Append(converter.FullSql);
         }
 
         /// <summary>
