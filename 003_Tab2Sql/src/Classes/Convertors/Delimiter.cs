@@ -28,31 +28,31 @@ namespace Tab2Sql.Classes.Convertors
         /// Builds column boundaries from the first line only: after each word, the start of the
         /// next word is recorded. The flag is ignored and an empty array throws.
         /// </summary>
-        public Delimiter(bool useFixedWidth, string[] inputString)
+        public Delimiter(bool useFixedWidth, string[] inputLines)
         {
             //parse first line and return fixed stuff.
-            ArrayList oWidts = new ArrayList();
-            int lastpos = 0;
-            int thisPose = 0;
-            string test = inputString[0];
-            char[] testl = test.ToCharArray();
-            for (int x = 0; x < testl.Count(); x++)
+            ArrayList boundaries = new ArrayList();
+            int lastPos = 0;
+            int thisPos = 0;
+            string firstLine = inputLines[0];
+            char[] firstLineChars = firstLine.ToCharArray();
+            for (int x = 0; x < firstLineChars.Count(); x++)
             {
-                if (Char.IsWhiteSpace(testl[x]))
+                if (Char.IsWhiteSpace(firstLineChars[x]))
                 {
-                    lastpos = thisPose;
-                    thisPose = x;
+                    lastPos = thisPos;
+                    thisPos = x;
                     // A column begins where the next word begins, so a value longer than its
                     // heading stays whole.
-                    int nextWord = Array.FindIndex(testl, x, c => !Char.IsWhiteSpace(c));
-                    if (thisPose > lastpos + 1 && nextWord > 0)
+                    int nextWord = Array.FindIndex(firstLineChars, x, c => !Char.IsWhiteSpace(c));
+                    if (thisPos > lastPos + 1 && nextWord > 0)
                     {
-                        oWidts.Add(nextWord);
+                        boundaries.Add(nextWord);
                     }
                 }
             }
 
-            _fixedWidths = (int[])oWidts.ToArray(typeof(int));
+            _fixedWidths = (int[])boundaries.ToArray(typeof(int));
         }
 
         /// <summary>
