@@ -98,9 +98,8 @@ namespace Tab2Sql.Classes.Convertors
             {
                 if (line.Trim().Length > 0)
                 {
-                    string linn = line;
                     int columnOrdinal = 0;
-                    int delimCount = DText.CountOccurences(d, linn);
+                    int delimCount = DText.CountOccurences(d, line);
                     delimiterCount.Add(r, delimCount);
                     for (int c = 0; c < delimCount; c++)
                     {
@@ -110,7 +109,7 @@ namespace Tab2Sql.Classes.Convertors
                         // Position of the c-th occurrence is stored after the row is added, so
                         // each row records the position of the previous occurrence, starting with
                         // 0.
-                        columnOrdinal = DText.GetCharPosition(linn, d, c);
+                        columnOrdinal = DText.GetCharPosition(line, d, c);
                         if (!columns.ContainsKey(columnOrdinal))
                         {
                             columns.Add(columnOrdinal, r);
