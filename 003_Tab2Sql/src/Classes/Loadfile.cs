@@ -63,15 +63,15 @@ namespace Tab2Sql.Classes
         #region Private Subs
 
         /// <summary>
-        /// Reads up to p lines. The loop runs all p iterations even after end of file, and later
-        /// reads just return null.
+        /// Reads up to maxLines lines. The loop runs all maxLines iterations even after end of
+        /// file, and later reads just return null.
         /// </summary>
-        private void readSample(string fileName, ref inRtbox inStr, int p)
+        private void readSample(string fileName, ref inRtbox inStr, int maxLines)
         {
             StringBuilder sb = new StringBuilder(72000);
             using (StreamReader sr = new StreamReader(fileName))
             {
-                for (int i = 0; i < p; i++)
+                for (int i = 0; i < maxLines; i++)
                 {
                     string currentLine;
                     // currentLine will be null when the StreamReader reaches the end of file
