@@ -84,12 +84,13 @@ namespace Tab2Sql.Classes
 
         /// <summary>
         /// Matching ignores case, surrounding whitespace and inner spaces, so "SQL Anywhere" maps
-        /// to SqlAnywhere. Any other text, including empty, returns TSql. Throws if p is null.
+        /// to SqlAnywhere. Any other text, including empty, returns TSql. Throws if variantName
+        /// is null.
         /// </summary>
-        public SqlVariants GetSqlVariant(string p)
+        public SqlVariants GetSqlVariant(string variantName)
         {
 
-            string str = p.ToLower().Trim();
+            string str = variantName.ToLower().Trim();
             str = str.Replace(" ", string.Empty);
 
             switch (str)
