@@ -251,8 +251,7 @@ namespace Tab2Sql.Classes
                 if (r[0] == "|")
                     r[0] = "\\|";
 
-                string d = string.Empty;
-                d = r[0];
+                string d = r[0];
 
                 if (d.Length == 0 || d == null || d.Trim().Length==0)
                     d = "\t";
