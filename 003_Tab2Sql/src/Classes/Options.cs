@@ -32,12 +32,10 @@ namespace Tab2Sql.Classes
             this.delimiter = "\t";
 
             this.addColumnsAddRequired = true;
-            this.addColumnsAddRequired = true;
             this.maximumColumns = 1000;
             this.maximumRows = 10000000;
             this.autoDetectDelimiter = true;
             this.batchSize = 500;
-            this.addColumnsAddRequired = true;
             this.firstRowIsHeader = true;
             this.SqlVariant = SqlVariants.TSql;
             this.statementType = SqlStatementType.Standard;
