@@ -14,8 +14,7 @@ namespace Tab2Sql.Classes.Core
         /// </summary>
         public static string columnNameAdjustment(string columnName, HandlingOfColumnNames columnNameSettings)
         {
-            HandlingOfColumnNames variant = columnNameSettings;
-            switch (variant)
+            switch (columnNameSettings)
             {
                 case HandlingOfColumnNames.JustAddQuotes:
                     columnName = "[" + columnName + "]";
