@@ -409,7 +409,7 @@ namespace Tab2Sql.Classes.Core
             if (options.FirstRowIsHeader)
             {
                 // Line 0 supplies headings here, so the loop below does not import it.
-                this.createColumns(deterimenedActualColumns, this.Lines[0].ToString());
+                this.createColumns(deterimenedActualColumns, this.Lines[0]);
             }
             else
             {
