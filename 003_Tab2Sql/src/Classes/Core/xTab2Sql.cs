@@ -625,13 +625,13 @@ namespace Tab2Sql.Classes.Core
         /// <param name="ColCount">
         /// The col count.
         /// </param>
-        /// <param name="p">
-        /// The p.
+        /// <param name="headerLine">
+        /// The header line.
         /// </param>
-        private void createColumns(int ColCount, string p)
+        private void createColumns(int ColCount, string headerLine)
         {
             string columnName = "";
-            string[] Headings = p.Split(this.Delimiter, StringSplitOptions.None);
+            string[] Headings = headerLine.Split(this.Delimiter, StringSplitOptions.None);
 
             for (int i = 0; i < Headings.Length; i++)
             {
