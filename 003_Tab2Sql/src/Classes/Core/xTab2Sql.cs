@@ -896,16 +896,16 @@ namespace Tab2Sql.Classes.Core
         /// <summary>
         /// The remove column.
         /// </summary>
-        /// <param name="columnName_tmp">
-        /// The column name_tmp.
+        /// <param name="columnName">
+        /// The column name.
         /// </param>
-        private void removeColumn(string columnName_tmp)
+        private void removeColumn(string columnName)
         {
-            this.Columns.Remove(columnName_tmp);
-            this.bestGuessColumnTypes.Remove(columnName_tmp);
-            this.highest.Remove(columnName_tmp);
-            this.lowest.Remove(columnName_tmp);
-            this.longestLine.Remove(columnName_tmp);
+            this.Columns.Remove(columnName);
+            this.bestGuessColumnTypes.Remove(columnName);
+            this.highest.Remove(columnName);
+            this.lowest.Remove(columnName);
+            this.longestLine.Remove(columnName);
         }
 
         /// <summary>
