@@ -384,9 +384,9 @@ namespace Tab2Sql.Classes.Core
             // itself gets no columns or rows, so OurDataTable only differs from it when the parse
             // produced rows.
             this.isProcessed = true;
-            var x = new CSVtoDataTable();
+            var csvParser = new CSVtoDataTable();
             options = new Options();
-            finalTable = x.ParseCSV(startText);
+            finalTable = csvParser.ParseCSV(startText);
             finalTable.TableName = options.TableName;
             initStats(startText);
         }
