@@ -545,9 +545,9 @@ namespace Tab2Sql.Classes.Core
         /// </returns>
         private string[] getFields(string lineOfText, string[] Delimiter, int currentColumnCount)
         {
-            var aar = new ArrayList();
+            var parsedFields = new ArrayList();
             string[] fields;
-            int l = 0;
+            int fieldCount = 0;
             string thisField = "";
             // The comma branch parses the lineOfText argument, while the other branch splits the
             // current line from Lines; both are the same string only because Process passes
@@ -566,21 +566,21 @@ namespace Tab2Sql.Classes.Core
                 foreach (System.Text.RegularExpressions.Match match in matchResults)
                 {
                     thisField = match.Result("${field}").Replace("\"\"", "\"");
-                    aar.Add(thisField);
-                    l++;
+                    parsedFields.Add(thisField);
+                    fieldCount++;
                 }
 
                 // Short CSV lines are padded with empty strings up to the expected column count so
                 // callers can index every column.
-                if (l < currentColumnCount)
+                if (fieldCount < currentColumnCount)
                 {
-                    for (int i = l; i < currentColumnCount; i++)
+                    for (int i = fieldCount; i < currentColumnCount; i++)
                     {
-                        aar.Add(string.Empty);
+                        parsedFields.Add(string.Empty);
                     }
                 }
 
-                fields = aar.ToArray(typeof(string)) as string[];
+                fields = parsedFields.ToArray(typeof(string)) as string[];
             }
             else
             {
