@@ -190,11 +190,11 @@ GO
         #endregion
         private string StatementHeader()
         {
-            string cs = initialStatements;
+            string header = initialStatements;
 
-            if (cs == null) cs = "";
-            cs = cs + dropTable;
-            return cs;
+            if (header == null) header = "";
+            header = header + dropTable;
+            return header;
         }
         public StringBuilder CreateTable()
         {
