@@ -219,9 +219,9 @@ GO
             }
 
             int i = 0;
-            foreach (DataColumn cs in xTs.Columns)
+            foreach (DataColumn column in xTs.Columns)
             {
-                string colName = cs.ToString();
+                string colName = column.ToString();
                 // Columns past the end of ColumnTypes, or with empty names, are skipped. The
                 // counter i advances only for written columns, so after a skip the types line up
                 // with later columns by position.
@@ -271,7 +271,7 @@ GO
                         case DataTypes.numeric:
                             datatype = DataTypes.numeric;
                             createStatement.Append(datatype.ToString().ToUpper());
-                            scaleHolder = getColumnScale(xTs.Highest[i], cs);
+                            scaleHolder = getColumnScale(xTs.Highest[i], column);
                             createStatement.Append(scaleHolder);
                             break;
                         case DataTypes.percentage:
@@ -284,7 +284,7 @@ GO
                             datatype = DataTypes.varchar;
                             // Leaves room over the data, e.g. a longest value of 20 and MaxLength
                             // -1 gives max(25, 2) = 25.
-                            int length = Math.Max(xTs.LongestLine[i] + 5, cs.MaxLength + 3);
+                            int length = Math.Max(xTs.LongestLine[i] + 5, column.MaxLength + 3);
                             // Above 3999, only TSql and SqlAnywhere get a type. Other variants
                             // write no type, leaving the column definition without one.
                             if (length > 3999)
@@ -588,10 +588,10 @@ GO
             // The row number or GUID written first in each row needs its column named too.
             if (options.IncludeRowNumber == RowID.AddRowNumber) { rtn += "RowNo,"; }
             if (options.IncludeRowNumber == RowID.AddRowGUID) { rtn += "RID,"; }
-            foreach (DataColumn cs in xTs.Columns.Cast<DataColumn>().Take(xTs.ColumnTypes.Count()))
+            foreach (DataColumn column in xTs.Columns.Cast<DataColumn>().Take(xTs.ColumnTypes.Count()))
             {
                 // Names are used as they are, without brackets or quoting.
-                rtn = rtn + cs.ColumnName + ",";
+                rtn = rtn + column.ColumnName + ",";
             }
             if (options.AdditionalColumn != null) { rtn += options.AdditionalColumn + ","; }
             rtn = rtn.Remove(rtn.Length - 1, 1) + ")";
