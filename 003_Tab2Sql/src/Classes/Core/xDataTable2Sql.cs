@@ -236,13 +236,13 @@ GO
                     {
                         createStatement.Append("\t");
                     }
-                    string tmpHolder = colName;
-                    if (!tmpHolder.Contains("[")
-                    && !tmpHolder.Contains("]"))
+                    string quotedName = colName;
+                    if (!quotedName.Contains("[")
+                    && !quotedName.Contains("]"))
                     {
-                        tmpHolder = "[" + colName.Trim() + "]";
+                        quotedName = "[" + colName.Trim() + "]";
                     }
-                    createStatement.Append(tmpHolder);
+                    createStatement.Append(quotedName);
                     createStatement.Append(DorbeRen.DText.Replicate(" ", padding));
                     DataTypes datatype = xTs.ColumnTypes[i];
                     string scaleHolder = string.Empty;
@@ -509,14 +509,14 @@ GO
             {
                 if (inputColumn != null)
                 {
-                    string tmpHolder = inputColumn.Trim();
-                    tmpHolder = tmpHolder.Replace("'", "''");
+                    string cellText = inputColumn.Trim();
+                    cellText = cellText.Replace("'", "''");
                     // Blank cells and the literal text "null" become an unquoted SQL null,
                     // whatever their type.
                     if ((inputColumn == null) || (inputColumn.Length == 0) || (inputColumn.Trim().Length == 0) || (inputColumn == "null"))
                     {
-                        tmpHolder = "null,";
-                        tmpHolder = tmpHolder.PadRight(totalLength[currPadding] + 3);
+                        cellText = "null,";
+                        cellText = cellText.PadRight(totalLength[currPadding] + 3);
                     }
                     else if ((dtype[currPadding] != DataTypes.integer)
                         && (dtype[currPadding] != DataTypes.bigint)
@@ -524,22 +524,22 @@ GO
                     {
                         // Every type except integer, bigint and numeric is quoted, after single
                         // quotes have been doubled.
-                        tmpHolder = @"'" + tmpHolder + @"',";
-                        tmpHolder = tmpHolder.PadRight(totalLength[currPadding] + 3);
+                        cellText = @"'" + cellText + @"',";
+                        cellText = cellText.PadRight(totalLength[currPadding] + 3);
                     }
                     else
                     {
-                        tmpHolder = tmpHolder + @",";
-                        tmpHolder = tmpHolder.PadRight(totalLength[currPadding] + 5);
+                        cellText = cellText + @",";
+                        cellText = cellText.PadRight(totalLength[currPadding] + 5);
                     }
                     // Strips the comma after the last written column. When a column is skipped or
                     // MaximumColumns cuts the row short, this never fires and a trailing comma
                     // remains.
                     if (thisColumn + 1 == Math.Min(xTs.ColumnCount, options.MaximumColumns))
                     {
-                        tmpHolder = tmpHolder.Remove(tmpHolder.LastIndexOf(','), 1).TrimEnd();
+                        cellText = cellText.Remove(cellText.LastIndexOf(','), 1).TrimEnd();
                     }
-                    thisColumn = thisColumn + writeColumn(ref insertStr, tmpHolder);
+                    thisColumn = thisColumn + writeColumn(ref insertStr, cellText);
                     currPadding++;
                 }
             }
@@ -571,13 +571,13 @@ GO
         /// <summary>
         /// Always appends the value and returns 1, so thisColumn counts the written cells.
         /// </summary>
-        private int writeColumn(ref StringBuilder insertStr, string tmpHolder)
+        private int writeColumn(ref StringBuilder insertStr, string cellText)
         {
             int lineCount = 0;
 
             if ((lineCount == 0))
             {
-                insertStr.Append(tmpHolder);
+                insertStr.Append(cellText);
                 lineCount++;
             }
             return lineCount;
