@@ -573,14 +573,14 @@ GO
         /// </summary>
         private int writeColumn(ref StringBuilder insertStr, string cellText)
         {
-            int lineCount = 0;
+            int columnsWritten = 0;
 
-            if ((lineCount == 0))
+            if ((columnsWritten == 0))
             {
                 insertStr.Append(cellText);
-                lineCount++;
+                columnsWritten++;
             }
-            return lineCount;
+            return columnsWritten;
         }
         string getColumnList()
         {
