@@ -427,7 +427,7 @@ GO
             {
                 DataTypes[] dtype = new DataTypes[xTs.ColumnCount];
                 int batchSize = options.BatchSize;
-                int rowsLeftInBatch = 0;
+                int rowNumber = 0;
                 StringBuilder insertStr = new StringBuilder();
                 String suffix = @"  " + Environment.NewLine + @"UNION ALL ";
                 String columnHeadings = string.Empty;
@@ -436,28 +436,28 @@ GO
                     columnHeadings = getColumnList();
                 }
                 String prefix = Environment.NewLine + "SELECT    ";
-                int batchCount = batchSize;
+                int rowsLeftInBatch = batchSize;
                 int batchNumber = 0;
                 int batches = Convert.ToInt32(Math.Round(xTs.RowCount / (double)batchSize, 0));
                 insertStr.Append(globalPrefix(batchNumber, batches)); // write First Line
                 foreach (DataRow r in xTs.Rows)
                 {
-                    rowsLeftInBatch++;
-                    if (batchCount == -1)
+                    rowNumber++;
+                    if (rowsLeftInBatch == -1)
                     {
                         batchNumber++;
-                        batchCount = batchSize;
+                        rowsLeftInBatch = batchSize;
                         insertStr.AppendLine(globalPrefix(batchNumber, batches));
                         // The row count goes on across batches, so writeLine can spot the last row
                         // of the table.
-                        writeLine(rowsLeftInBatch, ref insertStr, prefix, suffix, ref dtype, r, batchNumber, batchCount);
+                        writeLine(rowNumber, ref insertStr, prefix, suffix, ref dtype, r, batchNumber, rowsLeftInBatch);
                         
-                        batchCount--;
+                        rowsLeftInBatch--;
                     }
                     else
                     {
-                        writeLine(rowsLeftInBatch, ref insertStr, prefix, suffix, ref dtype, r, batchNumber, batchCount);
-                        batchCount--;
+                        writeLine(rowNumber, ref insertStr, prefix, suffix, ref dtype, r, batchNumber, rowsLeftInBatch);
+                        rowsLeftInBatch--;
                     }
                 }
                 if (options.IncludeQueryFooter == true)
