@@ -389,7 +389,7 @@ GO
                 // throws.
                 int batchSize = options.BatchSize;
                 int i = 0;
-                int batchCount = 0;
+                int batchNumber = 0;
                 int batches = Convert.ToInt32(Math.Round(xTs.RowCount / (double)batchSize, 0));
                 StringBuilder insertStr = new StringBuilder();
                 String prefix = InsertIntoBase;
@@ -398,7 +398,7 @@ GO
                 // cell at its longest padded width, and the suffix.
                 insertStr.Capacity = xTs.RowCount * (prefix.Length + xTs.LongestLine.Sum() + xTs.ColumnCount * 5 + suffix.Length);
                 DataTypes[] dtype = new DataTypes[xTs.ColumnCount];
-                insertStr.Append(globalPrefix(batchCount, batches)); // write First Line
+                insertStr.Append(globalPrefix(batchNumber, batches)); // write First Line
                 foreach (DataRow r in xTs.Rows)
                 {
                     i++;
@@ -598,7 +598,7 @@ GO
             return rtn;
         }
         #region "Global stuff"
-        private string globalPrefix(int batchCount, int totalBatches)
+        private string globalPrefix(int batchNumber, int totalBatches)
         {
             string startStatement = "";
             if (options.StatementType == SqlStatementType.MultiInsert)
@@ -607,9 +607,9 @@ GO
                 switch (xTs.Options.SqlVariant)
                 {
                     case SqlVariants.TSql:
-                        startStatement += string.Format(@"/* {0} of {1} */", batchCount, totalBatches);
+                        startStatement += string.Format(@"/* {0} of {1} */", batchNumber, totalBatches);
                         startStatement += string.Format(@"
-PRINT 'Batch {0} of {1}'", batchCount, totalBatches);
+PRINT 'Batch {0} of {1}'", batchNumber, totalBatches);
                         startStatement += string.Format(@"
 BEGIN TRANSACTION 
 INSERT INTO {0} ", xTs.TableName);
@@ -622,20 +622,20 @@ INSERT INTO {0} ", xTs.TableName);
                         break;
                     case SqlVariants.SqlAnywhere:
                         startStatement += string.Format(@"
-/* {0} of {1} */", batchCount, totalBatches);
+/* {0} of {1} */", batchNumber, totalBatches);
                         startStatement += string.Format(@"
 Message 'Batch {0} of {1}' to client;"
                         
-                        , batchCount, totalBatches);
+                        , batchNumber, totalBatches);
                         startStatement += string.Format(@"
 	INSERT INTO {0} ", xTs.TableName);
                         break;
                     case SqlVariants.MSAccess:
                         break;
                     default:
-                        startStatement += string.Format(@"/* {0} of {1} */", batchCount, totalBatches);
+                        startStatement += string.Format(@"/* {0} of {1} */", batchNumber, totalBatches);
                         startStatement += string.Format(@"
-PRINT 'Batch {0} of {1}'", batchCount, totalBatches);
+PRINT 'Batch {0} of {1}'", batchNumber, totalBatches);
                         startStatement += string.Format(@"
 BEGIN TRANSACTION 
 INSERT INTO {0} ", xTs.TableName);
