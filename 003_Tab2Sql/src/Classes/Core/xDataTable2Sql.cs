@@ -673,34 +673,35 @@ INSERT INTO {0} ", xTs.TableName);
 
         /// <summary>
         /// Builds the precision and scale for NUMERIC. Precision starts at 14 and grows with the
-        /// number of digits p has beyond 1e9, and with each fractional digit past 2; the scale is
-        /// the most fractional digits of p or of any value in column, at least 2.
+        /// number of digits highestValue has beyond 1e9, and with each fractional digit past 2;
+        /// the scale is the most fractional digits of highestValue or of any value in column, at
+        /// least 2.
         /// </summary>
-        private string getColumnScale(decimal p, DataColumn column)
+        private string getColumnScale(decimal highestValue, DataColumn column)
         {
             int precision = 14;
             int digits = 5;
-            decimal ref1 = new Decimal(1000000000);
-            if (p > ref1)
+            decimal oneBillion = new Decimal(1000000000);
+            if (highestValue > oneBillion)
             {
-                decimal divTest = p / ref1;
-                decimal comp = 0;
+                decimal quotient = highestValue / oneBillion;
+                decimal powerOfTen = 0;
                 int i = 1;
-                // Counts powers of ten until one reaches p / 1e9, e.g. p = 5e10 gives a quotient
-                // of 50, the loop ends with i = 3, and precision becomes 17.
-                while (divTest > comp)
+                // Counts powers of ten until one reaches highestValue / 1e9, e.g. highestValue =
+                // 5e10 gives a quotient of 50, the loop ends with i = 3, and precision becomes 17.
+                while (quotient > powerOfTen)
                 {
-                    comp = (decimal)(Math.Pow(10, i));
+                    powerOfTen = (decimal)(Math.Pow(10, i));
                     i++;
                 }
                 precision = precision + i;
             }
-            decimal test = Math.Floor(p);
+            decimal wholePart = Math.Floor(highestValue);
             // Fractional digits come from the decimal's text, e.g. 12.345 gives "0.345" and a
             // scale of 3. A whole number gives "0" and the minimum of 2. A value of the column
             // with more fractional digits raises the scale to its count. This depends on the
             // current culture writing '.' as the decimal point.
-            digits = Math.Max((p - test).ToString().Replace("0.", string.Empty).Length, 2);
+            digits = Math.Max((highestValue - wholePart).ToString().Replace("0.", string.Empty).Length, 2);
             digits = Math.Max(digits, xTs.Rows.Cast<DataRow>().Select(r => r[column].ToString()).Max(v => v.Contains(".") ? v.Length - v.IndexOf('.') - 1 : 0));
             string rtn = string.Format("({0}, {1})", precision + digits - 2, digits);
             return rtn;
