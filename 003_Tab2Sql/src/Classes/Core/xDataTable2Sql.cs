@@ -703,8 +703,7 @@ INSERT INTO {0} ", xTs.TableName);
             // current culture writing '.' as the decimal point.
             digits = Math.Max((highestValue - wholePart).ToString().Replace("0.", string.Empty).Length, 2);
             digits = Math.Max(digits, xTs.Rows.Cast<DataRow>().Select(r => r[column].ToString()).Max(v => v.Contains(".") ? v.Length - v.IndexOf('.') - 1 : 0));
-            string rtn = string.Format("({0}, {1})", precision + digits - 2, digits);
-            return rtn;
+            return string.Format("({0}, {1})", precision + digits - 2, digits);
         }
         #endregion
         #endregion
