@@ -44,9 +44,9 @@ namespace Tab2Sql
         /// </summary>
         private int estCols(ref StringBuilder preparedText)
         {
-            string[] A = preparedText.ToString().Split('\n');
+            string[] lines = preparedText.ToString().Split('\n');
 
-            int[] occuranceList = getOccurances(GlobalDelimiter, A);//convert temp guid to qualifier
+            int[] occuranceList = getOccurances(GlobalDelimiter, lines);//convert temp guid to qualifier
             int max = occuranceList.Max();
             int min = occuranceList.Min();
             double avg = occuranceList.Average();
@@ -59,18 +59,16 @@ namespace Tab2Sql
         /// Counts needle in each line; slots past numberOfRowsToCheck stay 0. Also overwrites
         /// rowCount with the number of lines.
         /// </summary>
-        private int[] getOccurances(string needle, string[] Lines)
+        private int[] getOccurances(string needle, string[] lines)
 
         {
-            rowCount = Lines.Count();
+            rowCount = lines.Count();
             int[] occurances = new int[rowCount];
             string line = "";
             for (int c = 0; c < Math.Min(rowCount, numberOfRowsToCheck); c++)
             {
-                line = Lines[c];
-                int noOccurances = DText.CountOccurences(needle, line);
-
-                occurances[c] = noOccurances;
+                line = lines[c];
+                occurances[c] = DText.CountOccurences(needle, line);
             }
 
             return occurances;
@@ -114,7 +112,7 @@ namespace Tab2Sql
             {
                 if (line.Trim().Length > 0)
                 {
-                    string linn = line; string matchLn = line;
+                    string preparedLine = line; string matchLn = line;
                     int previousMatch = 0;
                     int match = 0;
                     int iterations = 0;
@@ -123,7 +121,7 @@ namespace Tab2Sql
                     while (matchLn.Contains(Delimiter))  // while there is a delimiter in the line...
                     {
                         previousMatch = iterations;
-                        match = linn.IndexOf(Delimiter, previousMatch);
+                        match = preparedLine.IndexOf(Delimiter, previousMatch);
                         if (!columnList.ContainsKey(r))
                         {
                             columnList.Add(r, match);
@@ -144,14 +142,14 @@ namespace Tab2Sql
                     // still commas.
                     if (Delimiter == ",")
                     {
-                        linn = RemoveRogueCommas(linn);
+                        preparedLine = RemoveRogueCommas(preparedLine);
                     }
 
                     // Delimiter is used as a regex pattern, so literal delimiters with regex
                     // meaning must arrive escaped, as "\|" and "\/" do from theDelimiters.
-                    linn = Regex.Replace(linn, Delimiter, GlobalDelimiter);
+                    preparedLine = Regex.Replace(preparedLine, Delimiter, GlobalDelimiter);
 
-                    PreparedText.AppendLine(linn);
+                    PreparedText.AppendLine(preparedLine);
 
                     r++;
                 }
@@ -167,34 +165,34 @@ namespace Tab2Sql
         {
             if (line.Contains("\",\""))
             {
-                string wrflag = line;
-                wrflag = wrflag.Replace("\",\"", "\"87712261XXX787712261XXX\"");
-                wrflag = Regex.Replace(wrflag, "\"[^\"]*\"", m => Regex.Replace(m.Value, @"(?<=[0-9]),(?=[0-9])", ""));
-                wrflag = Regex.Replace(wrflag, "\"[^\"]*\"", m => m.Value.Replace(",", " "));
-                wrflag = wrflag.Replace("\"87712261XXX787712261XXX\"", "\",\"");
-                return wrflag;
+                string cleanedLine = line;
+                cleanedLine = cleanedLine.Replace("\",\"", "\"87712261XXX787712261XXX\"");
+                cleanedLine = Regex.Replace(cleanedLine, "\"[^\"]*\"", m => Regex.Replace(m.Value, @"(?<=[0-9]),(?=[0-9])", ""));
+                cleanedLine = Regex.Replace(cleanedLine, "\"[^\"]*\"", m => m.Value.Replace(",", " "));
+                cleanedLine = cleanedLine.Replace("\"87712261XXX787712261XXX\"", "\",\"");
+                return cleanedLine;
             }
 
             if (line.Contains("','"))
             {
-                string wrflag = line;
-                wrflag = wrflag.Replace("','", "'87712261XXX787712261XXX'");
-                wrflag = Regex.Replace(wrflag, "'[^']*'", m => Regex.Replace(m.Value, @"(?<=[0-9]),(?=[0-9])", ""));
-                wrflag = Regex.Replace(wrflag, "'[^']*'", m => m.Value.Replace(",", " "));
-                wrflag = wrflag.Replace("'87712261XXX787712261XXX'", "','");
-                return wrflag;
+                string cleanedLine = line;
+                cleanedLine = cleanedLine.Replace("','", "'87712261XXX787712261XXX'");
+                cleanedLine = Regex.Replace(cleanedLine, "'[^']*'", m => Regex.Replace(m.Value, @"(?<=[0-9]),(?=[0-9])", ""));
+                cleanedLine = Regex.Replace(cleanedLine, "'[^']*'", m => m.Value.Replace(",", " "));
+                cleanedLine = cleanedLine.Replace("'87712261XXX787712261XXX'", "','");
+                return cleanedLine;
             }
             // For partly quoted lines the commas touching a quote are protected, and only commas
             // inside quotes become spaces.
             if (line.Contains(",\"") || line.Contains("\","))
             {
-                string wrflag = line;
-                wrflag = wrflag.Replace(",\"", "87712261XXX787712261XXX\"");
-                wrflag = wrflag.Replace("\",", "\"87712261XXX787712261XXX");
-                wrflag = Regex.Replace(wrflag, "\"[^\"]*\"", m => m.Value.Replace(",", " "));
-                wrflag = wrflag.Replace("87712261XXX787712261XXX\"", ",\"");
-                wrflag = wrflag.Replace("\"87712261XXX787712261XXX", "\",");
-                return wrflag;
+                string cleanedLine = line;
+                cleanedLine = cleanedLine.Replace(",\"", "87712261XXX787712261XXX\"");
+                cleanedLine = cleanedLine.Replace("\",", "\"87712261XXX787712261XXX");
+                cleanedLine = Regex.Replace(cleanedLine, "\"[^\"]*\"", m => m.Value.Replace(",", " "));
+                cleanedLine = cleanedLine.Replace("87712261XXX787712261XXX\"", ",\"");
+                cleanedLine = cleanedLine.Replace("\"87712261XXX787712261XXX", "\",");
+                return cleanedLine;
             }
 
             return line;
@@ -212,11 +210,11 @@ namespace Tab2Sql
         /// </summary>
         public string Delimiter { get; set; }
 
-        private string getDelimiter(string[] line, string delimiter)
+        private string getDelimiter(string[] lines, string delimiter)
         {
             //check if our delimiter just works; the fixed-width pattern is matched as a pattern
-            if (line[0].Contains(delimiter) || line[0].Contains(delimiter.Replace(@"\\t", @"\t"))
-                || (delimiter == FixedWidthDelimiter && Regex.IsMatch(line[0], delimiter)))
+            if (lines[0].Contains(delimiter) || lines[0].Contains(delimiter.Replace(@"\\t", @"\t"))
+                || (delimiter == FixedWidthDelimiter && Regex.IsMatch(lines[0], delimiter)))
             {
                 return delimiter;
             }
@@ -234,7 +232,7 @@ namespace Tab2Sql
                 if (d == @"\|")
                     aDelim = "|";
 
-                int[] occurances = getOccurances(aDelim, line);
+                int[] occurances = getOccurances(aDelim, lines);
                 delims.Add(loop, d);
                 counts.Add(loop, occurances.Sum());
                 // The highest per-line count is the most columns this delimiter could produce,

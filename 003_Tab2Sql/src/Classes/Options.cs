@@ -32,12 +32,10 @@ namespace Tab2Sql.Classes
             this.delimiter = "\t";
 
             this.addColumnsAddRequired = true;
-            this.addColumnsAddRequired = true;
             this.maximumColumns = 1000;
             this.maximumRows = 10000000;
             this.autoDetectDelimiter = true;
             this.batchSize = 500;
-            this.addColumnsAddRequired = true;
             this.firstRowIsHeader = true;
             this.SqlVariant = SqlVariants.TSql;
             this.statementType = SqlStatementType.Standard;
@@ -84,12 +82,13 @@ namespace Tab2Sql.Classes
 
         /// <summary>
         /// Matching ignores case, surrounding whitespace and inner spaces, so "SQL Anywhere" maps
-        /// to SqlAnywhere. Any other text, including empty, returns TSql. Throws if p is null.
+        /// to SqlAnywhere. Any other text, including empty, returns TSql. Throws if variantName
+        /// is null.
         /// </summary>
-        public SqlVariants GetSqlVariant(string p)
+        public SqlVariants GetSqlVariant(string variantName)
         {
 
-            string str = p.ToLower().Trim();
+            string str = variantName.ToLower().Trim();
             str = str.Replace(" ", string.Empty);
 
             switch (str)
@@ -250,8 +249,7 @@ namespace Tab2Sql.Classes
                 if (r[0] == "|")
                     r[0] = "\\|";
 
-                string d = string.Empty;
-                d = r[0];
+                string d = r[0];
 
                 if (d.Length == 0 || d == null || d.Trim().Length==0)
                     d = "\t";

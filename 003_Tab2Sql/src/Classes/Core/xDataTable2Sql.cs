@@ -190,11 +190,11 @@ GO
         #endregion
         private string StatementHeader()
         {
-            string cs = initialStatements;
+            string header = initialStatements;
 
-            if (cs == null) cs = "";
-            cs = cs + dropTable;
-            return cs;
+            if (header == null) header = "";
+            header = header + dropTable;
+            return header;
         }
         public StringBuilder CreateTable()
         {
@@ -219,9 +219,9 @@ GO
             }
 
             int i = 0;
-            foreach (DataColumn cs in xTs.Columns)
+            foreach (DataColumn column in xTs.Columns)
             {
-                string colName = cs.ToString();
+                string colName = column.ToString();
                 // Columns past the end of ColumnTypes, or with empty names, are skipped. The
                 // counter i advances only for written columns, so after a skip the types line up
                 // with later columns by position.
@@ -236,13 +236,13 @@ GO
                     {
                         createStatement.Append("\t");
                     }
-                    string tmpHolder = colName;
-                    if (!tmpHolder.Contains("[")
-                    && !tmpHolder.Contains("]"))
+                    string quotedName = colName;
+                    if (!quotedName.Contains("[")
+                    && !quotedName.Contains("]"))
                     {
-                        tmpHolder = "[" + colName.Trim() + "]";
+                        quotedName = "[" + colName.Trim() + "]";
                     }
-                    createStatement.Append(tmpHolder);
+                    createStatement.Append(quotedName);
                     createStatement.Append(DorbeRen.DText.Replicate(" ", padding));
                     DataTypes datatype = xTs.ColumnTypes[i];
                     string scaleHolder = string.Empty;
@@ -271,7 +271,7 @@ GO
                         case DataTypes.numeric:
                             datatype = DataTypes.numeric;
                             createStatement.Append(datatype.ToString().ToUpper());
-                            scaleHolder = getColumnScale(xTs.Highest[i], cs);
+                            scaleHolder = getColumnScale(xTs.Highest[i], column);
                             createStatement.Append(scaleHolder);
                             break;
                         case DataTypes.percentage:
@@ -284,7 +284,7 @@ GO
                             datatype = DataTypes.varchar;
                             // Leaves room over the data, e.g. a longest value of 20 and MaxLength
                             // -1 gives max(25, 2) = 25.
-                            int length = Math.Max(xTs.LongestLine[i] + 5, cs.MaxLength + 3);
+                            int length = Math.Max(xTs.LongestLine[i] + 5, column.MaxLength + 3);
                             // Above 3999, only TSql and SqlAnywhere get a type. Other variants
                             // write no type, leaving the column definition without one.
                             if (length > 3999)
@@ -389,7 +389,7 @@ GO
                 // throws.
                 int batchSize = options.BatchSize;
                 int i = 0;
-                int batchCount = 0;
+                int batchNumber = 0;
                 int batches = Convert.ToInt32(Math.Round(xTs.RowCount / (double)batchSize, 0));
                 StringBuilder insertStr = new StringBuilder();
                 String prefix = InsertIntoBase;
@@ -398,7 +398,7 @@ GO
                 // cell at its longest padded width, and the suffix.
                 insertStr.Capacity = xTs.RowCount * (prefix.Length + xTs.LongestLine.Sum() + xTs.ColumnCount * 5 + suffix.Length);
                 DataTypes[] dtype = new DataTypes[xTs.ColumnCount];
-                insertStr.Append(globalPrefix(batchCount, batches)); // write First Line
+                insertStr.Append(globalPrefix(batchNumber, batches)); // write First Line
                 foreach (DataRow r in xTs.Rows)
                 {
                     i++;
@@ -427,7 +427,7 @@ GO
             {
                 DataTypes[] dtype = new DataTypes[xTs.ColumnCount];
                 int batchSize = options.BatchSize;
-                int rowsLeftInBatch = 0;
+                int rowNumber = 0;
                 StringBuilder insertStr = new StringBuilder();
                 String suffix = @"  " + Environment.NewLine + @"UNION ALL ";
                 String columnHeadings = string.Empty;
@@ -436,28 +436,28 @@ GO
                     columnHeadings = getColumnList();
                 }
                 String prefix = Environment.NewLine + "SELECT    ";
-                int batchCount = batchSize;
+                int rowsLeftInBatch = batchSize;
                 int batchNumber = 0;
                 int batches = Convert.ToInt32(Math.Round(xTs.RowCount / (double)batchSize, 0));
                 insertStr.Append(globalPrefix(batchNumber, batches)); // write First Line
                 foreach (DataRow r in xTs.Rows)
                 {
-                    rowsLeftInBatch++;
-                    if (batchCount == -1)
+                    rowNumber++;
+                    if (rowsLeftInBatch == -1)
                     {
                         batchNumber++;
-                        batchCount = batchSize;
+                        rowsLeftInBatch = batchSize;
                         insertStr.AppendLine(globalPrefix(batchNumber, batches));
                         // The row count goes on across batches, so writeLine can spot the last row
                         // of the table.
-                        writeLine(rowsLeftInBatch, ref insertStr, prefix, suffix, ref dtype, r, batchNumber, batchCount);
+                        writeLine(rowNumber, ref insertStr, prefix, suffix, ref dtype, r, batchNumber, rowsLeftInBatch);
                         
-                        batchCount--;
+                        rowsLeftInBatch--;
                     }
                     else
                     {
-                        writeLine(rowsLeftInBatch, ref insertStr, prefix, suffix, ref dtype, r, batchNumber, batchCount);
-                        batchCount--;
+                        writeLine(rowNumber, ref insertStr, prefix, suffix, ref dtype, r, batchNumber, rowsLeftInBatch);
+                        rowsLeftInBatch--;
                     }
                 }
                 if (options.IncludeQueryFooter == true)
@@ -509,14 +509,14 @@ GO
             {
                 if (inputColumn != null)
                 {
-                    string tmpHolder = inputColumn.Trim();
-                    tmpHolder = tmpHolder.Replace("'", "''");
+                    string cellText = inputColumn.Trim();
+                    cellText = cellText.Replace("'", "''");
                     // Blank cells and the literal text "null" become an unquoted SQL null,
                     // whatever their type.
                     if ((inputColumn == null) || (inputColumn.Length == 0) || (inputColumn.Trim().Length == 0) || (inputColumn == "null"))
                     {
-                        tmpHolder = "null,";
-                        tmpHolder = tmpHolder.PadRight(totalLength[currPadding] + 3);
+                        cellText = "null,";
+                        cellText = cellText.PadRight(totalLength[currPadding] + 3);
                     }
                     else if ((dtype[currPadding] != DataTypes.integer)
                         && (dtype[currPadding] != DataTypes.bigint)
@@ -524,22 +524,22 @@ GO
                     {
                         // Every type except integer, bigint and numeric is quoted, after single
                         // quotes have been doubled.
-                        tmpHolder = @"'" + tmpHolder + @"',";
-                        tmpHolder = tmpHolder.PadRight(totalLength[currPadding] + 3);
+                        cellText = @"'" + cellText + @"',";
+                        cellText = cellText.PadRight(totalLength[currPadding] + 3);
                     }
                     else
                     {
-                        tmpHolder = tmpHolder + @",";
-                        tmpHolder = tmpHolder.PadRight(totalLength[currPadding] + 5);
+                        cellText = cellText + @",";
+                        cellText = cellText.PadRight(totalLength[currPadding] + 5);
                     }
                     // Strips the comma after the last written column. When a column is skipped or
                     // MaximumColumns cuts the row short, this never fires and a trailing comma
                     // remains.
                     if (thisColumn + 1 == Math.Min(xTs.ColumnCount, options.MaximumColumns))
                     {
-                        tmpHolder = tmpHolder.Remove(tmpHolder.LastIndexOf(','), 1).TrimEnd();
+                        cellText = cellText.Remove(cellText.LastIndexOf(','), 1).TrimEnd();
                     }
-                    thisColumn = thisColumn + writeColumn(ref insertStr, tmpHolder);
+                    thisColumn = thisColumn + writeColumn(ref insertStr, cellText);
                     currPadding++;
                 }
             }
@@ -571,16 +571,16 @@ GO
         /// <summary>
         /// Always appends the value and returns 1, so thisColumn counts the written cells.
         /// </summary>
-        private int writeColumn(ref StringBuilder insertStr, string tmpHolder)
+        private int writeColumn(ref StringBuilder insertStr, string cellText)
         {
-            int lineCount = 0;
+            int columnsWritten = 0;
 
-            if ((lineCount == 0))
+            if ((columnsWritten == 0))
             {
-                insertStr.Append(tmpHolder);
-                lineCount++;
+                insertStr.Append(cellText);
+                columnsWritten++;
             }
-            return lineCount;
+            return columnsWritten;
         }
         string getColumnList()
         {
@@ -588,17 +588,17 @@ GO
             // The row number or GUID written first in each row needs its column named too.
             if (options.IncludeRowNumber == RowID.AddRowNumber) { rtn += "RowNo,"; }
             if (options.IncludeRowNumber == RowID.AddRowGUID) { rtn += "RID,"; }
-            foreach (DataColumn cs in xTs.Columns.Cast<DataColumn>().Take(xTs.ColumnTypes.Count()))
+            foreach (DataColumn column in xTs.Columns.Cast<DataColumn>().Take(xTs.ColumnTypes.Count()))
             {
                 // Names are used as they are, without brackets or quoting.
-                rtn = rtn + cs.ColumnName + ",";
+                rtn = rtn + column.ColumnName + ",";
             }
             if (options.AdditionalColumn != null) { rtn += options.AdditionalColumn + ","; }
             rtn = rtn.Remove(rtn.Length - 1, 1) + ")";
             return rtn;
         }
         #region "Global stuff"
-        private string globalPrefix(int batchCount, int totalBatches)
+        private string globalPrefix(int batchNumber, int totalBatches)
         {
             string startStatement = "";
             if (options.StatementType == SqlStatementType.MultiInsert)
@@ -607,9 +607,9 @@ GO
                 switch (xTs.Options.SqlVariant)
                 {
                     case SqlVariants.TSql:
-                        startStatement += string.Format(@"/* {0} of {1} */", batchCount, totalBatches);
+                        startStatement += string.Format(@"/* {0} of {1} */", batchNumber, totalBatches);
                         startStatement += string.Format(@"
-PRINT 'Batch {0} of {1}'", batchCount, totalBatches);
+PRINT 'Batch {0} of {1}'", batchNumber, totalBatches);
                         startStatement += string.Format(@"
 BEGIN TRANSACTION 
 INSERT INTO {0} ", xTs.TableName);
@@ -622,20 +622,20 @@ INSERT INTO {0} ", xTs.TableName);
                         break;
                     case SqlVariants.SqlAnywhere:
                         startStatement += string.Format(@"
-/* {0} of {1} */", batchCount, totalBatches);
+/* {0} of {1} */", batchNumber, totalBatches);
                         startStatement += string.Format(@"
 Message 'Batch {0} of {1}' to client;"
                         
-                        , batchCount, totalBatches);
+                        , batchNumber, totalBatches);
                         startStatement += string.Format(@"
 	INSERT INTO {0} ", xTs.TableName);
                         break;
                     case SqlVariants.MSAccess:
                         break;
                     default:
-                        startStatement += string.Format(@"/* {0} of {1} */", batchCount, totalBatches);
+                        startStatement += string.Format(@"/* {0} of {1} */", batchNumber, totalBatches);
                         startStatement += string.Format(@"
-PRINT 'Batch {0} of {1}'", batchCount, totalBatches);
+PRINT 'Batch {0} of {1}'", batchNumber, totalBatches);
                         startStatement += string.Format(@"
 BEGIN TRANSACTION 
 INSERT INTO {0} ", xTs.TableName);
@@ -673,37 +673,37 @@ INSERT INTO {0} ", xTs.TableName);
 
         /// <summary>
         /// Builds the precision and scale for NUMERIC. Precision starts at 14 and grows with the
-        /// number of digits p has beyond 1e9, and with each fractional digit past 2; the scale is
-        /// the most fractional digits of p or of any value in column, at least 2.
+        /// number of digits highestValue has beyond 1e9, and with each fractional digit past 2;
+        /// the scale is the most fractional digits of highestValue or of any value in column, at
+        /// least 2.
         /// </summary>
-        private string getColumnScale(decimal p, DataColumn column)
+        private string getColumnScale(decimal highestValue, DataColumn column)
         {
             int precision = 14;
             int digits = 5;
-            decimal ref1 = new Decimal(1000000000);
-            if (p > ref1)
+            decimal oneBillion = new Decimal(1000000000);
+            if (highestValue > oneBillion)
             {
-                decimal divTest = p / ref1;
-                decimal comp = 0;
+                decimal quotient = highestValue / oneBillion;
+                decimal powerOfTen = 0;
                 int i = 1;
-                // Counts powers of ten until one reaches p / 1e9, e.g. p = 5e10 gives a quotient
-                // of 50, the loop ends with i = 3, and precision becomes 17.
-                while (divTest > comp)
+                // Counts powers of ten until one reaches highestValue / 1e9, e.g. highestValue =
+                // 5e10 gives a quotient of 50, the loop ends with i = 3, and precision becomes 17.
+                while (quotient > powerOfTen)
                 {
-                    comp = (decimal)(Math.Pow(10, i));
+                    powerOfTen = (decimal)(Math.Pow(10, i));
                     i++;
                 }
                 precision = precision + i;
             }
-            decimal test = Math.Floor(p);
+            decimal wholePart = Math.Floor(highestValue);
             // Fractional digits come from the decimal's text, e.g. 12.345 gives "0.345" and a
             // scale of 3. A whole number gives "0" and the minimum of 2. A value of the column
             // with more fractional digits raises the scale to its count. This depends on the
             // current culture writing '.' as the decimal point.
-            digits = Math.Max((p - test).ToString().Replace("0.", string.Empty).Length, 2);
+            digits = Math.Max((highestValue - wholePart).ToString().Replace("0.", string.Empty).Length, 2);
             digits = Math.Max(digits, xTs.Rows.Cast<DataRow>().Select(r => r[column].ToString()).Max(v => v.Contains(".") ? v.Length - v.IndexOf('.') - 1 : 0));
-            string rtn = string.Format("({0}, {1})", precision + digits - 2, digits);
-            return rtn;
+            return string.Format("({0}, {1})", precision + digits - 2, digits);
         }
         #endregion
         #endregion

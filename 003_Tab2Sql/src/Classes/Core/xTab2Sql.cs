@@ -384,9 +384,9 @@ namespace Tab2Sql.Classes.Core
             // itself gets no columns or rows, so OurDataTable only differs from it when the parse
             // produced rows.
             this.isProcessed = true;
-            var x = new CSVtoDataTable();
+            var csvParser = new CSVtoDataTable();
             options = new Options();
-            finalTable = x.ParseCSV(startText);
+            finalTable = csvParser.ParseCSV(startText);
             finalTable.TableName = options.TableName;
             initStats(startText);
         }
@@ -409,7 +409,7 @@ namespace Tab2Sql.Classes.Core
             if (options.FirstRowIsHeader)
             {
                 // Line 0 supplies headings here, so the loop below does not import it.
-                this.createColumns(deterimenedActualColumns, this.Lines[0].ToString());
+                this.createColumns(deterimenedActualColumns, this.Lines[0]);
             }
             else
             {
@@ -545,9 +545,9 @@ namespace Tab2Sql.Classes.Core
         /// </returns>
         private string[] getFields(string lineOfText, string[] Delimiter, int currentColumnCount)
         {
-            var aar = new ArrayList();
+            var parsedFields = new ArrayList();
             string[] fields;
-            int l = 0;
+            int fieldCount = 0;
             string thisField = "";
             // The comma branch parses the lineOfText argument, while the other branch splits the
             // current line from Lines; both are the same string only because Process passes
@@ -566,21 +566,21 @@ namespace Tab2Sql.Classes.Core
                 foreach (System.Text.RegularExpressions.Match match in matchResults)
                 {
                     thisField = match.Result("${field}").Replace("\"\"", "\"");
-                    aar.Add(thisField);
-                    l++;
+                    parsedFields.Add(thisField);
+                    fieldCount++;
                 }
 
                 // Short CSV lines are padded with empty strings up to the expected column count so
                 // callers can index every column.
-                if (l < currentColumnCount)
+                if (fieldCount < currentColumnCount)
                 {
-                    for (int i = l; i < currentColumnCount; i++)
+                    for (int i = fieldCount; i < currentColumnCount; i++)
                     {
-                        aar.Add(string.Empty);
+                        parsedFields.Add(string.Empty);
                     }
                 }
 
-                fields = aar.ToArray(typeof(string)) as string[];
+                fields = parsedFields.ToArray(typeof(string)) as string[];
             }
             else
             {
@@ -625,13 +625,13 @@ namespace Tab2Sql.Classes.Core
         /// <param name="ColCount">
         /// The col count.
         /// </param>
-        /// <param name="p">
-        /// The p.
+        /// <param name="headerLine">
+        /// The header line.
         /// </param>
-        private void createColumns(int ColCount, string p)
+        private void createColumns(int ColCount, string headerLine)
         {
             string columnName = "";
-            string[] Headings = p.Split(this.Delimiter, StringSplitOptions.None);
+            string[] Headings = headerLine.Split(this.Delimiter, StringSplitOptions.None);
 
             for (int i = 0; i < Headings.Length; i++)
             {
@@ -896,16 +896,16 @@ namespace Tab2Sql.Classes.Core
         /// <summary>
         /// The remove column.
         /// </summary>
-        /// <param name="columnName_tmp">
-        /// The column name_tmp.
+        /// <param name="columnName">
+        /// The column name.
         /// </param>
-        private void removeColumn(string columnName_tmp)
+        private void removeColumn(string columnName)
         {
-            this.Columns.Remove(columnName_tmp);
-            this.bestGuessColumnTypes.Remove(columnName_tmp);
-            this.highest.Remove(columnName_tmp);
-            this.lowest.Remove(columnName_tmp);
-            this.longestLine.Remove(columnName_tmp);
+            this.Columns.Remove(columnName);
+            this.bestGuessColumnTypes.Remove(columnName);
+            this.highest.Remove(columnName);
+            this.lowest.Remove(columnName);
+            this.longestLine.Remove(columnName);
         }
 
         /// <summary>
