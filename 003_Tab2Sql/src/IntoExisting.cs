@@ -46,7 +46,7 @@ namespace Tab2Sql
         {
             insertStatement = new StringBuilder();
             SqlSmo sqlS = new SqlSmo(tableName);
-            sqlS.MainBit();
+            sqlS.LoadTargetTable();
             target = sqlS.TargetTable;
             getColumns();
         }

@@ -62,7 +62,7 @@ namespace Tab2Sql.Classes.db
                 targetTable = value;
             }
         }
-        public void MainBit()
+        public void LoadTargetTable()
         {
             if (!ConnectionWorking)
             {
