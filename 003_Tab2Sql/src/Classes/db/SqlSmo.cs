@@ -75,11 +75,9 @@ namespace Tab2Sql.Classes.db
             {
                 EndResult.AppendLine();//just for clean looks
 
-                Table t = db.Tables[targetTableName];
-
                 // If the database or the table does not exist, targetTable keeps its previous
                 // value, which is null on a new instance.
-                targetTable = t;
+                targetTable = db.Tables[targetTableName];
             }
         }
         void getColumnsText()
