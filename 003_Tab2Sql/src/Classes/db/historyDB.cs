@@ -252,17 +252,16 @@ namespace Tab2Sql.Classes.db
         /// <summary>
         /// The router for calling the internal commands
         /// </summary>
-        /// <param name="t"></param>
+        /// <param name="input"></param>
         /// <returns></returns>
-        private string doSpecial(string t)
+        private string doSpecial(string input)
         {
-            t = t.ToLower().Trim();
-            historyCommands hCommm;
-            bool fnd = this.SystemCommands.TryGetValue(t, out hCommm);
-            if (fnd)
+            input = input.ToLower().Trim();
+            historyCommands command;
+            bool found = this.SystemCommands.TryGetValue(input, out command);
+            if (found)
             {
-                historyCommands hc = hCommm;
-                switch (hc)
+                switch (command)
                 {
                     case historyCommands.viewHistory:
                         //return display of history
@@ -328,7 +327,7 @@ namespace Tab2Sql.Classes.db
         {
             // For each statement logged more than once, every row but the one with the lowest id
             // is deleted.
-            string sq1 = @"delete from commandlog where id in ( select v.id from 
+            string query = @"delete from commandlog where id in ( select v.id from 
                                                 (
                                                 select 
                                                         statement,
@@ -340,7 +339,7 @@ namespace Tab2Sql.Classes.db
                                                     ) d1 join vHistory v on v.statement = d1.statement
                                                     where v.id<>d1.first_occurs
                                                 )";
-            int nRows = sdb.ExecuteSql(sq1);
+            int nRows = sdb.ExecuteSql(query);
 
             return string.Format("\n{0} row(s) affected.\n", nRows);
         }
@@ -468,18 +467,18 @@ namespace Tab2Sql.Classes.db
             }
 
             //select our sql statement , the size is the command history footprint
-            string sq1 = string.Format(@"SELECT Statement FROM commandLog LIMIT {0},1", newPointer);
-            int nReturn = 0;
+            string query = string.Format(@"SELECT Statement FROM commandLog LIMIT {0},1", newPointer);
+            int rowCount = 0;
 
-            string wodge = sdb.ExecuteScalar(sq1);
-            nReturn = sdb.LastRowCount;
+            string statement = sdb.ExecuteScalar(query);
+            rowCount = sdb.LastRowCount;
             // The counter moves only when the row count is not negative.
-            if (nReturn >= 0)
+            if (rowCount >= 0)
             {
                 InternalCounter = newPointer;
             }
             LastStatement = sdb.LastStatement;
-            return wodge;
+            return statement;
 
         }
         #endregion
