@@ -204,7 +204,7 @@ namespace Tab2Sql.Classes.db
         /// <returns></returns>
         private Dictionary<string, historyCommands> getSystemCommands()
         {
-            Dictionary<string, historyCommands> lin = new Dictionary<string, historyCommands>() { 
+            return new Dictionary<string, historyCommands>() { 
                                                             {"history",historyCommands.viewHistory},
                                                             {"cls",historyCommands.clearScreen},
                                                             {"schema",historyCommands.viewSchema},
@@ -213,7 +213,6 @@ namespace Tab2Sql.Classes.db
                                                             {"deletedupes",historyCommands.deleteDuplicates},
                                                             {"help",historyCommands.help}
                                                         };
-            return lin;
 
         }
         /// <summary>
@@ -390,9 +389,7 @@ namespace Tab2Sql.Classes.db
         /// <returns></returns>
         public List<string> ReadFileEntryList()
         {
-            List<string> lout = new List<string>();
-            lout = sdb.GetSingleColumnSql("SELECT DISTINCT filePath FROM fileLog ORDER BY LMD DESC");
-            return lout;
+            return sdb.GetSingleColumnSql("SELECT DISTINCT filePath FROM fileLog ORDER BY LMD DESC");
 
         }
 
