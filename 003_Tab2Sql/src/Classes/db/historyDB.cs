@@ -147,7 +147,7 @@ namespace Tab2Sql.Classes.db
             {
 
 
-                statementClass theClass = this.getClass(SqlStatement);
+                statementClass theClass = this.getStatementClass(SqlStatement);
                 // Unknown statements are run as queries, so anything that is not update, delete or
                 // insert comes back as rendered text.
                 if (theClass == statementClass.Select || theClass == statementClass.Unknown)
@@ -177,7 +177,7 @@ namespace Tab2Sql.Classes.db
         /// </summary>
         /// <param name="SqlStatement"></param>
         /// <returns></returns>
-        private statementClass getClass(string SqlStatement)
+        private statementClass getStatementClass(string SqlStatement)
         {
             // Matching is by leading keyword only, case-insensitive after trimming; a statement
             // that starts with a comment or "with" is classed as Unknown.
