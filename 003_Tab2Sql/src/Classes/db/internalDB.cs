@@ -40,21 +40,21 @@ namespace Tab2Sql.Classes.db
         public internalDB(string rawText, bool convert2sql)
         {
             initDB();
-            TSV2SQL x = new TSV2SQL(rawText, SqlVariants.SQLite);
-            string statement = x.ToString();
+            TSV2SQL converter = new TSV2SQL(rawText, SqlVariants.SQLite);
+            string statement = converter.ToString();
             // Drops TEMP so the table outlives the connection and stays in the file.
             statement = statement.Replace("CREATE TEMP ", "CREATE ");
-            string tnStart = x.TableName.Replace("#", string.Empty);
+            string generatedTableName = converter.TableName.Replace("#", string.Empty);
             // Swaps the generated name, without its leading '#', for a timestamp name so repeated
             // loads get separate tables.
-            statement = statement.Replace(tnStart, getTableName());
+            statement = statement.Replace(generatedTableName, getTableName());
             // The appended COMMIT ends the transaction opened below, inside the same command text.
             myCommand.CommandText = statement + Environment.NewLine + "COMMIT;";
             DataTable t = new DataTable();
             myConn.Open();
             myConn.BeginTransaction();
-            IDataReader o = myCommand.ExecuteReader();
-            t.Load(o);
+            IDataReader reader = myCommand.ExecuteReader();
+            t.Load(reader);
             myConn.Close();
             Output.AppendLine(Environment.CurrentDirectory);
             Output.AppendLine(myConn.ConnectionString);
@@ -70,8 +70,8 @@ namespace Tab2Sql.Classes.db
             myCommand.CommandText = sqlStatement;
             DataTable t = new DataTable();
             myConn.Open();
-            IDataReader o = myCommand.ExecuteReader();
-            t.Load(o);
+            IDataReader reader = myCommand.ExecuteReader();
+            t.Load(reader);
             myConn.Close();
             Output.AppendLine(DorbeRen.DText.ObjectToString.DataTableToString(t));
         }
@@ -128,18 +128,18 @@ namespace Tab2Sql.Classes.db
             myCom.ExecuteNonQuery();
             myCom.CommandText = "SELECT * FROM myTable";
             DataTable t = new DataTable();
-            IDataReader o = myCom.ExecuteReader();
-            t.Load(o);
+            IDataReader reader = myCom.ExecuteReader();
+            t.Load(reader);
             Output.AppendLine(DorbeRen.DText.ObjectToString.DataTableToString(t));
         }
 
-        private void dropIfExists(string p, SQLiteConnection conn)
+        private void dropIfExists(string tableName, SQLiteConnection conn)
         {
             SQLiteCommand myCom = new SQLiteCommand(conn);
 
-            if (exists(p, conn))
+            if (exists(tableName, conn))
             {
-                myCom.CommandText = "DROP TABLE " + p;
+                myCom.CommandText = "DROP TABLE " + tableName;
                 myCom.ExecuteNonQuery();
             }
         }
@@ -152,8 +152,8 @@ namespace Tab2Sql.Classes.db
             DataTable schema = theConn.GetSchema(SQLiteMetaDataCollectionNames.Tables);
             foreach (DataRow row in schema.Rows)
             {
-                string TABLE_NAME = row["TABLE_NAME"].ToString();
-                if (TABLE_NAME.ToLower() == Table.ToLower())
+                string tableName = row["TABLE_NAME"].ToString();
+                if (tableName.ToLower() == Table.ToLower())
                 {
                     return true;
                 }
@@ -165,20 +165,20 @@ namespace Tab2Sql.Classes.db
         /// Runs a statement and appends either the affected row count or the error message to
         /// Output; exceptions never leave this method.
         /// </summary>
-        internal void Process(string p)
+        internal void Process(string sqlStatement)
         {
             int i = 0;
-            string iString = "";
+            string message = "";
             try
             {
-                i = sDB.ExecuteSql(p);
-                iString = i == -3 ? "Error." + sDB.LastError : string.Format("{0} rows affected", i);
+                i = sDB.ExecuteSql(sqlStatement);
+                message = i == -3 ? "Error." + sDB.LastError : string.Format("{0} rows affected", i);
             }
             catch (Exception err)
             {
-                iString = "Error." + err.Message;
+                message = "Error." + err.Message;
             }
-            Output.AppendLine(iString);
+            Output.AppendLine(message);
         }
     }
 }
