@@ -76,8 +76,7 @@ namespace Tab2Sql.Classes.db
             myConn = new SQLiteConnection();
             connectionStringBuilder = new SQLiteConnectionStringBuilder();
             // The path is resolved against the working directory at construction.
-            string CRt = Environment.CurrentDirectory;
-            string odbName = Path.Combine(CRt, fileName);
+            string odbName = Path.Combine(Environment.CurrentDirectory, fileName);
             connectionStringBuilder.DataSource = odbName;
             // With FailIfMissing the Open below throws for a missing file, which the catch creates.
             connectionStringBuilder.FailIfMissing = true;
@@ -114,8 +113,7 @@ namespace Tab2Sql.Classes.db
 
         public string DisplaySchema(bool showFull)
         {
-            string x = DorbeRen.DText.ObjectToString.DataTableToString(showFull ? RenderSql("SELECT name, sql FROM sqlite_master WHERE type = 'table'") : Schema);
-            return x;
+            return DorbeRen.DText.ObjectToString.DataTableToString(showFull ? RenderSql("SELECT name, sql FROM sqlite_master WHERE type = 'table'") : Schema);
         }
 
         public string BasicInfo
@@ -246,8 +244,7 @@ namespace Tab2Sql.Classes.db
             DataTable dtb = RenderSql(sqlStatement);
             if (dtb.Rows.Count > 0)
             {
-                string x = DorbeRen.DText.ObjectToString.DataTableToString(dtb);
-                return x;
+                return DorbeRen.DText.ObjectToString.DataTableToString(dtb);
             }
             else
                 return "No Rows";
@@ -272,7 +269,6 @@ namespace Tab2Sql.Classes.db
 
         public string ExecuteScalar(string sqlStatement)
         {
-            DataTable dataTable = new DataTable();
             if (myConn != null)
             {
                 statements.Add(sqlStatement);
