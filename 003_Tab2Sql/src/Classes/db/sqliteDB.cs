@@ -76,8 +76,8 @@ namespace Tab2Sql.Classes.db
             myConn = new SQLiteConnection();
             connectionStringBuilder = new SQLiteConnectionStringBuilder();
             // The path is resolved against the working directory at construction.
-            string odbName = Path.Combine(Environment.CurrentDirectory, fileName);
-            connectionStringBuilder.DataSource = odbName;
+            string dbPath = Path.Combine(Environment.CurrentDirectory, fileName);
+            connectionStringBuilder.DataSource = dbPath;
             // With FailIfMissing the Open below throws for a missing file, which the catch creates.
             connectionStringBuilder.FailIfMissing = true;
             myConn.ConnectionString = connectionStringBuilder.ConnectionString;
@@ -89,7 +89,7 @@ namespace Tab2Sql.Classes.db
             }
             catch
             {
-                SQLiteConnection.CreateFile(odbName);
+                SQLiteConnection.CreateFile(dbPath);
                 myCommand = new SQLiteCommand(myConn);
             }
         }
