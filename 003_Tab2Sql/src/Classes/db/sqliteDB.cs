@@ -120,7 +120,7 @@ namespace Tab2Sql.Classes.db
         {
             get
             {
-                return myConn.ConnectionString.ToString();
+                return myConn.ConnectionString;
             }
         }
 
