@@ -125,17 +125,17 @@ namespace Tab2Sql
                 try
                 {
                     RowCount = cmdX.ExecuteNonQuery();
-                    DatabaseCatalog = dbConnection.Database.ToString();
-                    ServerID = dbConnection.ServerVersion.ToString();
+                    DatabaseCatalog = dbConnection.Database;
+                    ServerID = dbConnection.ServerVersion;
                 }
                 catch (Exception ex)
                 {
-                    ErrorMsg += ex.Message.ToString();
+                    ErrorMsg += ex.Message;
                     // This sets the field directly, so the returned value is -1 whatever an
                     // earlier call left.
                     rowCount = -1;
                 }
-                return Convert.ToInt32(RowCount);
+                return RowCount;
             }
         }
 
@@ -146,7 +146,7 @@ namespace Tab2Sql
             cmdX.CommandText = SqlString;
             // The command is disposed after use, but the connection it held was already closed by
             // the inner using block.
-            RowCount = Convert.ToInt32(ExecuteSql(cmdX));
+            RowCount = ExecuteSql(cmdX);
             TimeC = getTime();
             cmdX.Dispose();
             return (RowCount);
@@ -195,7 +195,7 @@ namespace Tab2Sql
                         IDataReader dr = command.ExecuteReader();
                         dataSet.Load(dr);
                         RowCount = dataSet.Rows.Count;
-                        DatabaseCatalog = conn.Database.ToString();
+                        DatabaseCatalog = conn.Database;
 
                         DorbeRen.DFile.WriteToLog(RowCount.ToString() + " row(s)");
                         DorbeRen.DFile.WriteToLog(command.Parameters.Count.ToString() + " param(s)");
