@@ -159,8 +159,7 @@ namespace Tab2Sql
         {
             get
             {
-                var sc = new SqlConnection(GetConnString());
-                return (sc);
+                return new SqlConnection(GetConnString());
             }
         }
 
@@ -220,8 +219,7 @@ namespace Tab2Sql
         public DataTable RenderSQL(string SqlString)
         {
             // An empty array runs the procedure with no parameters.
-            var SqlParameterList = new SqlParameter[0];
-            return RenderSQL(SqlString, SqlParameterList);
+            return RenderSQL(SqlString, new SqlParameter[0]);
         }
 
         public DataTable RenderSQL(string SqlString, Dictionary<string, string> args)
@@ -251,8 +249,7 @@ namespace Tab2Sql
         /// </summary>
         private static double getTime()
         {
-            var milliseconds = (DateTime.UtcNow - new DateTime(1970, 1, 1)).TotalMilliseconds;
-            return (milliseconds);
+            return (DateTime.UtcNow - new DateTime(1970, 1, 1)).TotalMilliseconds;
         }
 
         /// <summary>
@@ -271,9 +268,7 @@ namespace Tab2Sql
 
         private string GetConnString()
         {
-            string connString;
-            connString = ConnectionString;
-            return (connString);
+            return ConnectionString;
         }
     }
 
