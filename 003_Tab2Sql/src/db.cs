@@ -33,7 +33,7 @@ namespace Tab2Sql
         private double timeB;
         private double timeC;
 
-        private const string DefaultConnnectionString =
+        private const string DefaultConnectionString =
             "Data Source=\\\\.\\pipe\\SQLLocal\\WTF;"
             + "Application Name=DSql;"
            + "Initial Catalog=tab2SQL;"
@@ -41,20 +41,20 @@ namespace Tab2Sql
 
         public db()
         {
-            ConnectionString = DefaultConnnectionString;
+            ConnectionString = DefaultConnectionString;
         }
 
         /// <summary>
         /// A string of 4 characters or fewer, including an empty one, falls back to the default. A
         /// null string throws.
         /// </summary>
-        public db(string iString)
+        public db(string connString)
         {
-            if (iString.Length > 4)
-                ConnectionString = iString;
+            if (connString.Length > 4)
+                ConnectionString = connString;
             else
             {
-                ConnectionString = DefaultConnnectionString;
+                ConnectionString = DefaultConnectionString;
             }
         }
 
@@ -170,8 +170,8 @@ namespace Tab2Sql
         public DataTable RenderSQL(string SqlString, SqlParameter[] param)
         {
             TimeB = getTime();
-            var dataSet = new DataTable();
-            dataSet.Locale = System.Globalization.CultureInfo.InvariantCulture;
+            var dataTable = new DataTable();
+            dataTable.Locale = System.Globalization.CultureInfo.InvariantCulture;
             try
             {
                 using (var conn = new SqlConnection(GetConnString()))
@@ -192,8 +192,8 @@ namespace Tab2Sql
 
                         conn.Open();
                         IDataReader dr = command.ExecuteReader();
-                        dataSet.Load(dr);
-                        RowCount = dataSet.Rows.Count;
+                        dataTable.Load(dr);
+                        RowCount = dataTable.Rows.Count;
                         DatabaseCatalog = conn.Database;
 
                         DorbeRen.DFile.WriteToLog(RowCount.ToString() + " row(s)");
@@ -208,12 +208,12 @@ namespace Tab2Sql
 
                         conn.Close();
                         TimeC = getTime();
-                        return (dataSet);
+                        return (dataTable);
                     }
                 }
             }
             catch (Exception ex) { ErrorMsg += ex.Message; }
-            return (dataSet);
+            return (dataTable);
         }
 
         public DataTable RenderSQL(string SqlString)
@@ -278,7 +278,7 @@ namespace Tab2Sql
     public class inRtbox : RichTextBox
     {
         public bool IsDone;
-        private Stopwatch s = new Stopwatch();
+        private Stopwatch stopwatch = new Stopwatch();
         private string importedFileName = "";
         public string TableName { get; set; }
 
@@ -289,7 +289,7 @@ namespace Tab2Sql
 
         public long Milliseconds
         {
-            get { return (s.ElapsedMilliseconds); }
+            get { return (stopwatch.ElapsedMilliseconds); }
         }
 
         public string Mseconds
@@ -342,7 +342,7 @@ namespace Tab2Sql
         /// </summary>
         public int DoLoadFile(string tpath)
         {
-            s.Start();
+            stopwatch.Start();
             using (System.IO.FileStream fs1 = new System.IO.FileStream(tpath, System.IO.FileMode.Open, System.IO.FileAccess.Read))
             {
                 long fileSize = fs1.Length;
@@ -369,7 +369,7 @@ namespace Tab2Sql
             }
             IsDone = true;
             ImportedFileName = tpath;
-            s.Stop();
+            stopwatch.Stop();
             return 0;
         }
 
@@ -384,7 +384,7 @@ namespace Tab2Sql
             {
                 SplitFile(path);
             }
-            s.Start();
+            stopwatch.Start();
             string tempPath = DFile.uniqueFileName();
             if (doCopy(path, tempPath) == 0)
             {
@@ -399,7 +399,7 @@ namespace Tab2Sql
                 IsDone = true;
                 ImportedFileName = tempPath;
             }
-            s.Stop();
+            stopwatch.Stop();
             return 0;
         }
 
@@ -425,15 +425,15 @@ namespace Tab2Sql
                     /* Create the output file */
                     string destinationPath = System.IO.Path.Combine(origDir, System.IO.Path.GetFileNameWithoutExtension(fName));
                     destinationPath = destinationPath + fileNumber.ToString() + System.IO.Path.GetExtension(fName);
-                    using (var outputSteam = System.IO.File.OpenWrite(destinationPath))
+                    using (var outputStream = System.IO.File.OpenWrite(destinationPath))
                     {
                         /* Process file in chunks */
-                        while (outputSteam.Position < MAX_FILE_SIZE)
+                        while (outputStream.Position < MAX_FILE_SIZE)
                         {
                             // Math.Min caps each read at the 64 KB buffer, so a part can run up to
                             // one buffer past 16 MB.
                             var bytesRead = inputStream.Read(buffer, 0, (Int32)Math.Min(MAX_FILE_SIZE, buffer.Length));
-                            outputSteam.Write(buffer, 0, bytesRead);
+                            outputStream.Write(buffer, 0, bytesRead);
                             /* If we didn't write a full buffer it means
                              * we reached the end of the input file.  Break
                              * out of the loop if this happens.
