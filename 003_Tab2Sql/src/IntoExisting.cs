@@ -48,14 +48,14 @@ namespace Tab2Sql
             SqlSmo sqlS = new SqlSmo(tableName);
             sqlS.LoadTargetTable();
             target = sqlS.TargetTable;
-            getColumns();
+            buildInsertStatement();
         }
 
         /// <summary>
         /// Builds an INSERT ... SELECT that reads from a source named TableSource, converts each
         /// value to suit the target column, and keeps one row per primary key value.
         /// </summary>
-        void getColumns()
+        void buildInsertStatement()
         {
             primaryKey = new ArrayList();
 
