@@ -65,7 +65,7 @@ namespace Tab2Sql
             // The comment row starts under the column list, so type notes line up beneath the
             // column names.
             string comment = "--" + DText.Replicate(" ", line1.Length - 2);
-            string rowNb =  "SELECT "+Environment.NewLine;
+            string selectQuery =  "SELECT "+Environment.NewLine;
             foreach (Column c in target.Columns)
             {
                 line1 += "[" + c.Name + "]";
@@ -75,7 +75,7 @@ namespace Tab2Sql
                 {
                     // Text is cut to the column's maximum length so that longer values do not make
                     // the insert fail.
-                    rowNb += "         LEFT([" + c.Name + "]," + c.DataType.MaximumLength + ") AS [" + c.Name + "]";
+                    selectQuery += "         LEFT([" + c.Name + "]," + c.DataType.MaximumLength + ") AS [" + c.Name + "]";
                     comment +=  c.DataType.MaximumLength;
                 }
                 else if (c.DataType.SqlDataType == SqlDataType.Int ||
@@ -84,16 +84,16 @@ namespace Tab2Sql
                 {
                     // Values that are not numeric become -1000 instead of stopping the conversion.
                     // Bad dates likewise become GETDATE()-100, which is 100 days before now.
-                    rowNb += "         CASE WHEN ISNUMERIC([" + c.Name + "])=1 THEN [" + c.Name + "] ELSE -1000 END AS [" + c.Name + "]";
+                    selectQuery += "         CASE WHEN ISNUMERIC([" + c.Name + "])=1 THEN [" + c.Name + "] ELSE -1000 END AS [" + c.Name + "]";
                 }
                 else if (c.DataType.SqlDataType == SqlDataType.DateTime )
                 {
-                    rowNb += "         CASE WHEN ISDATE([" + c.Name + "])=1 THEN [" + c.Name + "] ELSE GETDATE()-100 END AS [" + c.Name + "]";
+                    selectQuery += "         CASE WHEN ISDATE([" + c.Name + "])=1 THEN [" + c.Name + "] ELSE GETDATE()-100 END AS [" + c.Name + "]";
                 }
                 else
                 {
                     // Other types, varchar(max) among them, are taken as they are.
-                    rowNb += "         [" + c.Name + "]";
+                    selectQuery += "         [" + c.Name + "]";
                 }
                 // Only NOT NULL columns are checked for primary key membership, so only they can
                 // enter the key list.
@@ -117,7 +117,7 @@ namespace Tab2Sql
                 {
                     line2 = line2 + ", ";
                     line1 = line1 + ", ";
-                    rowNb += ","+Environment.NewLine;
+                    selectQuery += ","+Environment.NewLine;
                 }
                 else
                 {
@@ -133,28 +133,28 @@ namespace Tab2Sql
                         }
                     }
                     line1 = line1 + ")" + Environment.NewLine;
-                    rowNb = rowNb + "," + Environment.NewLine;
+                    selectQuery = selectQuery + "," + Environment.NewLine;
                     // Numbers the rows within each key value, so the filter RN001=1 keeps exactly
                     // one source row per key; with no key every row is kept.
-                    rowNb += primaryKey.Count == 0 ? "        1 AS RN001" : "        ROW_NUMBER() OVER (PARTITION BY " + pkColumn + "  ORDER BY " +  pkColumn + ") AS RN001";
-                    rowNb += Environment.NewLine+" FROM TableSource";
+                    selectQuery += primaryKey.Count == 0 ? "        1 AS RN001" : "        ROW_NUMBER() OVER (PARTITION BY " + pkColumn + "  ORDER BY " +  pkColumn + ") AS RN001";
+                    selectQuery += Environment.NewLine+" FROM TableSource";
 
 
                     // The inner query becomes derived table T1. The outer select lists only the
                     // real columns, so RN001 is not inserted.
-                    rowNb = "SELECT " + line2 + Environment.NewLine+" FROM " + Environment.NewLine+"(" + rowNb + ") T1"+Environment.NewLine;
-                    rowNb += " WHERE T1.RN001=1";
+                    selectQuery = "SELECT " + line2 + Environment.NewLine+" FROM " + Environment.NewLine+"(" + selectQuery + ") T1"+Environment.NewLine;
+                    selectQuery += " WHERE T1.RN001=1";
                     // Rows whose key already exists in the target are only excluded for
                     // single-column keys. Composite keys get only the de-duplication within the
                     // source.
                     if (primaryKey.Count==1)
                     {
-                        rowNb += " AND T1." + pkColumn + " NOT IN (SELECT " + pkColumn + " FROM " + tablename + ");";
+                        selectQuery += " AND T1." + pkColumn + " NOT IN (SELECT " + pkColumn + " FROM " + tablename + ");";
                     }
                 }
             }
             insertStatement.AppendLine(line1);
-            insertStatement.AppendLine(rowNb);
+            insertStatement.AppendLine(selectQuery);
         }
     }
 }
