@@ -124,9 +124,7 @@ namespace Tab2Sql
                     string pkColumn = "";
                     for (int i = 0; i < primaryKey.Count; i++)
                     {
-                        object item = primaryKey[i];
-                        string col= item.ToString();
-                        pkColumn+= col;
+                        pkColumn+= primaryKey[i].ToString();
                         if (i+1<primaryKey.Count)
                         {
                             pkColumn+=",";
