@@ -43,7 +43,7 @@ namespace Tab2Sql
             {
                 // The rows are rendered first: RenderSQL writes its errors to the box itself.
                 try { string rows = DT2Text(RenderSQL(sqlStatement.Text)); statusBox.Text += rows; }
-                catch (Exception h) { statusBox.Text += h.Message; }
+                catch (Exception ex) { statusBox.Text += ex.Message; }
             }
             else
             {
@@ -52,7 +52,7 @@ namespace Tab2Sql
                     affected = DoSQL(sqlStatement.Text);
                     statusBox.Text += affected + " row(s) affected";
                 }
-                catch (Exception h) { statusBox.Text += h.Message; }
+                catch (Exception ex) { statusBox.Text += ex.Message; }
             }
         }
 
