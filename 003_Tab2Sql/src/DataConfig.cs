@@ -68,7 +68,7 @@ namespace Tab2Sql
                 conn.Open();
                 cmdX.Connection = conn;
                 try { rowsAffected = cmdX.ExecuteNonQuery(); }
-                catch (Exception e) { statusBox.Text += e.Message.ToString(); rowsAffected = -1; }
+                catch (Exception e) { statusBox.Text += e.Message; rowsAffected = -1; }
                 return rowsAffected;
             }
         }
@@ -80,14 +80,10 @@ namespace Tab2Sql
         /// <returns>Returns rows affected</returns>
         public int DoSQL(string sqlString)
         {
-            int rowsAffected = 0;
-
             SqlCommand cmd = new SqlCommand();
             cmd.CommandText = sqlString;
 
-            rowsAffected = ExecuteSQL(cmd);
-
-            return rowsAffected;
+            return ExecuteSQL(cmd);
         }
 
         private string DT2Text(DataTable dt)
