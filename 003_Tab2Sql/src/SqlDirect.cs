@@ -14,11 +14,11 @@ namespace Tab2Sql
         DorbeRen.db dbConn;
         public SqlDirect()
         {
-            string s = Tab2Sql.Properties.Settings.Default.DBServer;
-            string sdb = Tab2Sql.Properties.Settings.Default.DBName;
-            Boolean useInt = true;
+            string server = Tab2Sql.Properties.Settings.Default.DBServer;
+            string dbName = Tab2Sql.Properties.Settings.Default.DBName;
+            Boolean useIntegratedSecurity = true;
 
-            dbConn = new DorbeRen.db(s, sdb, useInt);
+            dbConn = new DorbeRen.db(server, dbName, useIntegratedSecurity);
         }
 
         public string SRun(string sqlStatement)
