@@ -33,15 +33,11 @@ namespace Tab2Sql
         /// </summary>
         public string Prettify(string sqlStatement)
         {
-            string sqlq = "spPrettify";
             SqlParameter p1 = new SqlParameter("Code", sqlStatement);
 
-            DataTable results = dbConn.RenderSQL(sqlq, p1);
+            DataTable results = dbConn.RenderSQL("spPrettify", p1);
 
-            string r = results.Rows[0][0].ToString();
-
-
-            return r;
+            return results.Rows[0][0].ToString();
         }
     }
 
