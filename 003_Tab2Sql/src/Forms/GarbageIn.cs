@@ -47,14 +47,14 @@ namespace Tab2Sql.Forms
 
         public void MatchUPRN(String[] input)
         {
-            List<Address> addList = ConvertToAddressList(input, FieldType.UPRN);
-            List<Address> addListX = GetAddressList();
+            List<Address> pastedAddresses = ConvertToAddressList(input, FieldType.UPRN);
+            List<Address> storedAddresses = GetAddressList();
 
-            var match = addList.GroupJoin(addListX,
+            var match = pastedAddresses.GroupJoin(storedAddresses,
                                    p1 => p1.UPRN,
                                    o1 => o1.UPRN,
-                                   (p1, addListXX) => new { p1, addListXX })
-                                .SelectMany(a => a.addListXX.DefaultIfEmpty(new Address()),
+                                   (p1, storedMatches) => new { p1, storedMatches })
+                                .SelectMany(a => a.storedMatches.DefaultIfEmpty(new Address()),
                                             (a, add) => new { a,add})
                                 .OrderBy(a=>a.a.p1.ID)
                                 .Select(a=>new
@@ -70,14 +70,14 @@ namespace Tab2Sql.Forms
 
         public void MatchAddress(String[] input)
         {
-            List<Address> addList = ConvertToAddressList(input, FieldType.Add_1);
-            List<Address> addListX = GetAddressList();
+            List<Address> pastedAddresses = ConvertToAddressList(input, FieldType.Add_1);
+            List<Address> storedAddresses = GetAddressList();
 
-            var match = addList.GroupJoin(addListX,
+            var match = pastedAddresses.GroupJoin(storedAddresses,
                                    p1 => p1.Add_1,
                                    o1 => o1.Add_1,
-                                   (p1, addListXX) => new { p1, addListXX })
-                                .SelectMany(a => a.addListXX.DefaultIfEmpty(new Address()),
+                                   (p1, storedMatches) => new { p1, storedMatches })
+                                .SelectMany(a => a.storedMatches.DefaultIfEmpty(new Address()),
                                             (a, add) => new { a, add })
                                 .OrderBy(a => a.a.p1.ID)
                                 .Select(a => new { 
@@ -95,12 +95,12 @@ namespace Tab2Sql.Forms
 
         public void MatchImperfect(String[] input)
         {
-            List<Address> addList = ConvertToAddressList(input, FieldType.Unknown);
-            List<Address> addListX = GetAddressList(true);
+            List<Address> pastedAddresses = ConvertToAddressList(input, FieldType.Unknown);
+            List<Address> storedAddresses = GetAddressList(true);
 
             // Inner join, so pasted lines with no match on both Add_1_Six and Stub produce no
             // output line at all, unlike the exact matchers.
-            var match = addList.Join(addListX,
+            var match = pastedAddresses.Join(storedAddresses,
                                     p1 => new { p1.Add_1_Six,p1.Stub },
                                     o1 => new { o1.Add_1_Six,o1.Stub },
                                    (p1, o1) =>    new {p1, o1 })
@@ -120,7 +120,7 @@ namespace Tab2Sql.Forms
 
             // Second pass joins again on the same key, so each result keeps the database rows the
             // first pass found for its line.
-            match = match.Join(addListX,
+            match = match.Join(storedAddresses,
                                 p1 => new { p1.Add_1_Six, p1.Stub },
                                 o1 => new { o1.Add_1_Six, o1.Stub },
                                 (p1, o1) => new { p1, o1 })
