@@ -172,32 +172,32 @@ namespace Tab2Sql.Forms
 
         private static List<Address> ConvertToAddressList(String[] input, FieldType fieldType)
         {
-            int ID = 0;
+            int lineNumber = 0;
             List<Address> addressList = new List<Address>();
             
             foreach (string row in input)
             {
-                // ID counts every input row, blank ones included, so IDs stay equal to the pasted
+                // lineNumber counts every input row, blank ones included, so IDs stay equal to the pasted
                 // line numbers, counting from 1. Blank rows are skipped but still use up a number.
-                ID++;
+                lineNumber++;
                 if (row.Length > 0)
                 {
                     switch (fieldType)
                     {
                         case FieldType.UPRN:
                             // Given UPRNs, add 'UNKNOWN' to blank add_1
-                            addressList.Add(new Address() { ID = ID, UPRN = row, Add_1 = "UNKNOWN" });
+                            addressList.Add(new Address() { ID = lineNumber, UPRN = row, Add_1 = "UNKNOWN" });
                             break;
                         case FieldType.Add_1:
                             // Given addresses, add 'UNKNOWN' to blank UPRN
-                            addressList.Add(new Address() { ID = ID, UPRN = "UNKNOWN", Add_1 = row });
+                            addressList.Add(new Address() { ID = lineNumber, UPRN = "UNKNOWN", Add_1 = row });
                             break;
                         case FieldType.Unknown:
                             // Unknown, so need to attempt to identify
-                            addressList.Add(new Address(row,ID));
+                            addressList.Add(new Address(row,lineNumber));
                             break;
                         default:
-                            addressList.Add(new Address() { ID = ID, UPRN = "UNKNOWN", Add_1 = row });
+                            addressList.Add(new Address() { ID = lineNumber, UPRN = "UNKNOWN", Add_1 = row });
                             break;
                     }
                 }
@@ -224,9 +224,9 @@ namespace Tab2Sql.Forms
 
         private List<Address> GetAddressList(bool variant)
         {
-            // Here ID counts from 0 and is only a row position. Lo_Code is passed separately,
+            // Here rowIndex counts from 0 and is only a row position. Lo_Code is passed separately,
             // unlike the parameterless overload that puts Lo_Code into ID.
-            int ID = 0;
+            int rowIndex = 0;
             // Rows with tenure 'DIS' are left out, so they can never be imperfect-match
             // candidates. The table is staticAddress, not the Lite table used for exact matching.
             AddressList = sDB.RenderSql("SELECT Lo_Code,UPRN,Add_1,Add_2,Add_3,District,House_No, House_NO_Suffix,Post_Code,Post_Stub,Full_Address FROM staticAddress where tenure<>'DIS'");
@@ -246,8 +246,8 @@ namespace Tab2Sql.Forms
                                             row["UPRN"].ToString(),
                                             row["Lo_Code"].ToString(),
                                             row["Full_Address"].ToString(),
-                                            ID));
-                ID++;
+                                            rowIndex));
+                rowIndex++;
             }
 
             return addressList;
