@@ -150,7 +150,7 @@ namespace Tab2Sql.Forms
 
             foreach (var d in dedup)
             {
-                string term = d.Term.ToString();
+                string term = d.Term;
                 int resultCount = d.Count;
                 string resultFirst = d.First.Full_Address;
                 string resultLast = d.Last.Full_Address;
