@@ -57,8 +57,8 @@ namespace Tab2Sql.GarbageIn
 
             // Door comes from the digits within the first 15 characters. "Flat 3, 12 High St"
             // yields the digits of both numbers run together, for example 312.
-            var whyAsked = DText.JustNumbers(DText.Left(unknownInput, 15));
-            var isParsable = Int32.TryParse(whyAsked, out Door);
+            var digits = DText.JustNumbers(DText.Left(unknownInput, 15));
+            var isParsable = Int32.TryParse(digits, out Door);
             // TryParse already sets Door to 0 on failure. Too many digits for an int also ends up
             // here.
             if (isParsable == false)
