@@ -16,18 +16,18 @@ namespace Tab2Sql.Forms
         public string MostSimilar(string needle, List<string> haystack)
         {
             long[] resultsArray = new long[haystack.Count];
-            long sInt = 0;
-            string sString = string.Empty;
+            long bestScore = 0;
+            string bestMatch = string.Empty;
             for (int i = 0; i < haystack.Count; i++)
             {
                 resultsArray[i] = howSimilarX(needle, haystack[i]);
-                if (resultsArray[i] > sInt)
+                if (resultsArray[i] > bestScore)
                 {
-                    sInt = resultsArray[i];
-                    sString = haystack[i];
+                    bestScore = resultsArray[i];
+                    bestMatch = haystack[i];
                 }
             }
-            return sString;
+            return bestMatch;
         }
         /// <summary>
         /// Heuristic score on upper-cased, punctuation-stripped text: equal strings give 10000000,
