@@ -20,7 +20,7 @@ namespace Tab2Sql.Forms
             string bestMatch = string.Empty;
             for (int i = 0; i < haystack.Count; i++)
             {
-                resultsArray[i] = howSimilarX(needle, haystack[i]);
+                resultsArray[i] = similarityScore(needle, haystack[i]);
                 if (resultsArray[i] > bestScore)
                 {
                     bestScore = resultsArray[i];
@@ -34,7 +34,7 @@ namespace Tab2Sql.Forms
         /// an empty side gives -9999, and any other pair gets a score scaled by the combined
         /// length.
         /// </summary>
-        public static long howSimilarX(string x, string y)
+        public static long similarityScore(string x, string y)
         {
             x = cleanValue(x);
             y = cleanValue(y);
