@@ -132,7 +132,7 @@ namespace Tab2Sql.Forms
                 // Penalises length difference; e.g. lengths 4 and 6 take off 2*10/2 = 10 before
                 // the score is divided by 10.
                 score = score - ((indexDifference * maxBonus) / 2);
-                return Convert.ToInt64(score / maxBonus);
+                return score / maxBonus;
 
             }
             return -9999;
