@@ -11,22 +11,22 @@ namespace Tab2Sql
     /// </summary>
     public class HTMLForm : System.Windows.Forms.Form
     {
-        System.Windows.Forms.WebBrowser ourWeb;
+        System.Windows.Forms.WebBrowser browser;
         public HTMLForm()
         {
             InitializeComponent();
-            ourWeb = new System.Windows.Forms.WebBrowser();
+            browser = new System.Windows.Forms.WebBrowser();
         }
         /// <summary>
         /// The browser is added to the panel on each call, so calling twice adds it twice.
         /// </summary>
-        public void TryThis(string t)
+        public void TryThis(string html)
         {
-            ourWeb.DocumentText = t;
-            ourWeb.PerformLayout();
-            ourWeb.Dock = DockStyle.Fill;
+            browser.DocumentText = html;
+            browser.PerformLayout();
+            browser.Dock = DockStyle.Fill;
 
-            theSplitter.Panel1.Controls.Add(ourWeb);
+            theSplitter.Panel1.Controls.Add(browser);
             this.Refresh();
         }
         private void webBrowser1_DocumentCompleted(object sender, WebBrowserDocumentCompletedEventArgs e)
@@ -35,7 +35,7 @@ namespace Tab2Sql
         }
         private void copyHTML_Click(object sender, System.EventArgs e)
         {
-            Clipboard.SetText(ourWeb.DocumentText);
+            Clipboard.SetText(browser.DocumentText);
         }
         private System.ComponentModel.IContainer components;
         private System.Windows.Forms.SplitContainer theSplitter;
