@@ -42,9 +42,9 @@ namespace Tab2Sql
         public Archiver(inRtbox inputBox, System.Windows.Forms.RichTextBox outputBox)
         {
             ProgramVersion = "Build " + Properties.Settings.Default.Build_Number.ToString() + " - " + Properties.Settings.Default.Build_Date.ToShortDateString();
-            Assemblage _a = new Assemblage();
-            AssemblyVersion = _a.AssemblyVersion;
-            _a = null;
+            Assemblage assemblage = new Assemblage();
+            AssemblyVersion = assemblage.AssemblyVersion;
+            assemblage = null;
             // KeyWords is set only when a table name is present, and otherwise stays null.
             if (inputBox.TableName.Length > 0) { KeyWords = inputBox.TableName; }
             MemoryInUse = DorbeRen.DText.FormatBytes(GC.GetTotalMemory(false));
@@ -69,18 +69,18 @@ namespace Tab2Sql
                 // Each call appends a further serialized document to the same file in the working
                 // directory. The file therefore holds several XML declarations and root elements,
                 // and cannot be read back as one document.
-                using (TextWriter _t = new StreamWriter("History.xml", true))
+                using (TextWriter writer = new StreamWriter("History.xml", true))
                 {
-                    XmlSerializer _x = new XmlSerializer(typeof(Archiver));
-                    _x.Serialize(_t, this);
-                    _t.Close();
+                    XmlSerializer serializer = new XmlSerializer(typeof(Archiver));
+                    serializer.Serialize(writer, this);
+                    writer.Close();
                 }
             }
-            catch (Exception _e)
+            catch (Exception ex)
             {
                 // A failure to write the history is only shown to the user. It is not rethrown, so
                 // the session carries on.
-                MessageBox.Show(_e.Message);
+                MessageBox.Show(ex.Message);
             }
         }
     }
