@@ -14,11 +14,11 @@ namespace Tab2Sql
         DorbeRen.db dbConn;
         public SqlDirect()
         {
-            string s = Tab2Sql.Properties.Settings.Default.DBServer;
-            string sdb = Tab2Sql.Properties.Settings.Default.DBName;
-            Boolean useInt = true;
+            string server = Tab2Sql.Properties.Settings.Default.DBServer;
+            string dbName = Tab2Sql.Properties.Settings.Default.DBName;
+            Boolean useIntegratedSecurity = true;
 
-            dbConn = new DorbeRen.db(s, sdb, useInt);
+            dbConn = new DorbeRen.db(server, dbName, useIntegratedSecurity);
         }
 
         public string SRun(string sqlStatement)
@@ -33,15 +33,11 @@ namespace Tab2Sql
         /// </summary>
         public string Prettify(string sqlStatement)
         {
-            string sqlq = "spPrettify";
             SqlParameter p1 = new SqlParameter("Code", sqlStatement);
 
-            DataTable results = dbConn.RenderSQL(sqlq, p1);
+            DataTable results = dbConn.RenderSQL("spPrettify", p1);
 
-            string r = results.Rows[0][0].ToString();
-
-
-            return r;
+            return results.Rows[0][0].ToString();
         }
     }
 

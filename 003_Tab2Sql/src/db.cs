@@ -33,7 +33,7 @@ namespace Tab2Sql
         private double timeB;
         private double timeC;
 
-        private const string DefaultConnnectionString =
+        private const string DefaultConnectionString =
             "Data Source=\\\\.\\pipe\\SQLLocal\\WTF;"
             + "Application Name=DSql;"
            + "Initial Catalog=tab2SQL;"
@@ -41,20 +41,20 @@ namespace Tab2Sql
 
         public db()
         {
-            ConnectionString = DefaultConnnectionString;
+            ConnectionString = DefaultConnectionString;
         }
 
         /// <summary>
         /// A string of 4 characters or fewer, including an empty one, falls back to the default. A
         /// null string throws.
         /// </summary>
-        public db(string iString)
+        public db(string connString)
         {
-            if (iString.Length > 4)
-                ConnectionString = iString;
+            if (connString.Length > 4)
+                ConnectionString = connString;
             else
             {
-                ConnectionString = DefaultConnnectionString;
+                ConnectionString = DefaultConnectionString;
             }
         }
 
@@ -125,17 +125,17 @@ namespace Tab2Sql
                 try
                 {
                     RowCount = cmdX.ExecuteNonQuery();
-                    DatabaseCatalog = dbConnection.Database.ToString();
-                    ServerID = dbConnection.ServerVersion.ToString();
+                    DatabaseCatalog = dbConnection.Database;
+                    ServerID = dbConnection.ServerVersion;
                 }
                 catch (Exception ex)
                 {
-                    ErrorMsg += ex.Message.ToString();
+                    ErrorMsg += ex.Message;
                     // This sets the field directly, so the returned value is -1 whatever an
                     // earlier call left.
                     rowCount = -1;
                 }
-                return Convert.ToInt32(RowCount);
+                return RowCount;
             }
         }
 
@@ -146,7 +146,7 @@ namespace Tab2Sql
             cmdX.CommandText = SqlString;
             // The command is disposed after use, but the connection it held was already closed by
             // the inner using block.
-            RowCount = Convert.ToInt32(ExecuteSql(cmdX));
+            RowCount = ExecuteSql(cmdX);
             TimeC = getTime();
             cmdX.Dispose();
             return (RowCount);
@@ -159,8 +159,7 @@ namespace Tab2Sql
         {
             get
             {
-                var sc = new SqlConnection(GetConnString());
-                return (sc);
+                return new SqlConnection(GetConnString());
             }
         }
 
@@ -171,8 +170,8 @@ namespace Tab2Sql
         public DataTable RenderSQL(string SqlString, SqlParameter[] param)
         {
             TimeB = getTime();
-            var dataSet = new DataTable();
-            dataSet.Locale = System.Globalization.CultureInfo.InvariantCulture;
+            var dataTable = new DataTable();
+            dataTable.Locale = System.Globalization.CultureInfo.InvariantCulture;
             try
             {
                 using (var conn = new SqlConnection(GetConnString()))
@@ -193,9 +192,9 @@ namespace Tab2Sql
 
                         conn.Open();
                         IDataReader dr = command.ExecuteReader();
-                        dataSet.Load(dr);
-                        RowCount = dataSet.Rows.Count;
-                        DatabaseCatalog = conn.Database.ToString();
+                        dataTable.Load(dr);
+                        RowCount = dataTable.Rows.Count;
+                        DatabaseCatalog = conn.Database;
 
                         DorbeRen.DFile.WriteToLog(RowCount.ToString() + " row(s)");
                         DorbeRen.DFile.WriteToLog(command.Parameters.Count.ToString() + " param(s)");
@@ -209,19 +208,18 @@ namespace Tab2Sql
 
                         conn.Close();
                         TimeC = getTime();
-                        return (dataSet);
+                        return (dataTable);
                     }
                 }
             }
             catch (Exception ex) { ErrorMsg += ex.Message; }
-            return (dataSet);
+            return (dataTable);
         }
 
         public DataTable RenderSQL(string SqlString)
         {
             // An empty array runs the procedure with no parameters.
-            var SqlParameterList = new SqlParameter[0];
-            return RenderSQL(SqlString, SqlParameterList);
+            return RenderSQL(SqlString, new SqlParameter[0]);
         }
 
         public DataTable RenderSQL(string SqlString, Dictionary<string, string> args)
@@ -251,8 +249,7 @@ namespace Tab2Sql
         /// </summary>
         private static double getTime()
         {
-            var milliseconds = (DateTime.UtcNow - new DateTime(1970, 1, 1)).TotalMilliseconds;
-            return (milliseconds);
+            return (DateTime.UtcNow - new DateTime(1970, 1, 1)).TotalMilliseconds;
         }
 
         /// <summary>
@@ -271,9 +268,7 @@ namespace Tab2Sql
 
         private string GetConnString()
         {
-            string connString;
-            connString = ConnectionString;
-            return (connString);
+            return ConnectionString;
         }
     }
 
@@ -283,7 +278,7 @@ namespace Tab2Sql
     public class inRtbox : RichTextBox
     {
         public bool IsDone;
-        private Stopwatch s = new Stopwatch();
+        private Stopwatch stopwatch = new Stopwatch();
         private string importedFileName = "";
         public string TableName { get; set; }
 
@@ -294,7 +289,7 @@ namespace Tab2Sql
 
         public long Milliseconds
         {
-            get { return (s.ElapsedMilliseconds); }
+            get { return (stopwatch.ElapsedMilliseconds); }
         }
 
         public string Mseconds
@@ -347,7 +342,7 @@ namespace Tab2Sql
         /// </summary>
         public int DoLoadFile(string tpath)
         {
-            s.Start();
+            stopwatch.Start();
             using (System.IO.FileStream fs1 = new System.IO.FileStream(tpath, System.IO.FileMode.Open, System.IO.FileAccess.Read))
             {
                 long fileSize = fs1.Length;
@@ -374,7 +369,7 @@ namespace Tab2Sql
             }
             IsDone = true;
             ImportedFileName = tpath;
-            s.Stop();
+            stopwatch.Stop();
             return 0;
         }
 
@@ -389,7 +384,7 @@ namespace Tab2Sql
             {
                 SplitFile(path);
             }
-            s.Start();
+            stopwatch.Start();
             string tempPath = DFile.uniqueFileName();
             if (doCopy(path, tempPath) == 0)
             {
@@ -404,7 +399,7 @@ namespace Tab2Sql
                 IsDone = true;
                 ImportedFileName = tempPath;
             }
-            s.Stop();
+            stopwatch.Stop();
             return 0;
         }
 
@@ -430,15 +425,15 @@ namespace Tab2Sql
                     /* Create the output file */
                     string destinationPath = System.IO.Path.Combine(origDir, System.IO.Path.GetFileNameWithoutExtension(fName));
                     destinationPath = destinationPath + fileNumber.ToString() + System.IO.Path.GetExtension(fName);
-                    using (var outputSteam = System.IO.File.OpenWrite(destinationPath))
+                    using (var outputStream = System.IO.File.OpenWrite(destinationPath))
                     {
                         /* Process file in chunks */
-                        while (outputSteam.Position < MAX_FILE_SIZE)
+                        while (outputStream.Position < MAX_FILE_SIZE)
                         {
                             // Math.Min caps each read at the 64 KB buffer, so a part can run up to
                             // one buffer past 16 MB.
                             var bytesRead = inputStream.Read(buffer, 0, (Int32)Math.Min(MAX_FILE_SIZE, buffer.Length));
-                            outputSteam.Write(buffer, 0, bytesRead);
+                            outputStream.Write(buffer, 0, bytesRead);
                             /* If we didn't write a full buffer it means
                              * we reached the end of the input file.  Break
                              * out of the loop if this happens.

@@ -16,25 +16,25 @@ namespace Tab2Sql.Forms
         public string MostSimilar(string needle, List<string> haystack)
         {
             long[] resultsArray = new long[haystack.Count];
-            long sInt = 0;
-            string sString = string.Empty;
+            long bestScore = 0;
+            string bestMatch = string.Empty;
             for (int i = 0; i < haystack.Count; i++)
             {
-                resultsArray[i] = howSimilarX(needle, haystack[i]);
-                if (resultsArray[i] > sInt)
+                resultsArray[i] = similarityScore(needle, haystack[i]);
+                if (resultsArray[i] > bestScore)
                 {
-                    sInt = resultsArray[i];
-                    sString = haystack[i];
+                    bestScore = resultsArray[i];
+                    bestMatch = haystack[i];
                 }
             }
-            return sString;
+            return bestMatch;
         }
         /// <summary>
         /// Heuristic score on upper-cased, punctuation-stripped text: equal strings give 10000000,
         /// an empty side gives -9999, and any other pair gets a score scaled by the combined
         /// length.
         /// </summary>
-        public static long howSimilarX(string x, string y)
+        public static long similarityScore(string x, string y)
         {
             x = cleanValue(x);
             y = cleanValue(y);
@@ -132,7 +132,7 @@ namespace Tab2Sql.Forms
                 // Penalises length difference; e.g. lengths 4 and 6 take off 2*10/2 = 10 before
                 // the score is divided by 10.
                 score = score - ((indexDifference * maxBonus) / 2);
-                return Convert.ToInt64(score / maxBonus);
+                return score / maxBonus;
 
             }
             return -9999;

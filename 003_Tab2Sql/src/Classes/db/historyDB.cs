@@ -147,7 +147,7 @@ namespace Tab2Sql.Classes.db
             {
 
 
-                statementClass theClass = this.getClass(SqlStatement);
+                statementClass theClass = this.getStatementClass(SqlStatement);
                 // Unknown statements are run as queries, so anything that is not update, delete or
                 // insert comes back as rendered text.
                 if (theClass == statementClass.Select || theClass == statementClass.Unknown)
@@ -177,7 +177,7 @@ namespace Tab2Sql.Classes.db
         /// </summary>
         /// <param name="SqlStatement"></param>
         /// <returns></returns>
-        private statementClass getClass(string SqlStatement)
+        private statementClass getStatementClass(string SqlStatement)
         {
             // Matching is by leading keyword only, case-insensitive after trimming; a statement
             // that starts with a comment or "with" is classed as Unknown.
@@ -204,7 +204,7 @@ namespace Tab2Sql.Classes.db
         /// <returns></returns>
         private Dictionary<string, historyCommands> getSystemCommands()
         {
-            Dictionary<string, historyCommands> lin = new Dictionary<string, historyCommands>() { 
+            return new Dictionary<string, historyCommands>() { 
                                                             {"history",historyCommands.viewHistory},
                                                             {"cls",historyCommands.clearScreen},
                                                             {"schema",historyCommands.viewSchema},
@@ -213,7 +213,6 @@ namespace Tab2Sql.Classes.db
                                                             {"deletedupes",historyCommands.deleteDuplicates},
                                                             {"help",historyCommands.help}
                                                         };
-            return lin;
 
         }
         /// <summary>
@@ -252,17 +251,16 @@ namespace Tab2Sql.Classes.db
         /// <summary>
         /// The router for calling the internal commands
         /// </summary>
-        /// <param name="t"></param>
+        /// <param name="input"></param>
         /// <returns></returns>
-        private string doSpecial(string t)
+        private string doSpecial(string input)
         {
-            t = t.ToLower().Trim();
-            historyCommands hCommm;
-            bool fnd = this.SystemCommands.TryGetValue(t, out hCommm);
-            if (fnd)
+            input = input.ToLower().Trim();
+            historyCommands command;
+            bool found = this.SystemCommands.TryGetValue(input, out command);
+            if (found)
             {
-                historyCommands hc = hCommm;
-                switch (hc)
+                switch (command)
                 {
                     case historyCommands.viewHistory:
                         //return display of history
@@ -328,7 +326,7 @@ namespace Tab2Sql.Classes.db
         {
             // For each statement logged more than once, every row but the one with the lowest id
             // is deleted.
-            string sq1 = @"delete from commandlog where id in ( select v.id from 
+            string query = @"delete from commandlog where id in ( select v.id from 
                                                 (
                                                 select 
                                                         statement,
@@ -340,7 +338,7 @@ namespace Tab2Sql.Classes.db
                                                     ) d1 join vHistory v on v.statement = d1.statement
                                                     where v.id<>d1.first_occurs
                                                 )";
-            int nRows = sdb.ExecuteSql(sq1);
+            int nRows = sdb.ExecuteSql(query);
 
             return string.Format("\n{0} row(s) affected.\n", nRows);
         }
@@ -391,9 +389,7 @@ namespace Tab2Sql.Classes.db
         /// <returns></returns>
         public List<string> ReadFileEntryList()
         {
-            List<string> lout = new List<string>();
-            lout = sdb.GetSingleColumnSql("SELECT DISTINCT filePath FROM fileLog ORDER BY LMD DESC");
-            return lout;
+            return sdb.GetSingleColumnSql("SELECT DISTINCT filePath FROM fileLog ORDER BY LMD DESC");
 
         }
 
@@ -468,18 +464,18 @@ namespace Tab2Sql.Classes.db
             }
 
             //select our sql statement , the size is the command history footprint
-            string sq1 = string.Format(@"SELECT Statement FROM commandLog LIMIT {0},1", newPointer);
-            int nReturn = 0;
+            string query = string.Format(@"SELECT Statement FROM commandLog LIMIT {0},1", newPointer);
+            int rowCount = 0;
 
-            string wodge = sdb.ExecuteScalar(sq1);
-            nReturn = sdb.LastRowCount;
+            string statement = sdb.ExecuteScalar(query);
+            rowCount = sdb.LastRowCount;
             // The counter moves only when the row count is not negative.
-            if (nReturn >= 0)
+            if (rowCount >= 0)
             {
                 InternalCounter = newPointer;
             }
             LastStatement = sdb.LastStatement;
-            return wodge;
+            return statement;
 
         }
         #endregion

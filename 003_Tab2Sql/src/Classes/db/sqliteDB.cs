@@ -76,9 +76,8 @@ namespace Tab2Sql.Classes.db
             myConn = new SQLiteConnection();
             connectionStringBuilder = new SQLiteConnectionStringBuilder();
             // The path is resolved against the working directory at construction.
-            string CRt = Environment.CurrentDirectory;
-            string odbName = Path.Combine(CRt, fileName);
-            connectionStringBuilder.DataSource = odbName;
+            string dbPath = Path.Combine(Environment.CurrentDirectory, fileName);
+            connectionStringBuilder.DataSource = dbPath;
             // With FailIfMissing the Open below throws for a missing file, which the catch creates.
             connectionStringBuilder.FailIfMissing = true;
             myConn.ConnectionString = connectionStringBuilder.ConnectionString;
@@ -90,7 +89,7 @@ namespace Tab2Sql.Classes.db
             }
             catch
             {
-                SQLiteConnection.CreateFile(odbName);
+                SQLiteConnection.CreateFile(dbPath);
                 myCommand = new SQLiteCommand(myConn);
             }
         }
@@ -114,15 +113,14 @@ namespace Tab2Sql.Classes.db
 
         public string DisplaySchema(bool showFull)
         {
-            string x = DorbeRen.DText.ObjectToString.DataTableToString(showFull ? RenderSql("SELECT name, sql FROM sqlite_master WHERE type = 'table'") : Schema);
-            return x;
+            return DorbeRen.DText.ObjectToString.DataTableToString(showFull ? RenderSql("SELECT name, sql FROM sqlite_master WHERE type = 'table'") : Schema);
         }
 
         public string BasicInfo
         {
             get
             {
-                return myConn.ConnectionString.ToString();
+                return myConn.ConnectionString;
             }
         }
 
@@ -246,8 +244,7 @@ namespace Tab2Sql.Classes.db
             DataTable dtb = RenderSql(sqlStatement);
             if (dtb.Rows.Count > 0)
             {
-                string x = DorbeRen.DText.ObjectToString.DataTableToString(dtb);
-                return x;
+                return DorbeRen.DText.ObjectToString.DataTableToString(dtb);
             }
             else
                 return "No Rows";
@@ -272,7 +269,6 @@ namespace Tab2Sql.Classes.db
 
         public string ExecuteScalar(string sqlStatement)
         {
-            DataTable dataTable = new DataTable();
             if (myConn != null)
             {
                 statements.Add(sqlStatement);
