@@ -19,8 +19,7 @@ namespace Tab2Sql
         /// </summary>
         public static string GetRidOf(string regexPattern, string inputString, bool alt)
         {
-            string pattern = regexPattern;
-            return getRidOf(pattern, inputString, true);
+            return getRidOf(regexPattern, inputString, true);
         }
 
         private static string getRidOf(string pattern, string target, bool useRegularExpression)
@@ -315,7 +314,6 @@ namespace Tab2Sql
         private static long ToUnixEpoch(string dateTime)
         {
             DateTime sourceDate;
-            sourceDate = new DateTime();
             // Dates are read day first, as the menu's DD/MM/YYYY says, whatever the machine's
             // culture. Text that cannot be read yields -1, written in place of the match.
             if (DateTime.TryParse(dateTime, System.Globalization.CultureInfo.GetCultureInfo("en-GB"), System.Globalization.DateTimeStyles.None, out sourceDate)) { return ToUnixEpoch(sourceDate); }
