@@ -24,79 +24,79 @@ namespace Tab2Sql
 
         private static string getRidOf(string pattern, string target, bool useRegularExpression)
         {
-            string _def = string.Empty;
+            string cleanedText = string.Empty;
             try
             {
                 Regex r = new Regex(pattern);
-                _def = r.Replace(target, string.Empty);
+                cleanedText = r.Replace(target, string.Empty);
                 r = null;
             }
-            catch (ArgumentException _e)
+            catch (ArgumentException ex)
             {
                 // A pattern that is not a valid regular expression is shown and removes nothing.
-                MessageBox.Show(_e.Message);
-                _def = target;
+                MessageBox.Show(ex.Message);
+                cleanedText = target;
             }
 
-            return _def;
+            return cleanedText;
         }
 
         private static string getRemovalPattern(string myTag)
         {
-            string _def = string.Empty;
+            string removalPattern = string.Empty;
             switch (myTag)
             {
                 case "getRid-sq":
-                    _def = "'";
+                    removalPattern = "'";
                     break;
 
                 case "getRid-dq":
-                    _def = "\"";
+                    removalPattern = "\"";
                     break;
 
                 case "getRid-null":
-                    _def = "'NULL'";
+                    removalPattern = "'NULL'";
                     break;
 
                 case "getRid-currency":
-                    _def = "£|\\$";
+                    removalPattern = "£|\\$";
                     break;
                 case "getRid-excess":
                     // Runs of three or more spaces shrink to one space: the spaces after the first go.
-                    _def = "(?<= )[ ]{2,}";
+                    removalPattern = "(?<= )[ ]{2,}";
                     break;
                 case "getRid-trim":
                     // Multiline, so the spaces and tabs at the end of every row go, not only those
                     // at the end of the whole input; line breaks stay.
-                    _def = @"(?m)[ \t]+(?=\r?$)";
+                    removalPattern = @"(?m)[ \t]+(?=\r?$)";
                     break;
 
                 case "getRid-timestamp":
                     // The time must be followed by an optional three-digit fraction. The ranges
                     // only check the first digit of each part, so values such as 29:69:69 also
                     // match.
-                    _def = @"[0-2][0-9]:[0-6][0-9]:[0-6][0-9](\.[0-9][0-9][0-9])?";
+                    removalPattern = @"[0-2][0-9]:[0-6][0-9]:[0-6][0-9](\.[0-9][0-9][0-9])?";
                     break;
                 case "getRid-custom":
-                    _def = removeCustom();
+                    removalPattern = askCustomPattern();
                     break;
             }
             // An unknown tag gives an empty pattern, and an empty pattern matches nowhere useful,
             // so the input comes back unchanged.
-            return _def;
+            return removalPattern;
         }
 
-        private static string removeCustom()
+        private static string askCustomPattern()
         {
             string currentString = "";
 
             // The dialog is shown modally, and whatever search term it holds when closed becomes
             // the removal pattern, unescaped.
-            CustomReplace _f = new CustomReplace(ref currentString);
-            _f.Activate();
-            _f.ShowDialog();
-            string returnValue = _f.SearchTerm;
-            _f.RemoteClose();
+            CustomReplace customDialog = new CustomReplace(ref currentString);
+            customDialog.Activate();
+            customDialog.ShowDialog();
+            string returnValue = customDialog.SearchTerm;
+            customDialog.RemoteClose();
             return returnValue;
         }
 
@@ -282,7 +282,7 @@ namespace Tab2Sql
                     // Epoch output skips the group rewrite and passes each whole match to
                     // TryParse. The From formats that set no pattern of their own keep the default
                     // day.month.year pattern.
-                    return specialMatches(inputText, fromPattern);
+                    return replaceDatesWithUnixEpoch(inputText, fromPattern);
 
  
                 case DateForms.YYYYMMDD_HYPHENS:
@@ -328,10 +328,10 @@ namespace Tab2Sql
             return ((dt.ToUniversalTime().Ticks - 621355968000000000) / 10000000);
         }
 
-        private static string specialMatches(string inputText, string fromPattern)
+        private static string replaceDatesWithUnixEpoch(string inputText, string fromPattern)
         {
 
-            string _def = inputText;
+            string epochText = inputText;
             Regex r = new Regex(fromPattern);
 
             foreach (Match m in r.Matches(inputText))
@@ -341,10 +341,10 @@ namespace Tab2Sql
                 // This replaces every occurrence of the matched text across the whole string, not
                 // just this match, so a repeated date is rewritten on its first pass and the later
                 // identical matches find nothing left to replace.
-                _def = _def.Replace(original, revised);
+                epochText = epochText.Replace(original, revised);
             }
 
-            return _def;
+            return epochText;
         }
 
         #endregion
