@@ -325,7 +325,7 @@ namespace Tab2Sql
             // 621355968000000000 is the tick count of 1970-01-01 00:00 UTC, and 10,000,000 ticks
             // make one second, so the result is whole seconds since the epoch. Example: 2000-01-01
             // 00:00 UTC has 630822816000000000 ticks, giving 946684800.
-            return ((dt.ToUniversalTime().Ticks - 621355968000000000) / 10000000);
+            return ((dt.ToUniversalTime().Ticks - 621355968000000000) / TimeSpan.TicksPerSecond);
         }
 
         private static string replaceDatesWithUnixEpoch(string inputText, string fromPattern)
