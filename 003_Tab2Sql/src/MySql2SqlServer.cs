@@ -11,8 +11,7 @@ namespace Tab2Sql
     {
         public static string ConvertInsert(string sMySQL)
         {
-            string sTemp = "";
-            sTemp = sMySQL;
+            string sTemp = sMySQL;
             // Drops MySQL's escaped line breaks (\r\n inside values), turns its escaped quote \'
             // into T-SQL's doubled '' and \" into a plain double quote.
             sTemp = sTemp.Replace("\\r\\n", "");
