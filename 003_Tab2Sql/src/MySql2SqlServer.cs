@@ -31,7 +31,7 @@ namespace Tab2Sql
             string sRowTrim = System.String.Empty;
             int iCounter = 0;
             string[] aRowSplit = null;
-            int iRowUpper = 0;
+            int iToken = 0;
             string sColumnText = string.Empty;
             string sDataType = string.Empty;
             string sAllowNull = string.Empty;
@@ -44,14 +44,14 @@ namespace Tab2Sql
 
             //-----------------------
             //Variables used to control conversion logic and structure
-            string sUnique = "FullTextCatalog";
+            string sFullTextCatalog = "FullTextCatalog";
             // Works line by line and expects a mysqldump-style layout: a CREATE TABLE line, one
             // column or key per line, then a line starting with ")". The generated SQL is appended
             // to sMSSQL, and the return value is the error text or "Conversion Complete".
-            string[] aMsgs = sMySQL.Split('\n');
+            string[] aLines = sMySQL.Split('\n');
             string TableName="";
 			string defaultSchemaName = "dbo";
-			string defaultDbName = "dbo";
+			string sourceDbName = "dbo";
             string sDefaultClause = string.Empty;
 			bool bCreateTable = true;
 			bool bCreateForeignKeys = true;
@@ -60,11 +60,11 @@ namespace Tab2Sql
 
             //-----------------------
             //Parse MySQL data            
-            for (iCounter = 0; iCounter <= aMsgs.GetUpperBound(0); iCounter++)
+            for (iCounter = 0; iCounter <= aLines.GetUpperBound(0); iCounter++)
             {
 
                 //Clean the input of leading trash
-                sRowTrim = aMsgs[iCounter];
+                sRowTrim = aLines[iCounter];
                 // Trims and strips CR and LF so CRLF input gives the same rows as LF input.
                 sRowTrim = sRowTrim.Trim();
                 sRowTrim = sRowTrim.Replace("\r", "");
@@ -92,8 +92,8 @@ namespace Tab2Sql
 						string tmpTable = Regex.Replace(sRowTrim, "`([^`]*)`", "[$1]");
 						// A source database name before the table name, as in `shop`.`orders`, gives
 						// way to the schema that the DROP and ALTER statements name.
-						defaultDbName = Regex.Match(sRowTrim, "`([^`]*)`\\.`").Groups[1].Value;
-						tmpTable = tmpTable.Replace("[" + defaultDbName + "].", "[" + defaultSchemaName + "].");
+						sourceDbName = Regex.Match(sRowTrim, "`([^`]*)`\\.`").Groups[1].Value;
+						tmpTable = tmpTable.Replace("[" + sourceDbName + "].", "[" + defaultSchemaName + "].");
 						
 						sMSSQL += tmpTable + "\r\n";
 
@@ -123,19 +123,19 @@ namespace Tab2Sql
 						// WARNING: We actually create all Full Text Indexes at once after creating the Primary Key
 						if (bCreateForeignKeys && !string.IsNullOrEmpty(PKConstraint)) {
 							string fullText = string.Empty;
-							string localPartsel = string.Empty;
+							string fullTextColumn = string.Empty;
 							fullText = Strings.Mid(sRowTrim, sRowTrim.IndexOf("`") + 2);
 							fullText = Strings.Left(fullText, fullText.IndexOf("`"));
 
-							localPartsel = Strings.Mid(sRowTrim, sRowTrim.IndexOf("(") + 3);
-							localPartsel = Strings.Trim(Strings.Left(localPartsel, localPartsel.IndexOf(")") - 1));
+							fullTextColumn = Strings.Mid(sRowTrim, sRowTrim.IndexOf("(") + 3);
+							fullTextColumn = Strings.Trim(Strings.Left(fullTextColumn, fullTextColumn.IndexOf(")") - 1));
 
 							constraints += "CREATE FULLTEXT INDEX ON [" + defaultSchemaName + "].[" + TableName + "]\r\n" +
                                 "( \r\n" +
-                                " [" + localPartsel + "] LANGUAGE 0 \r\n" +
+                                " [" + fullTextColumn + "] LANGUAGE 0 \r\n" +
                                 " ) \r\n" +
                                 "KEY INDEX [" + PKConstraint + "] \r\n" +
-                                "ON [" + sUnique + "] \r\n" +
+                                "ON [" + sFullTextCatalog + "] \r\n" +
                                 " WITH CHANGE_TRACKING AUTO \r\n" +
                                 "GO \r\n" +
                                 "ALTER FULLTEXT INDEX ON [" + defaultSchemaName + "].[" + TableName + "]\r\n" +
@@ -175,7 +175,7 @@ namespace Tab2Sql
                         sColumnText = sColumnText.Replace("`", "");
 
                         sDataType = aRowSplit[1];
-                        iRowUpper = 2;
+                        iToken = 2;
 
                         if (sDataType.IndexOf("(") > 0)
                         {//3
@@ -199,39 +199,39 @@ namespace Tab2Sql
                         // These are reset for each column. Otherwise NULL, IDENTITY or DEFAULT
                         // settings would carry over to the next column.
                         sDefaultClause = String.Empty;
-                        while ((iRowUpper <= Information.UBound(aRowSplit, 1)))
+                        while ((iToken <= Information.UBound(aRowSplit, 1)))
                         {//4
 
-                            if (aRowSplit[iRowUpper] == "NOT")
+                            if (aRowSplit[iToken] == "NOT")
                             {//5
                                 sAllowNull = "NOT NULL";
                                 // Assumes "NOT" is followed by "NULL" and skips both tokens.
-                                iRowUpper = (iRowUpper + 2);
+                                iToken = (iToken + 2);
                             }//5
-                            else if (aRowSplit[iRowUpper] == "NULL")
+                            else if (aRowSplit[iToken] == "NULL")
                             {//5
                                 sAllowNull = "NULL";
-                                iRowUpper += 1;
+                                iToken += 1;
                             }//5
-                            else if (Strings.LCase(aRowSplit[iRowUpper]) == "auto_increment")
+                            else if (Strings.LCase(aRowSplit[iToken]) == "auto_increment")
                             {//5
                                 bAutoNumber = true;
-                                iRowUpper += 1;
+                                iToken += 1;
                             }//5
-                            else if (Strings.LCase(aRowSplit[iRowUpper]) == "default")
+                            else if (Strings.LCase(aRowSplit[iToken]) == "default")
                             {//5
-                                iRowUpper += 1;
+                                iToken += 1;
                                 // A default takes every remaining token on the line, so any
                                 // attribute after it ends up in the DEFAULT clause.
-                                for (; iRowUpper <= Information.UBound(aRowSplit, 1); iRowUpper++)
+                                for (; iToken <= Information.UBound(aRowSplit, 1); iToken++)
                                 {//6
-                                    sDefaultClause += aRowSplit[iRowUpper] + " ";
+                                    sDefaultClause += aRowSplit[iToken] + " ";
                                 }//6
                                 
                             }//5
                             else
                             {//5
-                                iRowUpper += 1;
+                                iToken += 1;
                             }//5
                         }//4
 
