@@ -328,8 +328,8 @@ namespace Tab2Sql
                         }//4
 
                         // Writes a tab, "[name]", a space, the type, a space and the null setting.
-                        // Each column line ends with ",\r\n", which line 697 removes from the last
-                        // column.
+                        // Each column line ends with ",\r\n", which the ")" branch removes from the
+                        // last column.
                         sMSSQL = sMSSQL + Strings.Chr(9) + Strings.Chr(91) + sColumnText + Strings.Chr(93) + Strings.Chr(32) + sDataTypeText + Strings.Chr(32) + sAllowNull;
                         if (bAutoNumber)
                         {//4
