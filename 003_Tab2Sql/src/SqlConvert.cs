@@ -128,8 +128,8 @@ namespace Tab2Sql
             // A fresh GUID works as a placeholder that cannot occur in the script. It keeps
             // ");\nGO" out of reach of the GO-removal rules below, and the later entry keyed by
             // the same GUID turns it back into ");\nGO\n".
-            string s = Guid.NewGuid().ToString();
-            syntax.Add(@"\);\nGO", s);
+            string guidPlaceholder = Guid.NewGuid().ToString();
+            syntax.Add(@"\);\nGO", guidPlaceholder);
             // Collapses runs such as "GO\n\nGO" into one newline before single GO lines are
             // stripped further down.
             syntax.Add(@"(GO(\s|\n)+GO)+", "\n");
@@ -140,7 +140,7 @@ namespace Tab2Sql
             syntax.Add(@"\]", "");  //Must come after all occurences of [ ] have been checked.
             syntax.Add(@"GO\n", "\n");
             // Has to come after the GO\n rule, otherwise the restored GO would be stripped again.
-            syntax.Add(s, ");\nGO\n");
+            syntax.Add(guidPlaceholder, ");\nGO\n");
             syntax.Add(@"\n{2,}", "\n");
             // Without Multiline, ^ matches only at the start of the whole script, so this trims
             // leading blank lines once.
@@ -184,10 +184,10 @@ namespace Tab2Sql
             syntax.Add(@"SELECT TOP 10 PERCENT", "SELECT ");
             // The single dots stand in for one character each, such as a space, quote or bracket,
             // so the TSql drop-if-exists header matches with any spacing of that kind.
-            string permanentChange1 = @"if.exists.*select.*from.*tempdb.*dbo.*sysobjects.*where.+o.+xtype.*N.tempdb..#foo.\)\)";
-            string permanentChange2 = @"BEGIN\n[\s]+BEGIN.TRY\n[\s]+DROP.TABLE.#foo.*\n[\s]+END.TRY\n[\s]+BEGIN.CATCH\n[\s]+PRINT..Drop.Failed.\n[\s]+END.CATCH\nEND\nGO";
-            syntax.Add(permanentChange1, string.Empty);
-            syntax.Add(permanentChange2, string.Empty);
+            string dropIfExistsTest = @"if.exists.*select.*from.*tempdb.*dbo.*sysobjects.*where.+o.+xtype.*N.tempdb..#foo.\)\)";
+            string dropIfExistsBlock = @"BEGIN\n[\s]+BEGIN.TRY\n[\s]+DROP.TABLE.#foo.*\n[\s]+END.TRY\n[\s]+BEGIN.CATCH\n[\s]+PRINT..Drop.Failed.\n[\s]+END.CATCH\nEND\nGO";
+            syntax.Add(dropIfExistsTest, string.Empty);
+            syntax.Add(dropIfExistsBlock, string.Empty);
             syntax.Add(@"\n{2,}", "\n");
             // Runs after blank lines have already been collapsed, so consecutive GO lines are
             // adjacent by this point.
