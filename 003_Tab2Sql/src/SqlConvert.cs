@@ -299,43 +299,43 @@ namespace Tab2Sql
         private static string dataTypes(string input)
         {
             string pattern = @"CREATE\sTABLE\s#";
-            string replacement1 = "CREATE TEMP TABLE ";
-            string output = System.Text.RegularExpressions.Regex.Replace(input, pattern, replacement1);
+            string replaceWith = "CREATE TEMP TABLE ";
+            string output = System.Text.RegularExpressions.Regex.Replace(input, pattern, replaceWith);
              pattern = @"DATETIME";
-             replacement1 = "DATE";
-            output = System.Text.RegularExpressions.Regex.Replace(output, pattern, replacement1);
+             replaceWith = "DATE";
+            output = System.Text.RegularExpressions.Regex.Replace(output, pattern, replaceWith);
             pattern = @"INSERT INTO #";
-            replacement1 = "INSERT INTO ";
-            output = System.Text.RegularExpressions.Regex.Replace(output, pattern, replacement1);
+            replaceWith = "INSERT INTO ";
+            output = System.Text.RegularExpressions.Regex.Replace(output, pattern, replaceWith);
             pattern = @"BEGIN TRY(.*)END CATCH";
-            replacement1 = string.Empty;
+            replaceWith = string.Empty;
             // Singleline lets the dot cross newlines, so a multi-line TRY/CATCH block is removed
             // whole. The greedy match runs from the first BEGIN TRY to the last END CATCH.
-            output = System.Text.RegularExpressions.Regex.Replace(output, pattern, replacement1, RegexOptions.Singleline);
+            output = System.Text.RegularExpressions.Regex.Replace(output, pattern, replaceWith, RegexOptions.Singleline);
             pattern = "SET NOCOUNT ON;";
-            replacement1 = string.Empty;
-            output = System.Text.RegularExpressions.Regex.Replace(output, pattern, replacement1);
+            replaceWith = string.Empty;
+            output = System.Text.RegularExpressions.Regex.Replace(output, pattern, replaceWith);
             pattern = "FROM #";
-            replacement1 = "FROM  ";
-            output = System.Text.RegularExpressions.Regex.Replace(output, pattern, replacement1);
+            replaceWith = "FROM  ";
+            output = System.Text.RegularExpressions.Regex.Replace(output, pattern, replaceWith);
             pattern = @"TOP \d+";
-            replacement1 = string.Empty;
-            output = System.Text.RegularExpressions.Regex.Replace(output, pattern, replacement1);
+            replaceWith = string.Empty;
+            output = System.Text.RegularExpressions.Regex.Replace(output, pattern, replaceWith);
             // Only exact "\n\n" pairs match; "\r\n\r\n" does not.
             pattern = @"\n\n";
-            replacement1 = Environment.NewLine;
-            output = System.Text.RegularExpressions.Regex.Replace(output, pattern, replacement1);
+            replaceWith = Environment.NewLine;
+            output = System.Text.RegularExpressions.Regex.Replace(output, pattern, replaceWith);
             pattern = @"SET DATEFORMAT DMY;";
-            replacement1 = string.Empty;
-            output = System.Text.RegularExpressions.Regex.Replace(output, pattern, replacement1);
+            replaceWith = string.Empty;
+            output = System.Text.RegularExpressions.Regex.Replace(output, pattern, replaceWith);
             return output;
         }
 
         private static string changeDateFormats(string input)
         {
             string pattern = @"([1][0-9]{3}|[2][0-9]{3})-([1][0-2]|[0][1-9]|[1-9])-([3][0-1]|[2][0-9]|[1][0-9]|[0][1-9])";
-            string replacement1 = @"$2/$3/$1";
-            string output = System.Text.RegularExpressions.Regex.Replace(input, pattern, replacement1);
+            string replaceWith = @"$2/$3/$1";
+            string output = System.Text.RegularExpressions.Regex.Replace(input, pattern, replaceWith);
             return output;
         }
         private static string changeDateFormats(string input, bool EliminateTime)
@@ -343,15 +343,15 @@ namespace Tab2Sql
             string pattern = @"([1][0-9]{3}|[2][0-9]{3})-([1][0-2]|[0][1-9]|[1-9])-([3][0-1]|[2][0-9]|[1][0-9]|[0][1-9]) ([0-2][0-9]:[0-5][0-9]:[0-9][0-9]\.[0-9][0-9][0-9])";
             // Gives month/day/year, e.g. 2013-03-27 14:05:09.123 becomes 03/27/2013. The time is
             // always dropped, whatever the bool argument.
-            string replacement1 = @"$2/$3/$1";
-            string output = System.Text.RegularExpressions.Regex.Replace(input, pattern, replacement1);
+            string replaceWith = @"$2/$3/$1";
+            string output = System.Text.RegularExpressions.Regex.Replace(input, pattern, replaceWith);
             return output;
         }
         private static string eliminateTime(string input)
         {
             string pattern = "00:00:00.000";
-            string replacement1 = string.Empty;
-            string output = System.Text.RegularExpressions.Regex.Replace(input, pattern, replacement1);
+            string replaceWith = string.Empty;
+            string output = System.Text.RegularExpressions.Regex.Replace(input, pattern, replaceWith);
             return output;
         }
     }   // End of class definition
