@@ -71,7 +71,7 @@ namespace Tab2Sql
             sb.AppendLine("WHERE 1=1 ");
             sb.AppendLine(" AND [" + arrayName + "] IN " + "\n\t(");
 
-            var aa = new ArrayList();
+            var uniqueLines = new ArrayList();
 
             bool isNumeric = true;
             int numberOfLines = 0;
@@ -87,7 +87,7 @@ namespace Tab2Sql
                     // Duplicates are dropped by exact text, so "5" and "5 " (or a value with a
                     // trailing carriage return) count as different. Blank lines are left out, so
                     // they neither make a numeric list quoted nor leave a trailing comma.
-                    if (!aa.Contains(line) && line.Trim().Length > 0)
+                    if (!uniqueLines.Contains(line) && line.Trim().Length > 0)
                     {
                         numberOfUniqueLines++;
 
@@ -101,7 +101,7 @@ namespace Tab2Sql
                             }
                         }
 
-                        aa.Add(line);
+                        uniqueLines.Add(line);
                     }
                 }
 
@@ -111,11 +111,11 @@ namespace Tab2Sql
             // sort before we do anything; an unstable sort would shuffle an unsorted list.
             if (sortOption != List2CSVSortBy.None)
             {
-                aa.Sort(new WhichIsLonger(sortOption));
+                uniqueLines.Sort(new WhichIsLonger(sortOption));
             }
 
             countUnique = numberOfUniqueLines;
-            string[] lines2 = (string[])aa.ToArray(typeof(string));
+            string[] lines2 = (string[])uniqueLines.ToArray(typeof(string));
             lines = lines2;
             numberOfLines = 0;
 
@@ -268,7 +268,7 @@ namespace Tab2Sql
             var seps = new[] { '\n' };
             string[] lines = input.Split(seps);
 
-            string declaredHere = "";
+            string elementCountComment = "";
             string varName = "myFloat";
             int counter;
             // Only integer and numeric produce output; any other type returns an empty string.
@@ -296,11 +296,11 @@ namespace Tab2Sql
                     }
 
                     sb.AppendLine("\t};");
-                    declaredHere = "// " + counter + " elements.\n";
+                    elementCountComment = "// " + counter + " elements.\n";
                     break;
             }
 
-            return declaredHere + sb.ToString();
+            return elementCountComment + sb.ToString();
         }
 
         /// <summary>
@@ -391,10 +391,10 @@ namespace Tab2Sql
                 DateTime dX, dY;
 
                 // If either value fails to parse as a date, the pair is treated as equal.
-                bool a = DateTime.TryParse(sX, out dX);
-                bool b = DateTime.TryParse(sY, out dY);
+                bool xIsDate = DateTime.TryParse(sX, out dX);
+                bool yIsDate = DateTime.TryParse(sY, out dY);
 
-                if (a && b)
+                if (xIsDate && yIsDate)
                 {
                     // successful conversion
                     return dX.CompareTo(dY);
