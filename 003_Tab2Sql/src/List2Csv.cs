@@ -115,8 +115,7 @@ namespace Tab2Sql
             }
 
             countUnique = numberOfUniqueLines;
-            string[] lines2 = (string[])uniqueLines.ToArray(typeof(string));
-            lines = lines2;
+            lines = (string[])uniqueLines.ToArray(typeof(string));
             numberOfLines = 0;
 
             foreach (string line in lines)
@@ -177,7 +176,7 @@ namespace Tab2Sql
                     longestLine,
                     longestWord);
 
-            sb.AppendLine(lineItem.ToString());
+            sb.AppendLine(lineItem);
 
             if (showStats)
             {
