@@ -106,13 +106,11 @@ namespace Tab2Sql
             {
                 useSpecialWordBoundaries = false;
                 document = d;
-                bool what = d.stopClock.IsRunning;
             }
             internal WordCollection(Document d, Boolean useSpecial)
             {
                 theSpecialBoundaries = new char[] { '.', '[', ']', '_' };
                 document = d;
-                bool what = d.stopClock.IsRunning;
                 useSpecialWordBoundaries = useSpecial;
             }
             public string this[int index]
