@@ -45,10 +45,10 @@ namespace Tab2Sql
         /// Trimmed lines are joined with a space, so the last word of one line and the first of
         /// the next stay apart.
         /// </summary>
-        public Document(ArrayList myArrayList, Boolean useSpecialBoundariesX)
+        public Document(ArrayList myArrayList, Boolean useSpecialBoundaries)
         {
             stopClock.Start();
-            useSpecialBoundaryRules = useSpecialBoundariesX;
+            useSpecialBoundaryRules = useSpecialBoundaries;
             StringBuilder SB = new StringBuilder(200000);
             foreach (object f in myArrayList.ToArray(typeof(String)))
             {
@@ -128,16 +128,16 @@ namespace Tab2Sql
                 // the array is rebuilt at the new length.
                 set
                 {
-                    int i, j;
-                    if (GetWord(document.TextArray, 0, index, out i, out j))
-                        if (j == value.Length)
-                            Array.Copy(value.ToCharArray(), 0, document.TextArray, i, j);
+                    int wordStart, wordLength;
+                    if (GetWord(document.TextArray, 0, index, out wordStart, out wordLength))
+                        if (wordLength == value.Length)
+                            Array.Copy(value.ToCharArray(), 0, document.TextArray, wordStart, wordLength);
                         else
                         {
-                            var tmp = new char[document.TextArray.Length + value.Length - j];
-                            Array.Copy(document.TextArray, 0, tmp, 0, i);
-                            Array.Copy(value.ToCharArray(), 0, tmp, i, value.Length);
-                            Array.Copy(document.TextArray, i + j, tmp, i + value.Length, document.TextArray.Length - i - j);
+                            var tmp = new char[document.TextArray.Length + value.Length - wordLength];
+                            Array.Copy(document.TextArray, 0, tmp, 0, wordStart);
+                            Array.Copy(value.ToCharArray(), 0, tmp, wordStart, value.Length);
+                            Array.Copy(document.TextArray, wordStart + wordLength, tmp, wordStart + value.Length, document.TextArray.Length - wordStart - wordLength);
                             document.TextArray = tmp;
                         }
                     else throw new IndexOutOfRangeException();
