@@ -17,32 +17,32 @@ namespace Tab2Sql
         /// Rebuilt on every read: each access rescans all rows of all columns, so read it once per
         /// pass.
         /// </summary>
-        private Dictionary<String, Hashtable> myList
+        private Dictionary<String, Hashtable> columnValueCounts
         {
             get
             {
           
-                Dictionary<String, Hashtable> x = new Dictionary<string, Hashtable>();
+                Dictionary<String, Hashtable> countsByColumn = new Dictionary<string, Hashtable>();
                 foreach (DataColumn dc in myTable.Columns)
                {
-                   Hashtable t = new Hashtable();
+                   Hashtable valueCounts = new Hashtable();
                    foreach (DataRow dr in myTable.Rows)
                    {
                         object readValue = dr[dc];
                         // Keys are cell objects, so DBNull and values of different boxed types
                         // count as separate entries.
-                        if (!t.ContainsKey(dr[dc]))
+                        if (!valueCounts.ContainsKey(dr[dc]))
                        {
-                            t.Add(readValue,1);
+                            valueCounts.Add(readValue,1);
                        }
                        else
                        {
-                           t[readValue] = (int)t[readValue] + 1;
+                           valueCounts[readValue] = (int)valueCounts[readValue] + 1;
                        }
                     }
-                    x.Add(dc.ColumnName, t);
+                    countsByColumn.Add(dc.ColumnName, valueCounts);
                 }
-                return x;
+                return countsByColumn;
             }
         }
         public int TRows
@@ -63,29 +63,29 @@ namespace Tab2Sql
             int maxCount = 0;
             int countNow = 0;
             bool HasUnique = false;
-            String tableName;
+            String columnName;
             Hashtable colData;
 
 
 
-            foreach (KeyValuePair<string, Hashtable> column in myList)
+            foreach (KeyValuePair<string, Hashtable> column in columnValueCounts)
             {
                  // Reset per column so one column's counts never carry into the next.
                  maxCount = 0;
                  countNow = 0;
                  HasUnique = false;
-                 tableName = column.Key;
+                 columnName = column.Key;
                  colData = column.Value;
 
-                s.AppendLine(tableName + "------------------------------------------------");
-                foreach (Object var in colData.Keys)
+                s.AppendLine(columnName + "------------------------------------------------");
+                foreach (Object cellValue in colData.Keys)
                 {
-                    countNow = (int)colData[var];
+                    countNow = (int)colData[cellValue];
                     if (countNow > maxCount)
                     {
                         maxCount = countNow;
                     }
-                    s.Append(var.ToString() + "\t" + countNow);
+                    s.Append(cellValue.ToString() + "\t" + countNow);
 
                     HasUnique = countNow == 1;
 
