@@ -48,11 +48,8 @@ namespace Tab2Sql
             int nColIndex = 0;
             foreach (DataColumn dc in StartDT.Columns)
             {
-                string sColName = dc.ColumnName;
-                int nOrdinalIndex = dc.Ordinal;
-
-                alQheader.Add(sColName);
-                alIndex.Add(nOrdinalIndex);
+                alQheader.Add(dc.ColumnName);
+                alIndex.Add(dc.Ordinal);
                 nColIndex++;
             }
 
