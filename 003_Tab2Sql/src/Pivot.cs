@@ -110,7 +110,7 @@ namespace Tab2Sql
         /// Expects rows sorted by keyColumn: a new output row starts whenever the key differs from
         /// the previous one, so unsorted input splits a key across several rows.
         /// </summary>
-        public static DataTable Pivot2(IDataReader dataValues,
+        public static DataTable PivotDataReader(IDataReader dataValues,
                                                 string keyColumn,
                                                 string pivotNameColumn,
                                                 string pivotValueColumn)
