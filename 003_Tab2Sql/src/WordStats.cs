@@ -120,12 +120,6 @@ namespace Tab2Sql
         public void WordAnalysis()
         {
             Document example = new Document(this.myArray, this.useSpecialBoundary);
-            int localCalc = example.GlobalCounter;
-            int myInt = 0;
-            myInt = localCalc + 1;
-            myInt--;
-
-            string[] badWords = getBadWords();
 
             int total = example.Words.Count;
 
@@ -160,10 +154,7 @@ namespace Tab2Sql
 
             wordCount = example.Words.Count;
 
-            localCalc = example.GlobalCounter;
-            myInt = localCalc + 1;
-            myInt--;
-            this.globalCalculationCount = myInt;
+            this.globalCalculationCount = example.GlobalCounter;
         }
         /// <summary>
         /// Common English words. Some appear twice, and a new array is built on each call.
