@@ -119,15 +119,15 @@ namespace Tab2Sql
         }
         public void WordAnalysis()
         {
-            Document example = new Document(this.myArray, this.useSpecialBoundary);
+            Document textDocument = new Document(this.myArray, this.useSpecialBoundary);
 
-            int total = example.Words.Count;
+            int total = textDocument.Words.Count;
 
 
 
             for (int i = 0; i < total; i++)
             {
-                    string stemmed = example.Words[i].ToLower();
+                    string stemmed = textDocument.Words[i].ToLower();
 
                     // The key is the lowercased word, so "The" and "the" share one count. The
                     // first occurrence stores 1 and later ones add one.
@@ -145,16 +145,16 @@ namespace Tab2Sql
                     // stopwatch restarts. Time after the last multiple of 100 is not added.
                     if ((i > 0) && ((i % 100)==0))
                     {
-                        example.stopClock.Stop();
-                        this.GlobalTimer += example.stopClock.ElapsedMilliseconds;
-                        example.stopClock.Reset();
-                        example.stopClock.Start();
+                        textDocument.stopClock.Stop();
+                        this.GlobalTimer += textDocument.stopClock.ElapsedMilliseconds;
+                        textDocument.stopClock.Reset();
+                        textDocument.stopClock.Start();
                     }
             }
 
-            wordCount = example.Words.Count;
+            wordCount = textDocument.Words.Count;
 
-            this.globalCalculationCount = example.GlobalCounter;
+            this.globalCalculationCount = textDocument.GlobalCounter;
         }
         /// <summary>
         /// Common English words. Some appear twice, and a new array is built on each call.
