@@ -34,9 +34,7 @@ namespace Tab2Sql
                 sb.AppendLine(line);
             }
 
-            string res = tokens + System.Environment.NewLine + sb;
-
-            return res;
+            return tokens + System.Environment.NewLine + sb;
         }
     }
 }
