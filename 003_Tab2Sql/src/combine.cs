@@ -72,21 +72,21 @@ namespace Tab2Sql
             {
                 string fileName = file.ToString();
                 int fileLen = 0;
-                string[] r = DorbeRen.DFile.GetFileAsArray(fileName);
-                for (int z = 0; z < r.Length; z++)
+                string[] fileLines = DorbeRen.DFile.GetFileAsArray(fileName);
+                for (int lineIndex = 0; lineIndex < fileLines.Length; lineIndex++)
                 {
                     // Line 0 of every file after the first is treated as a repeated header and
                     // dropped.
-                    if ((z != 0) || (counter == 0))
+                    if ((lineIndex != 0) || (counter == 0))
                     {
                         // Blank lines are skipped.
-                        if (r[z].Trim().Length >= 1)
+                        if (fileLines[lineIndex].Trim().Length >= 1)
                         {
                             combinedLength++;
-                            combinedFile.AppendLine(r[z]);
+                            combinedFile.AppendLine(fileLines[lineIndex]);
                             // Records the index of the last kept line, not a line count; a file
                             // with no kept lines records 0.
-                            fileLen = z;
+                            fileLen = lineIndex;
                         }
                     }
                 }
