@@ -29,8 +29,7 @@ namespace Tab2Sql
             StringBuilder sb = new StringBuilder(1000);
             foreach (string l in linesOfText)
             {
-                string s = "Response.Write(\"" + l.Replace("\"", "'") + "\")";
-                sb.AppendLine(s);
+                sb.AppendLine("Response.Write(\"" + l.Replace("\"", "'") + "\")");
             }
             return (sb.ToString());
         }
