@@ -67,7 +67,7 @@ namespace Tab2Sql
         /// Lists every sheet name but turns only the first sheet into theTable; a missing file
         /// leaves Sheets and theTable null and logs to ErrorLog.
         /// </summary>
-        public LoadExcelFile(string path, bool what)
+        public LoadExcelFile(string path, bool asDataTable)
         { //LOAD SPECIFIED SHEET
             ErrorLog = new Err("LoadExcelFile");
             if (File.Exists(path))
@@ -119,7 +119,7 @@ namespace Tab2Sql
                 table.Columns.Add('[' + cName + ']');
             }
 
-            string tmp = string.Empty;
+            string cellText = string.Empty;
             foreach (Row row in sheet.Rows)
             {
                 if (row.RowIndex != 1)
@@ -132,11 +132,11 @@ namespace Tab2Sql
                         if (row.CellExists(z))
                         {
                             Cell cell = row.CellAtCol(z);
-                            tmp = cell.Value.ToString();
+                            cellText = cell.Value.ToString();
                         }
                         else
                         {
-                            tmp = "";
+                            cellText = "";
                         }
 
 
@@ -144,7 +144,7 @@ namespace Tab2Sql
                         {
                             // Column z maps to DataTable index z-1; an assignment failure is
                             // logged and the row keeps going.
-                            dRow[(z - 1)] = tmp;
+                            dRow[(z - 1)] = cellText;
                         }
                         catch (Exception e)
                         {
