@@ -6,7 +6,7 @@ namespace Tab2Sql.XmlTemplates
 {
     public class LoadTemplates
     {
-        template temp1;
+        template loadedTemplate;
 
         /// <summary>
         /// The root element must be "template", not "templates", since the serializer is built for
@@ -21,17 +21,16 @@ namespace Tab2Sql.XmlTemplates
             // entities.
             settings.DtdProcessing = DtdProcessing.Prohibit;
             settings.XmlResolver = null;
-            template temp1 = (template)deserializer.Deserialize(XmlReader.Create(tr, settings));
+            template loadedTemplate = (template)deserializer.Deserialize(XmlReader.Create(tr, settings));
             tr.Close();
-            return temp1;
+            return loadedTemplate;
         }
 
         public LoadTemplates(string fileName)
         {
-            temp1 = LoadTemplates.DeserializeFromXML(fileName);
+            loadedTemplate = LoadTemplates.DeserializeFromXML(fileName);
 
-            column[] cols = temp1.columns;
-            foreach (column dCol in temp1.columns)
+            foreach (column dCol in loadedTemplate.columns)
             {
             }
         }
