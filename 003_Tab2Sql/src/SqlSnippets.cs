@@ -7,14 +7,14 @@ namespace Tab2Sql
     {
         XDocument ourXmlDoc;
         public string NameList;
-        public SqlSnippets(string fileName,string param1, string param2)
+        public SqlSnippets(string fileName,string oldText, string newText)
         {
             this.NameList = "";
            this.ourXmlDoc= getXmlDoc(fileName);
             // Descendants() visits every element at any depth, so a code element nested at several
             // levels can be added more than once.
-            var theCodes = ourXmlDoc.Descendants();
-            foreach (var c in theCodes)
+            var allElements = ourXmlDoc.Descendants();
+            foreach (var c in allElements)
                 {
                     if(!c.IsEmpty &&  c.Element("code")!=null)
                 {
@@ -25,12 +25,11 @@ namespace Tab2Sql
                 }
             // The first parameter is replaced by the second throughout the joined text, giving a
             // simple template substitution.
-            this.NameList = this.NameList.Replace(param1, param2);
+            this.NameList = this.NameList.Replace(oldText, newText);
         }
         private XDocument getXmlDoc(string sFile)
         {
-       XDocument ourXmlDoc= XDocument.Load(sFile);
-            return ourXmlDoc;
+            return XDocument.Load(sFile);
         }
     }
 }
