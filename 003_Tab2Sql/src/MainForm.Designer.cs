@@ -475,7 +475,7 @@ namespace Tab2Sql
             this.singleInsert.TabIndex = 1;
             this.singleInsert.Text = "Single Statement";
             this.singleInsert.UseVisualStyleBackColor = true;
-            this.singleInsert.CheckedChanged += new System.EventHandler(this.radioButton2_CheckedChanged);
+            this.singleInsert.CheckedChanged += new System.EventHandler(this.singleInsert_CheckedChanged);
             // 
             // multiInsert
             // 
@@ -488,7 +488,7 @@ namespace Tab2Sql
             this.multiInsert.TabStop = true;
             this.multiInsert.Text = "Multi Statement";
             this.multiInsert.UseVisualStyleBackColor = true;
-            this.multiInsert.CheckedChanged += new System.EventHandler(this.radioButton1_CheckedChanged);
+            this.multiInsert.CheckedChanged += new System.EventHandler(this.multiInsert_CheckedChanged);
             // 
             // includeRowNumber
             // 
@@ -574,7 +574,7 @@ namespace Tab2Sql
             this.loadButton.TabIndex = 4;
             this.loadButton.Text = "Load File";
             this.loadButton.UseVisualStyleBackColor = true;
-            this.loadButton.Click += new System.EventHandler(this.btnLoad);
+            this.loadButton.Click += new System.EventHandler(this.loadButton_Click);
             // 
             // cbAddCol1
             // 
@@ -584,7 +584,7 @@ namespace Tab2Sql
             this.cbAddCol1.Size = new System.Drawing.Size(15, 14);
             this.cbAddCol1.TabIndex = 19;
             this.cbAddCol1.UseVisualStyleBackColor = true;
-            this.cbAddCol1.CheckedChanged += new System.EventHandler(this.checkBox2_CheckedChanged);
+            this.cbAddCol1.CheckedChanged += new System.EventHandler(this.cbAddCol1_CheckedChanged);
             // 
             // lstAddCol1
             // 
@@ -689,7 +689,7 @@ namespace Tab2Sql
             // loadFileBox
             // 
             this.loadFileBox.FileName = "openFileDialog1";
-            this.loadFileBox.FileOk += new System.ComponentModel.CancelEventHandler(this.openFileDialog1_FileOk);
+            this.loadFileBox.FileOk += new System.ComponentModel.CancelEventHandler(this.loadFileBox_FileOk);
             // 
             // boxStatus
             // 
@@ -746,8 +746,8 @@ namespace Tab2Sql
             // 
             this.backgroundWorker1.WorkerReportsProgress = true;
             this.backgroundWorker1.DoWork += new System.ComponentModel.DoWorkEventHandler(this.backgroundWorker1_DoWork);
-            this.backgroundWorker1.ProgressChanged += new System.ComponentModel.ProgressChangedEventHandler(this.backgroundWorker1_ProgressReport);
-            this.backgroundWorker1.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.back);
+            this.backgroundWorker1.ProgressChanged += new System.ComponentModel.ProgressChangedEventHandler(this.backgroundWorker1_ProgressChanged);
+            this.backgroundWorker1.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.backgroundWorker1_RunWorkerCompleted);
             // 
             // progressBar1
             // 
@@ -847,7 +847,7 @@ namespace Tab2Sql
             this.tidyButton.Text = "tidy";
             this.toolTip1.SetToolTip(this.tidyButton, "format sql query (BETA)");
             this.tidyButton.UseVisualStyleBackColor = true;
-            this.tidyButton.Click += new System.EventHandler(this.button3_Click);
+            this.tidyButton.Click += new System.EventHandler(this.tidyButton_Click);
             // 
             // button1
             // 
@@ -928,7 +928,7 @@ namespace Tab2Sql
             this.processAllFilesInFolderToolStripMenuItem.Name = "processAllFilesInFolderToolStripMenuItem";
             this.processAllFilesInFolderToolStripMenuItem.Size = new System.Drawing.Size(206, 22);
             this.processAllFilesInFolderToolStripMenuItem.Text = "Process All Files In Folder";
-            this.processAllFilesInFolderToolStripMenuItem.Click += new System.EventHandler(this.openFolderToolStripMenuItem_Click);
+            this.processAllFilesInFolderToolStripMenuItem.Click += new System.EventHandler(this.processAllFilesInFolderToolStripMenuItem_Click);
             // 
             // recentToolStripMenuItem
             // 
@@ -1603,7 +1603,7 @@ namespace Tab2Sql
             this.intArrayToolStripMenuItem.Name = "intArrayToolStripMenuItem";
             this.intArrayToolStripMenuItem.Size = new System.Drawing.Size(227, 22);
             this.intArrayToolStripMenuItem.Text = "int array";
-            this.intArrayToolStripMenuItem.Click += new System.EventHandler(this.list2arrayToolStripMenuItem_Click);
+            this.intArrayToolStripMenuItem.Click += new System.EventHandler(this.intArrayToolStripMenuItem_Click);
             // 
             // floatArrayToolStripMenuItem
             // 

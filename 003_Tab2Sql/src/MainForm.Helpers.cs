@@ -102,12 +102,12 @@ namespace Tab2Sql
 			s.Reset();
 		}
 
-		void backgroundWorker1_ProgressReport(object sender, ProgressChangedEventArgs e)
+		void backgroundWorker1_ProgressChanged(object sender, ProgressChangedEventArgs e)
 		{
 			bgw_ProgressChanged(sender, e);
 		}
 
-		void back(object sender, RunWorkerCompletedEventArgs e)
+		void backgroundWorker1_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
 		{
 			bgw_RunWorkerCompleted(sender, e);
 		}

@@ -49,7 +49,7 @@ namespace Tab2Sql
 			return myDT;
 		}
 
-		void openFolderToolStripMenuItem_Click(object sender, EventArgs e)
+		void processAllFilesInFolderToolStripMenuItem_Click(object sender, EventArgs e)
 		{
 			// grab folder name
 			string myFolder = GetFolderName();
@@ -168,12 +168,12 @@ namespace Tab2Sql
 		}
 
 		// LOADING FLAT FILE
-		void btnLoad(object sender, EventArgs e)
+		void loadButton_Click(object sender, EventArgs e)
 		{
 			doLoadFile();
 		}
 		
-		void openFileDialog1_FileOk(object sender, CancelEventArgs e)
+		void loadFileBox_FileOk(object sender, CancelEventArgs e)
 		{
 		}
 
@@ -320,8 +320,8 @@ namespace Tab2Sql
 
 		}
 		
-		// radio button multiple inserts
-		void radioButton2_CheckedChanged(object sender, EventArgs e)
+		// radio button single insert statements
+		void singleInsert_CheckedChanged(object sender, EventArgs e)
 		{
 			// Each radio handler clears the other, so at most one insert style stays checked.
 			if (singleInsert.Checked) {
@@ -329,8 +329,8 @@ namespace Tab2Sql
 			}
 		}
 		
-		// radio button single insert statements
-		void radioButton1_CheckedChanged(object sender, EventArgs e)
+		// radio button multiple inserts
+		void multiInsert_CheckedChanged(object sender, EventArgs e)
 		{
 			if (multiInsert.Checked) {
 				singleInsert.Checked = false;
@@ -344,7 +344,7 @@ namespace Tab2Sql
 		}
 		
 		// checkbox for add column
-		void checkBox2_CheckedChanged(object sender, EventArgs e)
+		void cbAddCol1_CheckedChanged(object sender, EventArgs e)
 		{
 			if (cbAddCol1.Checked == true) {
 				boxAddCol1.Enabled = true;
@@ -608,13 +608,13 @@ namespace Tab2Sql
 					// archives instead of clearing, never both; the Text check stops repeated key
 					// events from subscribing it again.
 					clearButton.Click -= new EventHandler(clearButton_Click);
-					clearButton.Click += new EventHandler(clearButton_MouseClick);
+					clearButton.Click += new EventHandler(clearButton_ArchiveClick);
 				}
 			}
 		}
 		
 		// archive enabled
-		void clearButton_MouseClick(object sender, EventArgs e)
+		void clearButton_ArchiveClick(object sender, EventArgs e)
 		{
 			
 			// Archiving needs at least 40 characters in both boxes; otherwise nothing is archived
@@ -640,7 +640,7 @@ namespace Tab2Sql
 			// subscribed twice when keys are released repeatedly.
 			if (clearButton.Text!="Clear") {
 				clearButton.Text = "Clear";
-				clearButton.Click -= new EventHandler(clearButton_MouseClick);
+				clearButton.Click -= new EventHandler(clearButton_ArchiveClick);
 				clearButton.Click += new EventHandler(clearButton_Click);
 			}
 		}
@@ -774,7 +774,7 @@ namespace Tab2Sql
 		}
 		
 		// LIST TO CSV
-		void list2arrayToolStripMenuItem_Click(object sender, EventArgs e)
+		void intArrayToolStripMenuItem_Click(object sender, EventArgs e)
 		{
 			outStr.Text = List2Csv.List2Array(inStr.Text, DataTypes.integer);
 		}
@@ -850,7 +850,7 @@ namespace Tab2Sql
 		}
 		
 		// 3 MORE _CLICKS
-		void button3_Click(object sender, EventArgs e)
+		void tidyButton_Click(object sender, EventArgs e)
 		{
 			formatSql();
 		}
