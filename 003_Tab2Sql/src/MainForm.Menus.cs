@@ -291,7 +291,7 @@ namespace Tab2Sql {
 				if (int.TryParse(myString, out numeric)) {
 					skipCount = numeric;
 				} else
-					skipCount = Convert.ToInt32(totalLinesCount);
+					skipCount = totalLinesCount;
 				skipCount = Math.Min(skipCount, totalLinesCount);
 			}
 

@@ -403,7 +403,7 @@ namespace Tab2Sql
 				theInternalDB.Process(inStr.Text);
 			}
 			// explicitly load data into an sqlite container
-			internalDB checkDB = new internalDB(outStr.Text.ToString());
+			internalDB checkDB = new internalDB(outStr.Text);
 			outStr.Text = theInternalDB.Output.ToString();
 		}
 		
@@ -556,7 +556,7 @@ namespace Tab2Sql
 			lblTopRows.Text = l.ToString() + " lines";// 
 			// realLineCount is set when a file is loaded; when the box holds fewer lines, the
 			// label shows both counts, e.g. "500 lines (of 20000)".
-			if (Convert.ToInt64(l) < realLineCount) {
+			if (l < realLineCount) {
 				lblTopRows.Text += " (of " + realLineCount.ToString() + ")";
 			}
 			lblTopRows.Visible = true;
