@@ -23,8 +23,7 @@ namespace Tab2Sql
 			MyOptions.MaximumColumns = 10000;
 			s.Restart(); // stopwatch now running.
 			LaunchConversion();
-			DataTable d = getStatusTable();
-			this.statusGrid.DataSource = d;
+			this.statusGrid.DataSource = getStatusTable();
 			this.statusGrid.RowHeadersVisible = false;
 			this.statusGrid.Refresh();
 		}
@@ -1159,8 +1158,7 @@ namespace Tab2Sql
 				boxStatus.AppendText(Environment.NewLine + e.Error.Message);
 				return;
 			}
-			string outStuff = e.Result.ToString();
-			outStr.Text = outStuff;			
+			outStr.Text = e.Result.ToString();			
 		}
 
 	}
