@@ -16,7 +16,7 @@ namespace Tab2Sql
 		#region State
 
 		Options MyOptions;
-		Stopwatch s;
+		Stopwatch stopwatch;
 		MainTab2Sql mts;
 		historyDB history;
 		internalDB theInternalDB;
@@ -30,7 +30,7 @@ namespace Tab2Sql
 		{
 			InitializeComponent();
 			MyOptions = new Options();
-			s = new Stopwatch();
+			stopwatch = new Stopwatch();
 			history = new historyDB();
 			myListSortOption = List2CSVSortBy.Name;
 			LoadRecentFileList();
@@ -80,7 +80,7 @@ namespace Tab2Sql
 				boxStatus.AppendText(Environment.NewLine + ex.Message);
 				return 2;
 			} finally {
-				s.Stop();
+				stopwatch.Stop();
 			}
 			return 0;
 		}
@@ -99,7 +99,7 @@ namespace Tab2Sql
 			realLineCount = 0;
 			largeFileMode = false;
 			MyOptions.OutputType = OutputTypes.Default;
-			s.Reset();
+			stopwatch.Reset();
 		}
 
 		void backgroundWorker1_ProgressChanged(object sender, ProgressChangedEventArgs e)

@@ -70,7 +70,7 @@ namespace Tab2Sql {
 			// A progress of zero is not reported.
 			if(ticks != 0)
 			{
-				boxStatus.AppendText(String.Format("\nWORKING {0} / {1}", ticks, s.ElapsedMilliseconds));
+				boxStatus.AppendText(String.Format("\nWORKING {0} / {1}", ticks, stopwatch.ElapsedMilliseconds));
 			}
 		}
 		#endregion
@@ -228,7 +228,7 @@ namespace Tab2Sql {
 			// A click while a conversion runs is let go.
 			if (bgw.IsBusy) return;
 			MyOptions.OutputType = OutputTypes.JustCreateStatement;
-			if (!s.IsRunning) s.Start();
+			if (!stopwatch.IsRunning) stopwatch.Start();
 			outStr.Clear();
 
 			// The detected delimiter is copied into the options before the worker starts, because
@@ -320,7 +320,7 @@ namespace Tab2Sql {
 			// and leaves MaximumColumns unchanged.
 			if (int.TryParse(myString, out skipCount) && !bgw.IsBusy) {
 				MyOptions.MaximumColumns = skipCount;
-				if (!s.IsRunning) s.Start();
+				if (!stopwatch.IsRunning) stopwatch.Start();
 				outStr.Clear();
 				if (MyOptions.AutoDetectDelimiter) {
 					MyOptions.Delimiter = autoDelimiter;
@@ -440,7 +440,7 @@ namespace Tab2Sql {
 		void unlimitedColumnsToolStripMenuItem_Click(object sender, EventArgs e)
 		{
 			MyOptions.MaximumColumns = 10000;
-			s.Start();
+			stopwatch.Start();
 			LaunchConversion();
 		}
 		void chooseDatabaseToolStripMenuItem_Click(object sender, EventArgs e)

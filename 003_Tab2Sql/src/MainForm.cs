@@ -21,7 +21,7 @@ namespace Tab2Sql
 			// The column limit is raised before conversion, so each click overrides any smaller
 			// value set elsewhere.
 			MyOptions.MaximumColumns = 10000;
-			s.Restart(); // stopwatch now running.
+			stopwatch.Restart(); // stopwatch now running.
 			LaunchConversion();
 			this.statusGrid.DataSource = getStatusTable();
 			this.statusGrid.RowHeadersVisible = false;
@@ -39,7 +39,7 @@ namespace Tab2Sql
 				if (mts != null) {
 					// The status row is added only once mts exists; before the first conversion
 					// the grid shows the headers with no rows.
-					myDT.Rows.Add(mts.OurDataTable.Rows.Count, mts.OurDataTable.Columns.Count, s.ElapsedMilliseconds);
+					myDT.Rows.Add(mts.OurDataTable.Rows.Count, mts.OurDataTable.Columns.Count, stopwatch.ElapsedMilliseconds);
 					myDT.AcceptChanges();
 				}
 			} catch (Exception ex) {
@@ -811,13 +811,13 @@ namespace Tab2Sql
 			}
 			// The stopwatch is reset only if it was running, so the timing covers only this list
 			// conversion.
-			if (s.IsRunning == true) {
-				s.Reset();
+			if (stopwatch.IsRunning == true) {
+				stopwatch.Reset();
 			}
-			s.Start();
+			stopwatch.Start();
 			outStr.Text = List2Csv.List2InStatement(inStr.Text, isSweep, myListSortOption);
 			// Integer division truncates to whole seconds, so 1,999 ms shows as 1 s.
-			boxStatus.AppendText(Environment.NewLine + String.Format("\n{0} s", s.ElapsedMilliseconds/1000));
+			boxStatus.AppendText(Environment.NewLine + String.Format("\n{0} s", stopwatch.ElapsedMilliseconds/1000));
 		}
 
 		// list generator 2
@@ -1107,8 +1107,8 @@ namespace Tab2Sql
 		void otherLaunch()
 		{
 			
-			if (!s.IsRunning){
-				s.Start();
+			if (!stopwatch.IsRunning){
+				stopwatch.Start();
 			}				// carry on!
 			outStr.Clear();
 			// The detected delimiter replaces the user's choice before the options are handed to
