@@ -162,9 +162,9 @@ namespace Tab2Sql {
 			string fileName = clickedItem.Text;
 			// A recent entry whose file no longer exists is ignored without a message.
 			if (File.Exists(fileName)) {
-				LoadFile prebuff = new LoadFile(fileName, ref inStr);
-				realLineCount = prebuff.LineCount;
-				largeFileMode = prebuff.LargeFileMode;
+				LoadFile loadedFile = new LoadFile(fileName, ref inStr);
+				realLineCount = loadedFile.LineCount;
+				largeFileMode = loadedFile.LargeFileMode;
 			}
 		}
 
@@ -270,37 +270,37 @@ namespace Tab2Sql {
 			ToolStripMenuItem menuItem = (ToolStripMenuItem)sender;
 			string myString = menuItem.Tag.ToString();
 
-			int skipCount = 0;
+			int keepCount = 0;
 
 			int totalLinesCount = inStr.Lines.Count();
 
 			// The tag names the share removed, so "90%" keeps the first tenth and "50%" keeps the
-			// first half; skipCount is the number of lines kept. Convert.ToInt32 rounds halves to
+			// first half; keepCount is the number of lines kept. Convert.ToInt32 rounds halves to
 			// even: 25 lines at 90% gives 2.5, which keeps 2.
 			if (myString == "90%") {
 				double myD = totalLinesCount * (1.0 / 10.0);
-				skipCount = Convert.ToInt32(myD);
+				keepCount = Convert.ToInt32(myD);
 			} else if (myString == "50%") {
 				double myD = totalLinesCount * (1.0 / 2.0);
-				skipCount = Convert.ToInt32(myD);
+				keepCount = Convert.ToInt32(myD);
 			} else {
 				// A numeric tag is an absolute count of lines to keep. Any other tag sets the
 				// count to the full line count, and the check below then leaves the text
 				// untouched.
 				int numeric = 0;
 				if (int.TryParse(myString, out numeric)) {
-					skipCount = numeric;
+					keepCount = numeric;
 				} else
-					skipCount = totalLinesCount;
-				skipCount = Math.Min(skipCount, totalLinesCount);
+					keepCount = totalLinesCount;
+				keepCount = Math.Min(keepCount, totalLinesCount);
 			}
 
 
 			// Truncation happens only when there are more lines than the count kept. Otherwise the
 			// box is unchanged and a note goes to the status box.
-			if (totalLinesCount > skipCount) {
-				string[] srcArray = new string[skipCount];
-				Array.Copy(inStr.Lines, 0, srcArray, 0, skipCount);
+			if (totalLinesCount > keepCount) {
+				string[] srcArray = new string[keepCount];
+				Array.Copy(inStr.Lines, 0, srcArray, 0, keepCount);
 				inStr.Lines = srcArray;
 			} else {
 				this.boxStatus.AppendText(
@@ -314,12 +314,12 @@ namespace Tab2Sql {
 			ToolStripMenuItem menuItem = (ToolStripMenuItem)sender;
 			string myString = menuItem.Tag.ToString();
 
-			int skipCount = 0;
+			int columnCount = 0;
 
 			// A tag that is not a number, or a click while a conversion runs, starts no conversion
 			// and leaves MaximumColumns unchanged.
-			if (int.TryParse(myString, out skipCount) && !bgw.IsBusy) {
-				MyOptions.MaximumColumns = skipCount;
+			if (int.TryParse(myString, out columnCount) && !bgw.IsBusy) {
+				MyOptions.MaximumColumns = columnCount;
 				if (!stopwatch.IsRunning) stopwatch.Start();
 				outStr.Clear();
 				if (MyOptions.AutoDetectDelimiter) {
@@ -389,9 +389,9 @@ namespace Tab2Sql {
 
 				// The first occurrence of each line is kept in its original order. Contains scans
 				// the list, so the cost grows with the square of the line count.
-				foreach (string i in inStr.Lines) {
-					if (!sl.Contains(i)) {
-						sl.Add(i);
+				foreach (string line in inStr.Lines) {
+					if (!sl.Contains(line)) {
+						sl.Add(line);
 					}
 				}
 

@@ -55,18 +55,18 @@ namespace Tab2Sql
 			if (Directory.Exists(myFolder))
 			{
 				// put it through the loading mill
-				multiFiles MP = new multiFiles(myFolder, ref MyOptions);
-				MP.Go();
+				multiFiles folderBatch = new multiFiles(myFolder, ref MyOptions);
+				folderBatch.Go();
 
 				// extra
-				inStr.Text += Environment.NewLine + MP.OutputMessages;
+				inStr.Text += Environment.NewLine + folderBatch.OutputMessages;
 				
 				// result
 				outStr.Text += Environment.NewLine + "Job completed.";
-				outStr.Text += Environment.NewLine + "File size:" + MP.OutputBytes();
-				outStr.Text += Environment.NewLine + MP.OutputPath;
+				outStr.Text += Environment.NewLine + "File size:" + folderBatch.OutputBytes();
+				outStr.Text += Environment.NewLine + folderBatch.OutputPath;
 
-				MP = null;
+				folderBatch = null;
 
 			}
 			else {
@@ -147,9 +147,9 @@ namespace Tab2Sql
 		void btnFromClipboard_Click(object sender, EventArgs e)
 		{
 			inStr.Text = Clipboard.GetText();
-			var i = this.LaunchConversion();
+			var result = this.LaunchConversion();
 			// The output is copied back to the clipboard only when LaunchConversion returns 0.
-			if (i == 0) {
+			if (result == 0) {
 				Clipboard.SetText(outStr.Text);
 			}
 		}
@@ -492,8 +492,8 @@ namespace Tab2Sql
 			string targetFolder = GetFolderName();
 			inStr.Clear();
 			if (Directory.Exists(targetFolder)) {
-				string[] ff = Directory.GetFiles(targetFolder);
-				foreach (string eachFile in ff) {
+				string[] folderFiles = Directory.GetFiles(targetFolder);
+				foreach (string eachFile in folderFiles) {
 					inStr.Text += Environment.NewLine;
 					inStr.Text += eachFile;
 				}
@@ -519,9 +519,9 @@ namespace Tab2Sql
 		void inStrTextToolStripMenuItem_Click(object sender, EventArgs e)
 		{	// let's analyse the inStr
 			if (inStr.TextLength > 5) {
-				xTab2Sql a = new xTab2Sql(inStr.Text);
-				DBAnalyse b = new DBAnalyse(a);
-				outStr.Text += b.AnalysisText();
+				xTab2Sql parsedTable = new xTab2Sql(inStr.Text);
+				DBAnalyse analysis = new DBAnalyse(parsedTable);
+				outStr.Text += analysis.AnalysisText();
 				return;
 			}
 			showNoDataMessage();
@@ -663,11 +663,11 @@ namespace Tab2Sql
 		void viewOutputAsHTMLNewWindowToolStripMenuItem_Click(object sender, EventArgs e)
 		{
 			if (outStr.TextLength > 40) {
-				SqlDirect Qq = new SqlDirect();
-				string NewOut = Qq.Prettify(outStr.Text);
+				SqlDirect prettifier = new SqlDirect();
+				string NewOut = prettifier.Prettify(outStr.Text);
 				HTMLForm htmlOut = new HTMLForm();
 				htmlOut.TryThis(NewOut);
-				Qq = null;
+				prettifier = null;
 				// popup new form
 				htmlOut.Show(); htmlOut.Activate();
 			}
@@ -720,9 +720,9 @@ namespace Tab2Sql
 		void tSqlToMSAccessToolStripMenuItem_Click(object sender, EventArgs e)
 		{
 			if (inStr.TextLength > 5) {
-				SqlConvert xRef = new SqlConvert(SqlVariants.TSql, SqlVariants.MSAccess, inStr.Text);
-				xRef.Translate();
-				inStr.Text = xRef.EndResult.ToString();
+				SqlConvert converter = new SqlConvert(SqlVariants.TSql, SqlVariants.MSAccess, inStr.Text);
+				converter.Translate();
+				inStr.Text = converter.EndResult.ToString();
 				return;
 			}
 			showNoDataMessage();
@@ -731,9 +731,9 @@ namespace Tab2Sql
 		void sqlAnywhereToTSqlToolStripMenuItem_Click(object sender, EventArgs e)
 		{
 			if (inStr.TextLength > 5) {
-				SqlConvert xRef = new SqlConvert(SqlVariants.SqlAnywhere, SqlVariants.TSql, inStr.Text);
-				xRef.Translate();
-				outStr.Text = xRef.EndResult.ToString();
+				SqlConvert converter = new SqlConvert(SqlVariants.SqlAnywhere, SqlVariants.TSql, inStr.Text);
+				converter.Translate();
+				outStr.Text = converter.EndResult.ToString();
 				return;
 			}
 			showNoDataMessage();
@@ -742,9 +742,9 @@ namespace Tab2Sql
 		void tSqlToInformixToolStripMenuItem_Click(object sender, EventArgs e)
 		{
 			if (outStr.TextLength > 5) {
-				SqlConvert xRef = new SqlConvert(SqlVariants.TSql, SqlVariants.Informix, outStr.Text);
-				xRef.Translate();
-				outStr.Text = xRef.EndResult.ToString();
+				SqlConvert converter = new SqlConvert(SqlVariants.TSql, SqlVariants.Informix, outStr.Text);
+				converter.Translate();
+				outStr.Text = converter.EndResult.ToString();
 				return;
 			}
 			showNoDataMessage();
@@ -753,9 +753,9 @@ namespace Tab2Sql
 		void tSqlToSqlAnywhereToolStripMenuItem_Click(object sender, EventArgs e)
 		{
 			if (outStr.TextLength > 5) {
-				SqlConvert xRef = new SqlConvert(SqlVariants.TSql, SqlVariants.SqlAnywhere, outStr.Text);
-				xRef.Translate();
-				outStr.Text = xRef.EndResult.ToString();
+				SqlConvert converter = new SqlConvert(SqlVariants.TSql, SqlVariants.SqlAnywhere, outStr.Text);
+				converter.Translate();
+				outStr.Text = converter.EndResult.ToString();
 				return;
 			}
 			showNoDataMessage();
@@ -764,9 +764,9 @@ namespace Tab2Sql
 		void tSqlToSQLiteToolStripMenuItem_Click(object sender, EventArgs e)
 		{
 			if (outStr.TextLength > 5) {
-				SqlConvert xRef = new SqlConvert(SqlVariants.TSql, SqlVariants.SQLite, outStr.Text);
-				xRef.Translate();
-				outStr.Text = xRef.EndResult.ToString();
+				SqlConvert converter = new SqlConvert(SqlVariants.TSql, SqlVariants.SQLite, outStr.Text);
+				converter.Translate();
+				outStr.Text = converter.EndResult.ToString();
 				return;
 			}
 			showNoDataMessage();
