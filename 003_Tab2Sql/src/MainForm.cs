@@ -1104,7 +1104,7 @@ namespace Tab2Sql
 		}
 
 		// properly
-		void otherLaunch()
+		void LaunchBackgroundConversion()
 		{
 			
 			if (!stopwatch.IsRunning){
@@ -1125,7 +1125,7 @@ namespace Tab2Sql
 		void bgw_DoWork(object sender, DoWorkEventArgs e)
 		{
 			// Runs on a worker thread, so it must not touch inStr, outStr or other controls; the
-			// text and options arrive packed in the InputObject built in otherLaunch.
+			// text and options arrive packed in the InputObject built in LaunchBackgroundConversion.
 			InputObject d = e.Argument as InputObject;
 			MainTab2Sql conversion = new MainTab2Sql(d);
 			bgw.ReportProgress(10);
