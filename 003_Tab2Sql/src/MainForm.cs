@@ -21,10 +21,9 @@ namespace Tab2Sql
 			// The column limit is raised before conversion, so each click overrides any smaller
 			// value set elsewhere.
 			MyOptions.MaximumColumns = 10000;
-			s.Restart(); // stopwatch now running.
+			stopwatch.Restart(); // stopwatch now running.
 			LaunchConversion();
-			DataTable d = getStatusTable();
-			this.statusGrid.DataSource = d;
+			this.statusGrid.DataSource = getStatusTable();
 			this.statusGrid.RowHeadersVisible = false;
 			this.statusGrid.Refresh();
 		}
@@ -40,7 +39,7 @@ namespace Tab2Sql
 				if (mts != null) {
 					// The status row is added only once mts exists; before the first conversion
 					// the grid shows the headers with no rows.
-					myDT.Rows.Add(mts.OurDataTable.Rows.Count, mts.OurDataTable.Columns.Count, s.ElapsedMilliseconds);
+					myDT.Rows.Add(mts.OurDataTable.Rows.Count, mts.OurDataTable.Columns.Count, stopwatch.ElapsedMilliseconds);
 					myDT.AcceptChanges();
 				}
 			} catch (Exception ex) {
@@ -49,25 +48,25 @@ namespace Tab2Sql
 			return myDT;
 		}
 
-		void openFolderToolStripMenuItem_Click(object sender, EventArgs e)
+		void processAllFilesInFolderToolStripMenuItem_Click(object sender, EventArgs e)
 		{
 			// grab folder name
 			string myFolder = GetFolderName();
 			if (Directory.Exists(myFolder))
 			{
 				// put it through the loading mill
-				multiFiles MP = new multiFiles(myFolder, ref MyOptions);
-				MP.Go();
+				multiFiles folderBatch = new multiFiles(myFolder, ref MyOptions);
+				folderBatch.Go();
 
 				// extra
-				inStr.Text += Environment.NewLine + MP.OutputMessages;
+				inStr.Text += Environment.NewLine + folderBatch.OutputMessages;
 				
 				// result
 				outStr.Text += Environment.NewLine + "Job completed.";
-				outStr.Text += Environment.NewLine + "File size:" + MP.OutputBytes();
-				outStr.Text += Environment.NewLine + MP.OutputPath;
+				outStr.Text += Environment.NewLine + "File size:" + folderBatch.OutputBytes();
+				outStr.Text += Environment.NewLine + folderBatch.OutputPath;
 
-				MP = null;
+				folderBatch = null;
 
 			}
 			else {
@@ -148,9 +147,9 @@ namespace Tab2Sql
 		void btnFromClipboard_Click(object sender, EventArgs e)
 		{
 			inStr.Text = Clipboard.GetText();
-			var i = this.LaunchConversion();
+			var result = this.LaunchConversion();
 			// The output is copied back to the clipboard only when LaunchConversion returns 0.
-			if (i == 0) {
+			if (result == 0) {
 				Clipboard.SetText(outStr.Text);
 			}
 		}
@@ -168,12 +167,12 @@ namespace Tab2Sql
 		}
 
 		// LOADING FLAT FILE
-		void btnLoad(object sender, EventArgs e)
+		void loadButton_Click(object sender, EventArgs e)
 		{
 			doLoadFile();
 		}
 		
-		void openFileDialog1_FileOk(object sender, CancelEventArgs e)
+		void loadFileBox_FileOk(object sender, CancelEventArgs e)
 		{
 		}
 
@@ -320,8 +319,8 @@ namespace Tab2Sql
 
 		}
 		
-		// radio button multiple inserts
-		void radioButton2_CheckedChanged(object sender, EventArgs e)
+		// radio button single insert statements
+		void singleInsert_CheckedChanged(object sender, EventArgs e)
 		{
 			// Each radio handler clears the other, so at most one insert style stays checked.
 			if (singleInsert.Checked) {
@@ -329,8 +328,8 @@ namespace Tab2Sql
 			}
 		}
 		
-		// radio button single insert statements
-		void radioButton1_CheckedChanged(object sender, EventArgs e)
+		// radio button multiple inserts
+		void multiInsert_CheckedChanged(object sender, EventArgs e)
 		{
 			if (multiInsert.Checked) {
 				singleInsert.Checked = false;
@@ -344,7 +343,7 @@ namespace Tab2Sql
 		}
 		
 		// checkbox for add column
-		void checkBox2_CheckedChanged(object sender, EventArgs e)
+		void cbAddCol1_CheckedChanged(object sender, EventArgs e)
 		{
 			if (cbAddCol1.Checked == true) {
 				boxAddCol1.Enabled = true;
@@ -403,7 +402,7 @@ namespace Tab2Sql
 				theInternalDB.Process(inStr.Text);
 			}
 			// explicitly load data into an sqlite container
-			internalDB checkDB = new internalDB(outStr.Text.ToString());
+			internalDB checkDB = new internalDB(outStr.Text);
 			outStr.Text = theInternalDB.Output.ToString();
 		}
 		
@@ -493,8 +492,8 @@ namespace Tab2Sql
 			string targetFolder = GetFolderName();
 			inStr.Clear();
 			if (Directory.Exists(targetFolder)) {
-				string[] ff = Directory.GetFiles(targetFolder);
-				foreach (string eachFile in ff) {
+				string[] folderFiles = Directory.GetFiles(targetFolder);
+				foreach (string eachFile in folderFiles) {
 					inStr.Text += Environment.NewLine;
 					inStr.Text += eachFile;
 				}
@@ -520,9 +519,9 @@ namespace Tab2Sql
 		void inStrTextToolStripMenuItem_Click(object sender, EventArgs e)
 		{	// let's analyse the inStr
 			if (inStr.TextLength > 5) {
-				xTab2Sql a = new xTab2Sql(inStr.Text);
-				DBAnalyse b = new DBAnalyse(a);
-				outStr.Text += b.AnalysisText();
+				xTab2Sql parsedTable = new xTab2Sql(inStr.Text);
+				DBAnalyse analysis = new DBAnalyse(parsedTable);
+				outStr.Text += analysis.AnalysisText();
 				return;
 			}
 			showNoDataMessage();
@@ -556,7 +555,7 @@ namespace Tab2Sql
 			lblTopRows.Text = l.ToString() + " lines";// 
 			// realLineCount is set when a file is loaded; when the box holds fewer lines, the
 			// label shows both counts, e.g. "500 lines (of 20000)".
-			if (Convert.ToInt64(l) < realLineCount) {
+			if (l < realLineCount) {
 				lblTopRows.Text += " (of " + realLineCount.ToString() + ")";
 			}
 			lblTopRows.Visible = true;
@@ -608,13 +607,13 @@ namespace Tab2Sql
 					// archives instead of clearing, never both; the Text check stops repeated key
 					// events from subscribing it again.
 					clearButton.Click -= new EventHandler(clearButton_Click);
-					clearButton.Click += new EventHandler(clearButton_MouseClick);
+					clearButton.Click += new EventHandler(clearButton_ArchiveClick);
 				}
 			}
 		}
 		
 		// archive enabled
-		void clearButton_MouseClick(object sender, EventArgs e)
+		void clearButton_ArchiveClick(object sender, EventArgs e)
 		{
 			
 			// Archiving needs at least 40 characters in both boxes; otherwise nothing is archived
@@ -640,7 +639,7 @@ namespace Tab2Sql
 			// subscribed twice when keys are released repeatedly.
 			if (clearButton.Text!="Clear") {
 				clearButton.Text = "Clear";
-				clearButton.Click -= new EventHandler(clearButton_MouseClick);
+				clearButton.Click -= new EventHandler(clearButton_ArchiveClick);
 				clearButton.Click += new EventHandler(clearButton_Click);
 			}
 		}
@@ -664,11 +663,11 @@ namespace Tab2Sql
 		void viewOutputAsHTMLNewWindowToolStripMenuItem_Click(object sender, EventArgs e)
 		{
 			if (outStr.TextLength > 40) {
-				SqlDirect Qq = new SqlDirect();
-				string NewOut = Qq.Prettify(outStr.Text);
+				SqlDirect prettifier = new SqlDirect();
+				string NewOut = prettifier.Prettify(outStr.Text);
 				HTMLForm htmlOut = new HTMLForm();
 				htmlOut.TryThis(NewOut);
-				Qq = null;
+				prettifier = null;
 				// popup new form
 				htmlOut.Show(); htmlOut.Activate();
 			}
@@ -721,9 +720,9 @@ namespace Tab2Sql
 		void tSqlToMSAccessToolStripMenuItem_Click(object sender, EventArgs e)
 		{
 			if (inStr.TextLength > 5) {
-				SqlConvert xRef = new SqlConvert(SqlVariants.TSql, SqlVariants.MSAccess, inStr.Text);
-				xRef.Translate();
-				inStr.Text = xRef.EndResult.ToString();
+				SqlConvert converter = new SqlConvert(SqlVariants.TSql, SqlVariants.MSAccess, inStr.Text);
+				converter.Translate();
+				inStr.Text = converter.EndResult.ToString();
 				return;
 			}
 			showNoDataMessage();
@@ -732,9 +731,9 @@ namespace Tab2Sql
 		void sqlAnywhereToTSqlToolStripMenuItem_Click(object sender, EventArgs e)
 		{
 			if (inStr.TextLength > 5) {
-				SqlConvert xRef = new SqlConvert(SqlVariants.SqlAnywhere, SqlVariants.TSql, inStr.Text);
-				xRef.Translate();
-				outStr.Text = xRef.EndResult.ToString();
+				SqlConvert converter = new SqlConvert(SqlVariants.SqlAnywhere, SqlVariants.TSql, inStr.Text);
+				converter.Translate();
+				outStr.Text = converter.EndResult.ToString();
 				return;
 			}
 			showNoDataMessage();
@@ -743,9 +742,9 @@ namespace Tab2Sql
 		void tSqlToInformixToolStripMenuItem_Click(object sender, EventArgs e)
 		{
 			if (outStr.TextLength > 5) {
-				SqlConvert xRef = new SqlConvert(SqlVariants.TSql, SqlVariants.Informix, outStr.Text);
-				xRef.Translate();
-				outStr.Text = xRef.EndResult.ToString();
+				SqlConvert converter = new SqlConvert(SqlVariants.TSql, SqlVariants.Informix, outStr.Text);
+				converter.Translate();
+				outStr.Text = converter.EndResult.ToString();
 				return;
 			}
 			showNoDataMessage();
@@ -754,9 +753,9 @@ namespace Tab2Sql
 		void tSqlToSqlAnywhereToolStripMenuItem_Click(object sender, EventArgs e)
 		{
 			if (outStr.TextLength > 5) {
-				SqlConvert xRef = new SqlConvert(SqlVariants.TSql, SqlVariants.SqlAnywhere, outStr.Text);
-				xRef.Translate();
-				outStr.Text = xRef.EndResult.ToString();
+				SqlConvert converter = new SqlConvert(SqlVariants.TSql, SqlVariants.SqlAnywhere, outStr.Text);
+				converter.Translate();
+				outStr.Text = converter.EndResult.ToString();
 				return;
 			}
 			showNoDataMessage();
@@ -765,16 +764,16 @@ namespace Tab2Sql
 		void tSqlToSQLiteToolStripMenuItem_Click(object sender, EventArgs e)
 		{
 			if (outStr.TextLength > 5) {
-				SqlConvert xRef = new SqlConvert(SqlVariants.TSql, SqlVariants.SQLite, outStr.Text);
-				xRef.Translate();
-				outStr.Text = xRef.EndResult.ToString();
+				SqlConvert converter = new SqlConvert(SqlVariants.TSql, SqlVariants.SQLite, outStr.Text);
+				converter.Translate();
+				outStr.Text = converter.EndResult.ToString();
 				return;
 			}
 			showNoDataMessage();
 		}
 		
 		// LIST TO CSV
-		void list2arrayToolStripMenuItem_Click(object sender, EventArgs e)
+		void intArrayToolStripMenuItem_Click(object sender, EventArgs e)
 		{
 			outStr.Text = List2Csv.List2Array(inStr.Text, DataTypes.integer);
 		}
@@ -812,13 +811,13 @@ namespace Tab2Sql
 			}
 			// The stopwatch is reset only if it was running, so the timing covers only this list
 			// conversion.
-			if (s.IsRunning == true) {
-				s.Reset();
+			if (stopwatch.IsRunning == true) {
+				stopwatch.Reset();
 			}
-			s.Start();
+			stopwatch.Start();
 			outStr.Text = List2Csv.List2InStatement(inStr.Text, isSweep, myListSortOption);
 			// Integer division truncates to whole seconds, so 1,999 ms shows as 1 s.
-			boxStatus.AppendText(Environment.NewLine + String.Format("\n{0} s", s.ElapsedMilliseconds/1000));
+			boxStatus.AppendText(Environment.NewLine + String.Format("\n{0} s", stopwatch.ElapsedMilliseconds/1000));
 		}
 
 		// list generator 2
@@ -850,7 +849,7 @@ namespace Tab2Sql
 		}
 		
 		// 3 MORE _CLICKS
-		void button3_Click(object sender, EventArgs e)
+		void tidyButton_Click(object sender, EventArgs e)
 		{
 			formatSql();
 		}
@@ -1105,11 +1104,11 @@ namespace Tab2Sql
 		}
 
 		// properly
-		void otherLaunch()
+		void LaunchBackgroundConversion()
 		{
 			
-			if (!s.IsRunning){
-				s.Start();
+			if (!stopwatch.IsRunning){
+				stopwatch.Start();
 			}				// carry on!
 			outStr.Clear();
 			// The detected delimiter replaces the user's choice before the options are handed to
@@ -1126,7 +1125,7 @@ namespace Tab2Sql
 		void bgw_DoWork(object sender, DoWorkEventArgs e)
 		{
 			// Runs on a worker thread, so it must not touch inStr, outStr or other controls; the
-			// text and options arrive packed in the InputObject built in otherLaunch.
+			// text and options arrive packed in the InputObject built in LaunchBackgroundConversion.
 			InputObject d = e.Argument as InputObject;
 			MainTab2Sql conversion = new MainTab2Sql(d);
 			bgw.ReportProgress(10);
@@ -1159,8 +1158,7 @@ namespace Tab2Sql
 				boxStatus.AppendText(Environment.NewLine + e.Error.Message);
 				return;
 			}
-			string outStuff = e.Result.ToString();
-			outStr.Text = outStuff;			
+			outStr.Text = e.Result.ToString();			
 		}
 
 	}
