@@ -20,7 +20,7 @@ namespace Tab2Sql
         /// <summary>
         /// The browser is added to the panel on each call, so calling twice adds it twice.
         /// </summary>
-        public void TryThis(string html)
+        public void ShowHtml(string html)
         {
             browser.DocumentText = html;
             browser.PerformLayout();

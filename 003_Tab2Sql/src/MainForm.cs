@@ -666,7 +666,7 @@ namespace Tab2Sql
 				SqlDirect prettifier = new SqlDirect();
 				string NewOut = prettifier.Prettify(outStr.Text);
 				HTMLForm htmlOut = new HTMLForm();
-				htmlOut.TryThis(NewOut);
+				htmlOut.ShowHtml(NewOut);
 				prettifier = null;
 				// popup new form
 				htmlOut.Show(); htmlOut.Activate();
